@@ -1,0 +1,35 @@
+using DotNet.Utilities;
+
+namespace MINOVIO.PrintMan.Utilities
+{
+    public class Config
+    {
+
+        public Config() { }
+
+        /// <summary>
+        /// 数据连接字符串
+        /// </summary>
+        public static readonly string BillPrintConnectionString = string.Format(@"Data Source={0}\DataBase\MINOVIO.PrintBill.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD;Synchronous=Off;Journal Mode=WAL;Cache Size=5000;", System.Windows.Forms.Application.StartupPath);
+        /// <summary>
+        /// Same options as the main database but a separate file under the startup folder. With
+        /// FailIfMissing=false, a missing file is created rather than failing.
+        /// </summary>
+        public static readonly string BillPrintBackConnectionString = string.Format(@"Data Source={0}\DataBase\MINOVIO.Backup.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD;Synchronous=Off;Journal Mode=WAL;Cache Size=5000;", System.Windows.Forms.Application.StartupPath);
+        
+        /// <summary>
+        /// 数据库操作帮助类
+        /// </summary>
+        public static readonly IDbHelper DbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, BillPrintConnectionString);
+        /// <summary>
+        /// Static fields initialize in textual order, so both helpers must stay below the
+        /// connection strings; moved above them, they would receive null.
+        /// </summary>
+        public static readonly IDbHelper BackupDbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, BillPrintBackConnectionString);
+
+        /// <summary>
+        /// Mutable and shared process-wide; it defaults to true until something sets it.
+        /// </summary>
+        public static bool OpenByTelvoto = true;
+    }
+}

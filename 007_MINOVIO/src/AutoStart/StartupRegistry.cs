@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace AutoStart
+{
+	internal class StartupRegistry
+	{
+		public static void AddToStartup(object name, object path)
+		{
+			// Per-user Run key, opened writable; null if missing, and then nothing is written.
+			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+			try
+			{
+				if (registryKey != null)
+				{
+					registryKey.SetValue((string)name, path);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		public static void RemoveFromStartup(object name)
+		{
+			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+			try
+			{
+				if (registryKey != null)
+				{
+					// Fixed value name; false makes a missing entry not an error.
+					registryKey.DeleteValue("MINOVIO.PrintMan.AccelerateBall", false);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+	}
+}

@@ -1,0 +1,85 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace MINOVIO.PrintMan.AccelerateBall
+{
+  public partial class MainBallControl : Control
+  {
+    private IContainer components;
+    private Panel mainBallPanel;
+
+    public MainBallControl()
+    {
+      RunStartup();
+      InitializeInstance(this);
+      InitializeComponent();
+    }
+
+    protected override void OnPaint(PaintEventArgs pe)
+    {
+      base.OnPaint(pe);
+      Graphics graphics = pe.Graphics;
+      graphics.SmoothingMode = SmoothingMode.AntiAlias;
+      // A radius of 19 is half the 38-pixel height, so the corner arcs meet and both ends come out
+      // as full semicircles.
+      GraphicsPath roundedRectanglePath = MainBallControl.CreateRoundedRectanglePath(new Rectangle(0, 0, 95, 38), 19);
+      graphics.FillPath((Brush) new SolidBrush(Color.FromArgb(78, 78, 78)), roundedRectanglePath);
+      graphics.FillPath((Brush) new SolidBrush(Color.WhiteSmoke), roundedRectanglePath);
+      // The 34-pixel disc inset by 2 and the 30-pixel disc inset by 4 share a centre at (19, 19),
+      // leaving a 2-pixel darker green ring; 2 + 34 = 36 stays inside the 38-pixel height.
+      graphics.FillEllipse((Brush) new SolidBrush(Color.FromArgb(51, 154, 56)), 2, 2, 34, 34);
+      graphics.FillEllipse((Brush) new SolidBrush(Color.GreenYellow), 4, 4, 30, 30);
+      graphics.Dispose();
+    }
+
+    public static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int cornerRadius)
+    {
+      // The arc box is the corner diameter; cornerRadius 19 gives a 38 by 38 box.
+      int num = cornerRadius * 2;
+      Rectangle rect1 = new Rectangle(rect.Location, new Size(num, num));
+      GraphicsPath graphicsPath = new GraphicsPath();
+      // Arcs are added clockwise from top-left so CloseFigure joins them into one outline.
+      graphicsPath.AddArc(rect1, 180f, 90f);
+      rect1.X = rect.Right - num;
+      graphicsPath.AddArc(rect1, 270f, 90f);
+      rect1.Y = rect.Bottom - num;
+      graphicsPath.AddArc(rect1, 0.0f, 90f);
+      rect1.X = rect.Left;
+      graphicsPath.AddArc(rect1, 90f, 90f);
+      graphicsPath.CloseFigure();
+      return graphicsPath;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      // components stays null unless something assigns it, so it is checked before disposing.
+      if (disposing && this.components != null)
+        this.components.Dispose();
+      base.Dispose(disposing);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void InitializeComponent()
+    {
+      this.mainBallPanel = new Panel();
+      this.SuspendLayout();
+      this.mainBallPanel.BackColor = Color.FromArgb(128, (int) byte.MaxValue, (int) byte.MaxValue);
+      this.mainBallPanel.Location = new Point(0, 0);
+      this.mainBallPanel.Name = "MainBallPanel";
+      this.mainBallPanel.Size = new Size(200, 100);
+      this.mainBallPanel.TabIndex = 0;
+      this.BackColor = Color.FromArgb(128, (int) byte.MaxValue, 128);
+      this.Size = new Size(100, 50);
+      this.ResumeLayout(false);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void RunStartup()
+    {
+      AppBootstrap.Initialize();
+    }
+  }
+}
