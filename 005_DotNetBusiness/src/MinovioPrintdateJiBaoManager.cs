@@ -36,10 +36,10 @@ namespace DotNet.Business
         }
 
         /// <summary>
-        /// This constructor does not chain to the default one, so no helper, read helper or primary
-        /// key is set here.
+        /// 构造函数（指定表名）
         /// </summary>
         public MinovioPrintdateJiBaoManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }
@@ -157,7 +157,7 @@ namespace DotNet.Business
             // CurrentTableName was overridden.
             if (!string.IsNullOrEmpty(entity.Id))
             {
-                sqlBuilder.SetValue(BaseRoleEntity.FieldId, entity.Id);
+                sqlBuilder.SetValue(MinovioPrintdateJiBaoEntity.FieldId, entity.Id);
                 identity = entity.Id;
             }
             else if (DbHelper.CurrentDbType == CurrentDbType.Oracle)
@@ -385,12 +385,11 @@ namespace DotNet.Business
                         {
                             // A new record starts with print count "0", the requested number of
                             // copies, and the status for "no bag code yet". The creator and
-                            // departure fields come from BaseSystemInfo.UserInfo, not from this
-                            // manager's UserInfo.
+                            // departure fields come from this manager's UserInfo.
                             var spben = new MinovioPrintdateJiBaoEntity();
                             spben.Id = Guid.NewGuid().ToString("N");
-                            spben.Departurename = BaseSystemInfo.UserInfo.CompanyName;
-                            spben.Departurecode = BaseSystemInfo.UserInfo.CompanyCode;
+                            spben.Departurename = UserInfo.CompanyName;
+                            spben.Departurecode = UserInfo.CompanyCode;
                             spben.Firstcode = obj.JiBaoCode;
                             spben.Destinationtransfercentercode = obj.TransferCompanyCode;
                             spben.Destinationtransfercenter = obj.TransferCompany;
@@ -400,10 +399,10 @@ namespace DotNet.Business
                             spben.Jibao = obj.JiBao;
                             spben.Jibaocategory = obj.JiBaoCategory;
                             spben.CreateOn = DateTime.Now;
-                            spben.CreateSite = BaseSystemInfo.UserInfo.CompanyName;
-                            spben.CreateSiteId = BaseSystemInfo.UserInfo.CompanyId;
-                            spben.CreateUserId = BaseSystemInfo.UserInfo.Id;
-                            spben.CreateUserName = BaseSystemInfo.UserInfo.RealName;
+                            spben.CreateSite = UserInfo.CompanyName;
+                            spben.CreateSiteId = UserInfo.CompanyId;
+                            spben.CreateUserId = UserInfo.Id;
+                            spben.CreateUserName = UserInfo.RealName;
                             spben.Printstatus = PrintStatus.UnGetBagCode.ToDescription();
                             PrintDateJiBaoUtilities.Add(UserInfo, spben);
                             j++;
