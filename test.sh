@@ -6,11 +6,13 @@ need=""
 command -v mono >/dev/null || need="$need mono-complete"
 command -v xvfb-run >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
+command -v gcc >/dev/null || need="$need gcc"
 if [ -n "$need" ]; then
   export DEBIAN_FRONTEND=noninteractive
   apt-get update -qq && apt-get install -y -qq $need >/dev/null
 fi
 export MONO_IOMAP=all
+gcc -shared -fPIC -O2 -o stubs/msc/libmsc.so stubs/msc/msc.c   # 讯飞 msc.dll 的替身
 dotnet build MINOVIO.PrintMan.slnx -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)
 out=tests/bin/Debug

@@ -123,7 +123,7 @@ namespace DotNet.TTS
         public int rate;    //语音识别通过麦克风实时收音时候的采样率
         public string auf;  //实时收音的音频文件保存的地址
 
-        private WaveInStream wis;//实时录音对象
+        private IWaveIn wis;//实时录音对象
 
         /// <summary>
         /// Maximum bytes handed to the engine per write. At 16 kHz, 16-bit mono (32000 bytes per
@@ -171,7 +171,7 @@ namespace DotNet.TTS
         public iFlyISR(string config, string argument)
         {
             //实时语音识别的相关实现
-            wis = new WaveInStream(0, new WaveFormat(16000, 16, 1), null);
+            wis = Type.GetType("Mono.Runtime") == null ? new WaveInEvent { DeviceNumber = 0, WaveFormat = new WaveFormat(16000, 16, 1) } : (IWaveIn)new Microphone.WaveFileIn(new WaveFormat(16000, 16, 1));
             // Each captured microphone buffer is pushed to the engine as it arrives. The capture
             // format is 16 kHz, 16-bit, mono.
             wis.DataAvailable += new EventHandler<WaveInEventArgs>(wis_DataAvailable);
@@ -296,7 +296,7 @@ namespace DotNet.TTS
                         {
                             string resultStr = iFlyTTS.Ptr2Str(rslt);
 
-                            this.DataArrived(this, new DataArrivedEventArgs(resultStr));
+                            this.DataArrived?.Invoke(this, new DataArrivedEventArgs(resultStr));
 
                             // Accumulates every partial result so the complete text can be written
                             // to outFile.
@@ -322,7 +322,7 @@ namespace DotNet.TTS
                 audioStatus = AudioStatus.ISR_AUDIO_SAMPLE_LAST;
 
                 //类似于写入一帧的音频数据
-                errCode = ASRDll.QISRAudioWrite(sess_id, ptr, 1, audioStatus, ref epStatus, ref recogStatus);
+                errCode = ASRDll.QISRAudioWrite(sess_id, IntPtr.Zero, 0, audioStatus, ref epStatus, ref recogStatus);
                 if (errCode != 0)
                 {
                     throw new Exception("QISRAudioWrite write last audio err,errCode=" + ((ErrorCode)errCode).ToString("G"));
@@ -348,7 +348,7 @@ namespace DotNet.TTS
                     {
                         string resultStr = iFlyTTS.Ptr2Str(rsltptr);
 
-                        this.DataArrived(this, new DataArrivedEventArgs(resultStr));
+                        this.DataArrived?.Invoke(this, new DataArrivedEventArgs(resultStr));
 
                         ptrstring += resultStr;
                         
@@ -400,7 +400,7 @@ namespace DotNet.TTS
                 //释放语音识别的引擎的资源
                 errCode = ASRDll.QISRFini();
                 // ISREnd is raised whether recognition finished or failed.
-                this.ISREnd(this, new EventArgs());
+                this.ISREnd?.Invoke(this, new EventArgs());
                 
             }
         }
@@ -453,7 +453,7 @@ namespace DotNet.TTS
                 {
                     string resultStr = iFlyTTS.Ptr2Str(resultPtr);
 
-                    DataArrived(this, new DataArrivedEventArgs(resultStr));
+                    DataArrived?.Invoke(this, new DataArrivedEventArgs(resultStr));
 
                     Console.WriteLine("传完音频后返回结果！-->" + resultStr);
                 }
@@ -467,7 +467,7 @@ namespace DotNet.TTS
             errCode = ASRDll.QISRFini();
             // Raised only when the loop reached SPEECH_COMPLETE. Any exception above leaves the
             // session open and skips this event.
-            this.ISREnd(this, new EventArgs());
+            this.ISREnd?.Invoke(this, new EventArgs());
         }
         #endregion
 
@@ -536,14 +536,11 @@ namespace DotNet.TTS
                 {
                     string resultStr = iFlyTTS.Ptr2Str(rslt);
 
-                    this.DataArrived(this, new DataArrivedEventArgs(resultStr));
+                    this.DataArrived?.Invoke(this, new DataArrivedEventArgs(resultStr));
 
                     Console.WriteLine("服务器返回部分结果！-->" + resultStr);
                 }
             }
-            //每一帧音频延时500毫秒不要发送过快
-            System.Threading.Thread.Sleep(500);
-
             //释放缓冲区
             Marshal.FreeHGlobal(ptr);
         }
