@@ -1,0 +1,64 @@
+-- MINOVIO.PrintBill.db 的表结构：启动时执行，只建立还没有的表
+CREATE TABLE IF NOT EXISTS MINOVIO_PRINTDATE_JIBAO (
+    Id NVARCHAR(50) NOT NULL PRIMARY KEY,
+    Departurename NVARCHAR(100),
+    Departurecode NVARCHAR(50),
+    Destinationtransfercenter NVARCHAR(100),
+    Destinationtransfercentercode NVARCHAR(50),
+    Jibao NVARCHAR(100),
+    Bagcode NVARCHAR(50),
+    Jibaocategory NVARCHAR(50),
+    Firstcode NVARCHAR(50),
+    Printstatus NVARCHAR(50),
+    Printon DATETIME,
+    Remark NVARCHAR(200),
+    CreateUserId NVARCHAR(50),
+    CreateUserName NVARCHAR(50),
+    CreateSite NVARCHAR(100),
+    CreateSiteId NVARCHAR(50),
+    CreateOn DATETIME,
+    ModifiedUserId NVARCHAR(50),
+    ModifiedUserName NVARCHAR(50),
+    ModifiedSite NVARCHAR(100),
+    ModifiedSiteId NVARCHAR(50),
+    ModifiedOn DATETIME,
+    DeletionStateCode NVARCHAR(10),
+    Printnumber NVARCHAR(10),
+    Printcount NVARCHAR(10)
+);
+
+CREATE TABLE IF NOT EXISTS MINOVIO_PRINTDATE_JIBAO_LOG (
+    Id NVARCHAR(50) NOT NULL PRIMARY KEY,
+    TableCode NVARCHAR(100),
+    TableDescription NVARCHAR(100),
+    ColumnCode NVARCHAR(100),
+    ColumnDescription NVARCHAR(100),
+    RecordKey NVARCHAR(50),
+    OldValue NVARCHAR(2000),
+    NewValue NVARCHAR(2000),
+    CreateIP NVARCHAR(50),
+    CreateBy NVARCHAR(50),
+    CreateOn DATETIME
+);
+
+CREATE TABLE IF NOT EXISTS MINOVIO_BASE_JIBAO (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    JiBaoCode NVARCHAR(50),
+    JiBao NVARCHAR(100),
+    JiBaoCategory NVARCHAR(50),
+    TransferCompanyCode NVARCHAR(50),
+    TransferCompany NVARCHAR(100)
+);
+
+CREATE TABLE IF NOT EXISTS BaseParameter (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    CategoryCode NVARCHAR(50),
+    ParameterId NVARCHAR(50),
+    ParameterCode NVARCHAR(50),
+    ParameterContent TEXT
+);
+
+CREATE TABLE IF NOT EXISTS BaseSequence (
+    FullName NVARCHAR(100) NOT NULL PRIMARY KEY,
+    Sequence INTEGER
+);
