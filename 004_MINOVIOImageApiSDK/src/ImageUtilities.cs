@@ -36,7 +36,7 @@ namespace MINOVIO.ImageApiSDK
                         requestImageUrl = "http://imageserver.example:8080/";
                     }
                 }
-                return requestImageUrl;
+                return requestImageUrl.TrimEnd('/');
             }
             // A value set here replaces both the configured and the default address for every
             // caller in the process.
@@ -105,8 +105,6 @@ namespace MINOVIO.ImageApiSDK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, string imageBase64String, string systemCode, string categoryCode, int sortCode = 0)
         {
-            // RequestImageUrl may already end in "/" (the fallback does), so the built address can
-            // contain "//" before "api"; the service receives it as written.
             string requestUrl = ImageUtilities.RequestImageUrl + "/api/Image/Upload";
             var re = new JsonResult<string>();
             try
@@ -222,8 +220,7 @@ namespace MINOVIO.ImageApiSDK
                     stream.Read(bytes, 0, bytes.Length);
                     stream.Seek(0, SeekOrigin.Begin);
                     string base64String = Convert.ToBase64String(bytes);
-                    // sortCode is always sent as 0 here, whatever value the caller passes.
-                    re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, 0);
+                    re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, sortCode);
                 }
             }
             return re;
@@ -346,17 +343,16 @@ namespace MINOVIO.ImageApiSDK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetImageById(BaseUserInfo userInfo, string imgId, bool getThumbnail = true)
         {
-            // Builds a link only; no request is made. The host is fixed and does not follow
-            // RequestImageUrl.
+            // Builds a link only; no request is made. The host follows RequestImageUrl.
             string str = null;
             if (getThumbnail)
             {
                 // imgId is appended without URL encoding, so characters such as "&" change the
                 // query string.
-                str = "http://imageserver.example:8080/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
+                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
             }else
             {
-                str = "http://imageserver.example:8080/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
+                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
             }
             // An empty or null imgId always gives "", whatever getThumbnail is.
             if (string.IsNullOrEmpty(imgId))

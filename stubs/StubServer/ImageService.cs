@@ -9,7 +9,7 @@ using System.Linq;
 using System.Net;
 using DotNet.Utilities;
 
-namespace StubServer
+namespace Stubs
 {
     /// <summary>
     /// 图片服务

@@ -2,7 +2,7 @@
 using System;
 using System.Threading;
 
-namespace StubServer
+namespace Stubs
 {
     /// <summary>
     /// 替身服务器的入口

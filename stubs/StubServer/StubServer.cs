@@ -10,7 +10,7 @@ using System.Threading;
 using System.Web;
 using DotNet.Utilities;
 
-namespace StubServer
+namespace Stubs
 {
     /// <summary>
     /// 路由的处理方法
