@@ -72,3 +72,13 @@ namespace DevExpress.XtraBars.Helpers
         }
     }
 }
+
+namespace DevExpress.XtraBars.Navigation
+{
+    /// <summary>
+    /// 代码只引用了这个命名空间（using），没有用到其中的类型
+    /// </summary>
+    internal static class NamespaceHolder
+    {
+    }
+}

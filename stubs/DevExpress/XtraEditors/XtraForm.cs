@@ -21,5 +21,10 @@ namespace DevExpress.XtraEditors
         {
             return MessageBox.Show(text, caption, buttons, icon);
         }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
     }
 }

@@ -1,0 +1,177 @@
+// 替身：DevExpress.XtraEditors 的下拉编辑器（DevExpress 拿不到）：TextBox 右侧一个下拉按钮，下拉内容显示在无边框的弹出窗里
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>
+    /// 下拉窗口：显示时不抢焦点，编辑器仍可输入
+    /// </summary>
+    internal class PopupForm : Form
+    {
+        public PopupForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+        }
+
+        protected override bool ShowWithoutActivation => true;
+    }
+
+    /// <summary>
+    /// 带下拉的编辑器
+    /// </summary>
+    public abstract class PopupBaseEdit : TextEdit
+    {
+        private readonly PopupForm _popup = new PopupForm();
+
+        protected PopupBaseEdit()
+        {
+            var button = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
+            button.FlatAppearance.BorderSize = 0;
+            button.Click += (s, e) => { if (_popup.Visible) ClosePopup(); else ShowPopup(); };
+            Controls.Add(button);
+            _popup.Deactivate += (s, e) => ClosePopup();
+            LostFocus += (s, e) => BeginInvoke(new MethodInvoker(() => { if (!_popup.ContainsFocus) ClosePopup(); }));
+        }
+
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+
+        /// <summary>
+        /// 下拉内容
+        /// </summary>
+        internal abstract Control GetPopupControl();
+
+        /// <summary>
+        /// 在编辑器下方弹出下拉内容
+        /// </summary>
+        public void ShowPopup()
+        {
+            var control = GetPopupControl();
+            if (control == null || _popup.Visible)
+            {
+                return;
+            }
+            if (control.Parent != _popup)
+            {
+                _popup.Size = new Size(Math.Max(Width, control.Width), control.Height);
+                control.Dock = DockStyle.Fill;
+                control.Visible = true;
+                _popup.Controls.Add(control);
+            }
+            _popup.Location = PointToScreen(new Point(0, Height));
+            _popup.Show(FindForm());
+            Focus();
+        }
+
+        public void ClosePopup()
+        {
+            _popup.Hide();
+        }
+    }
+
+    /// <summary>
+    /// 下拉内容的容器：设计时放在窗体上，运行时只在下拉里显示
+    /// </summary>
+    public class PopupContainerControl : Panel, ISupportInitialize
+    {
+        public PopupContainerControl()
+        {
+            Visible = false;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>
+    /// 下拉显示 PopupContainerControl 的编辑器
+    /// </summary>
+    public class PopupContainerEdit : PopupBaseEdit
+    {
+        public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
+
+        internal override RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemPopupContainerEdit(this);
+        }
+
+        internal override Control GetPopupControl()
+        {
+            return Properties.PopupControl;
+        }
+    }
+
+    /// <summary>
+    /// 下拉显示数据表格的编辑器：单击一行或在行上按回车，取该行的显示列与值列
+    /// </summary>
+    public class GridLookUpEdit : PopupBaseEdit
+    {
+        private GridControl _grid;
+        private object _editValue;
+        private string _oldText = "";
+
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
+
+        public event ChangingEventHandler EditValueChanging;
+
+        /// <summary>
+        /// 选中行的值列的值
+        /// </summary>
+        public override object EditValue
+        {
+            get { return _editValue; }
+            set { _editValue = value; }
+        }
+
+        internal override RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemGridLookUpEdit(this);
+        }
+
+        internal override Control GetPopupControl()
+        {
+            if (_grid == null)
+            {
+                _grid = new GridControl { Size = new Size(Math.Max(Width, 300), 200), ReadOnly = true };
+                var view = Properties.View ?? new GridView();
+                _grid.MainView = view;
+                view.RowClick += (s, e) => SelectFocusedRow();
+                _grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) SelectFocusedRow(); };
+            }
+            if (_grid.DataSource != Properties.DataSource)
+            {
+                _grid.DataSource = Properties.DataSource;
+            }
+            return _grid;
+        }
+
+        private void SelectFocusedRow()
+        {
+            var view = (GridView)_grid.MainView;
+            var row = view.FocusedRowHandle;
+            if (row < 0)
+            {
+                return;
+            }
+            EditValue = Properties.ValueMember == null ? view.GetRow(row) : view.GetRowCellValue(row, Properties.ValueMember);
+            Text = Convert.ToString(Properties.DisplayMember == null ? EditValue : view.GetRowCellValue(row, Properties.DisplayMember));
+            ClosePopup();
+            Focus();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            EditValueChanging?.Invoke(this, new ChangingEventArgs(_oldText, Text));
+            _oldText = Text;
+            base.OnTextChanged(e);
+        }
+    }
+}
