@@ -1,3 +1,4 @@
+using DotNet.Model;
 using DotNet.Utilities;
 
 namespace MINOVIO.PrintMan.Utilities
@@ -31,5 +32,20 @@ namespace MINOVIO.PrintMan.Utilities
         /// Mutable and shared process-wide; it defaults to true until something sets it.
         /// </summary>
         public static bool OpenByTelvoto = true;
+
+        /// <summary>
+        /// 是否加载内嵌浏览器（官网标签页）
+        /// </summary>
+        public static bool LoadCefWebBrowser = false;
+
+        /// <summary>
+        /// 当前用户的联系方式（登录后设置）
+        /// </summary>
+        public static BaseUserContactEntity CurrentUserContact { get; set; }
+
+        /// <summary>
+        /// 当前用户的网点（登录后设置）
+        /// </summary>
+        public static BaseOrganizeEntity CurrentOrganize { get; set; }
     }
 }

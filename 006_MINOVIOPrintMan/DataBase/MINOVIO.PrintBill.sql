@@ -62,3 +62,111 @@ CREATE TABLE IF NOT EXISTS BaseSequence (
     FullName NVARCHAR(100) NOT NULL PRIMARY KEY,
     Sequence INTEGER
 );
+
+-- 主库版本（参数表 BaseParameter）
+INSERT INTO BaseParameter (CategoryCode, ParameterId, ParameterCode, ParameterContent)
+SELECT 'Bill', 'DBVersion', 'Synchronous', '1.0'
+WHERE NOT EXISTS (SELECT 1 FROM BaseParameter WHERE CategoryCode = 'Bill' AND ParameterId = 'DBVersion' AND ParameterCode = 'Synchronous');
+
+-- 用户中心：网点、用户、联系方式
+CREATE TABLE IF NOT EXISTS BaseOrganize (
+    Id TEXT PRIMARY KEY,
+    Code TEXT,
+    FullName TEXT,
+    Address TEXT,
+    OuterPhone TEXT,
+    Enabled INTEGER DEFAULT 1,
+    DeletionStateCode INTEGER DEFAULT 0,
+    CreateOn TEXT,
+    ModifiedOn TEXT
+);
+CREATE TABLE IF NOT EXISTS BaseUser (
+    Id TEXT PRIMARY KEY,
+    Code TEXT,
+    UserName TEXT,
+    RealName TEXT,
+    CompanyId TEXT,
+    CompanyCode TEXT,
+    CompanyName TEXT,
+    UserPassword TEXT,
+    Enabled INTEGER DEFAULT 1,
+    DeletionStateCode INTEGER DEFAULT 0,
+    CreateOn TEXT,
+    ModifiedOn TEXT
+);
+CREATE TABLE IF NOT EXISTS BaseUserContact (
+    Id TEXT PRIMARY KEY,
+    Mobile TEXT,
+    Telephone TEXT,
+    Email TEXT,
+    QQ TEXT,
+    WeChat TEXT,
+    WeChatOpenId TEXT,
+    WeChatValiated INTEGER DEFAULT 0,
+    CreateOn TEXT,
+    ModifiedOn TEXT
+);
+
+-- 打印模板
+CREATE TABLE IF NOT EXISTS BaseTemplate (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT,
+    FilePath TEXT,
+    ExpressId TEXT,
+    Width REAL,
+    Length REAL,
+    IsDefault INTEGER DEFAULT 0,
+    Remark TEXT,
+    CreateOn TEXT,
+    ModifiedOn TEXT
+);
+
+-- 面单
+CREATE TABLE IF NOT EXISTS BasePrintBill (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    ExpressId TEXT,
+    BillCode TEXT,
+    OrderId TEXT,
+    PrintCode TEXT,
+    PrintMark TEXT,
+    JiBao TEXT,
+    SendMan TEXT,
+    SendMobile TEXT,
+    SendCompany TEXT,
+    SendDepartment TEXT,
+    SendProvince TEXT,
+    SendCity TEXT,
+    SendCounty TEXT,
+    SendAddress TEXT,
+    SendPostcode TEXT,
+    SendDeparture TEXT,
+    SendDate TEXT,
+    ReceiveMan TEXT,
+    ReceiveMobile TEXT,
+    ReceiveCompany TEXT,
+    ReceiveProvince TEXT,
+    ReceiveCity TEXT,
+    ReceiveCounty TEXT,
+    ReceiveAddress TEXT,
+    ReceivePostcode TEXT,
+    ReceiveDestination TEXT,
+    AssignMan TEXT,
+    AssignManCode TEXT,
+    AssignManPhone TEXT,
+    AssignSiteCode TEXT,
+    AssignSiteName TEXT,
+    GoodsName TEXT,
+    Weight TEXT,
+    TotalNumber TEXT,
+    TranFee TEXT,
+    TOPAYMENT TEXT,
+    GOODS_PAYMENT TEXT,
+    PayType TEXT,
+    MonthCustomer TEXT,
+    ProductType TEXT,
+    IdCard TEXT,
+    Remark TEXT,
+    PrintStatus TEXT DEFAULT '0',
+    CreateOn TEXT,
+    ModifiedOn TEXT
+);

@@ -5,7 +5,6 @@ using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
 using MINOVIO.PrintMan.Utilities.Common;
-using MINOVIO.Bill.SDK;
 using MINOVIO.Order.Model;
 using MINOVIO.Order.SDK;
 namespace MINOVIO.PrintMan

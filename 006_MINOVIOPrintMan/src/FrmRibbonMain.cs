@@ -76,8 +76,8 @@ namespace MINOVIO.PrintMan
             {
                 if (Utilities.Config.OpenByTelvoto)
                 {                    
-                    InitForm();
                     CheckMenu();
+                    InitForm();
                 }
             }
             else
@@ -439,6 +439,8 @@ namespace MINOVIO.PrintMan
 
         private void FrmRibbonMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // 托盘图标先收起，否则程序结束时还留在托盘里
+            this.notifyIcon.Visible = false;
             // In the OpenByTelvoto mode, closing this form leaves the helper processes and the
             // application running. Otherwise both helpers are killed by process name and the whole
             // application exits.
@@ -842,6 +844,10 @@ namespace MINOVIO.PrintMan
                 }
             }
 
+            // 两种打开方式都从本地库读用户中心的资料（InitForm 要用）
+            BaseSystemInfo.UserCenterDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.UserCenterReadDbConnection = Utilities.Config.BillPrintConnectionString;
+
             this.notifyIcon.Visible = true;
             if (!MINOVIO.PrintMan.Utilities.Config.OpenByTelvoto)
             {
@@ -877,9 +883,6 @@ namespace MINOVIO.PrintMan
                 BaseSystemInfo.SoftFullName = "示例打印专家";
                 BaseSystemInfo.SoftName = BaseSystemInfo.SoftFullName;
                 BaseSystemInfo.SystemCode = "Base";
-
-                BaseSystemInfo.UserCenterDbType = CurrentDbType.SqlServer;
-                BaseSystemInfo.UserCenterReadDbConnection = Utilities.Config.BillPrintConnectionString;
 
                 Order.SDK.Config.AppKey = "YOUR_APP_KEY";
                 Order.SDK.Config.AppSecret = "YOUR_APP_SECRET";

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using DotNet.Model;
 using DotNet.Utilities;
@@ -56,6 +57,39 @@ namespace DotNet.Business
                 ReadDbHelper.MakeParameter(BaseParameterEntity.FieldParameterCode, parameterCode)
             };
             return BaseBusinessLogic.ConvertToString(ReadDbHelper.ExecuteScalar(sql, dbParameters));
+        }
+        #endregion
+
+        #region public int SetParameter(...) 保存参数
+        /// <summary>
+        /// 保存当前参数表里的参数内容：有就修改，没有就添加
+        /// </summary>
+        /// <param name="categoryCode">分类编号</param>
+        /// <param name="parameterId">参数主键</param>
+        /// <param name="parameterCode">参数编号</param>
+        /// <param name="parameterContent">参数内容</param>
+        public int SetParameter(string categoryCode, string parameterId, string parameterCode, string parameterContent)
+        {
+            var whereParameters = new[]
+            {
+                new KeyValuePair<string, object>(BaseParameterEntity.FieldCategoryCode, categoryCode),
+                new KeyValuePair<string, object>(BaseParameterEntity.FieldParameterId, parameterId),
+                new KeyValuePair<string, object>(BaseParameterEntity.FieldParameterCode, parameterCode)
+            };
+            var content = new Dictionary<string, object> { { BaseParameterEntity.FieldParameterContent, parameterContent } };
+            if (Exists(whereParameters))
+            {
+                return SetProperty(whereParameters, content);
+            }
+            var sqlBuilder = new SQLBuilder(DbHelper);
+            sqlBuilder.BeginInsert(CurrentTableName);
+            foreach (var parameter in whereParameters)
+            {
+                sqlBuilder.SetValue(parameter.Key, parameter.Value);
+            }
+            sqlBuilder.SetValue(BaseParameterEntity.FieldParameterContent, parameterContent);
+            sqlBuilder.EndInsert();
+            return 1;
         }
         #endregion
     }
