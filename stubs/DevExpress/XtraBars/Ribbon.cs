@@ -98,8 +98,8 @@ namespace DevExpress.XtraBars.Ribbon
 
         private Control BuildGroup(RibbonPageGroup group)
         {
-            var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Height = 90 };
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+            var box = new GroupBox { Text = group.Text, Height = 90 };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
             foreach (var item in group.ItemLinks)
             {
                 var button = item.Bind(new Button
@@ -115,6 +115,13 @@ namespace DevExpress.XtraBars.Ribbon
                 buttons.Controls.Add(button);
             }
             box.Controls.Add(buttons);
+            // 组宽随其中按钮的总宽，项显隐时重算
+            EventHandler fit = (s, e) => box.Width = Math.Max(buttons.GetPreferredSize(Size.Empty).Width, TextRenderer.MeasureText(group.Text, box.Font).Width) + 16;
+            foreach (Control button in buttons.Controls)
+            {
+                button.VisibleChanged += fit;
+            }
+            fit(this, EventArgs.Empty);
             return box;
         }
     }

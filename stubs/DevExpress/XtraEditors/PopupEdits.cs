@@ -20,34 +20,53 @@ namespace DevExpress.XtraEditors
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
+            TopMost = true;
         }
 
         protected override bool ShowWithoutActivation => true;
     }
 
     /// <summary>
-    /// 带下拉的编辑器
+    /// 带下拉的编辑器：可输入的组合框，单击下拉箭头时弹出自己的下拉内容
     /// </summary>
-    public abstract class PopupBaseEdit : TextEdit
+    public abstract class PopupBaseEdit : ComboBox
     {
         private readonly PopupForm _popup = new PopupForm();
 
         protected PopupBaseEdit()
         {
-            var button = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
-            button.FlatAppearance.BorderSize = 0;
-            button.Click += (s, e) => { if (_popup.Visible) ClosePopup(); else ShowPopup(); };
-            Controls.Add(button);
-            _popup.Deactivate += (s, e) => ClosePopup();
-            LostFocus += (s, e) => BeginInvoke(new MethodInvoker(() => { if (!_popup.ContainsFocus) ClosePopup(); }));
+            Properties = CreateProperties();
+            DropDownHeight = 1;
+            IntegralHeight = false;
+            // 焦点既不在编辑器也不在下拉里时收起
+            EventHandler closeIfLeft = (s, e) => BeginInvoke(new MethodInvoker(() => { if (!Focused && !_popup.ContainsFocus) ClosePopup(); }));
+            _popup.Deactivate += closeIfLeft;
+            LostFocus += closeIfLeft;
         }
 
-        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        public RepositoryItemButtonEdit Properties { get; }
+
+        public virtual object EditValue
+        {
+            get { return Text; }
+            set { Text = value?.ToString() ?? ""; }
+        }
+
+        internal abstract RepositoryItemButtonEdit CreateProperties();
 
         /// <summary>
         /// 下拉内容
         /// </summary>
         internal abstract Control GetPopupControl();
+
+        /// <summary>
+        /// 自带的下拉列表不用，换成自己的下拉内容
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            BeginInvoke(new MethodInvoker(() => { DroppedDown = false; ShowPopup(); }));
+        }
 
         /// <summary>
         /// 在编辑器下方弹出下拉内容
@@ -98,7 +117,7 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
 
-        internal override RepositoryItemTextEdit CreateProperties()
+        internal override RepositoryItemButtonEdit CreateProperties()
         {
             return new RepositoryItemPopupContainerEdit(this);
         }
@@ -131,7 +150,7 @@ namespace DevExpress.XtraEditors
             set { _editValue = value; }
         }
 
-        internal override RepositoryItemTextEdit CreateProperties()
+        internal override RepositoryItemButtonEdit CreateProperties()
         {
             return new RepositoryItemGridLookUpEdit(this);
         }
