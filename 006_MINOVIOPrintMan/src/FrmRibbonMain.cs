@@ -812,8 +812,8 @@ namespace MINOVIO.PrintMan
 
         /// <summary>
         /// Sets up the logged-on session. The OpenByTelvoto mode also reports online status, loads
-        /// configuration and registers libraries. The other mode only shows the tray icon and
-        /// maximises.
+        /// configuration and registers libraries. The other mode only points the user centre at the
+        /// local database, shows the tray icon and maximises.
         /// </summary>
         public void CheckMenu()
         {
