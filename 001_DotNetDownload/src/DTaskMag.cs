@@ -60,6 +60,7 @@ namespace DotNet.Download
         {
             m_strDTaskListFile = taskListFileName;
             m_dTaskList = new DTaskList();
+            m_taskListControl = new TaskListControl();
         }
 
         private bool bHodding;

@@ -353,6 +353,7 @@ namespace DotNet.Download
             this.QueueTask.Clear();
             this.WaittingTasks.Clear();
             this.CompletedTasks.Clear();
+            this.FailedTasks.Clear();
         }
         #endregion
 
@@ -419,11 +420,12 @@ namespace DotNet.Download
             {
                 this.ReplaceTaskUrl(e);
             }
-            // An empty URL after replacement stops every waiting and running task as failed, not
-            // just this one.
+            // An empty URL after replacement stops every waiting and running task as failed, and
+            // this one too.
             if (string.IsNullOrEmpty(e.URL))
             {
                 this.Stop(true);
+                e.TaskState = DTaskState.Failed;
                 LogUtilities.WriteLine("无可用下载地址或所有下载地址都因错误导致不可用");
             }
             else

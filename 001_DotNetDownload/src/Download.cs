@@ -166,6 +166,11 @@ namespace DotNet.Download
             // Due time 0 makes the first tick start immediately; the period is 10 ms.
             this._timer = new System.Threading.Timer(delegate (object e)
             {
+                // Ticks already queued when the timer was disposed are dropped.
+                if (!this._isRun)
+                {
+                    return;
+                }
                 try
                 {
                     this.StatSpeek();
@@ -203,9 +208,9 @@ namespace DotNet.Download
                         this._taskMag.SaveTaskList();
                     }
                     this._taskMag.Hodding = false;
-                    foreach (DTask task in this._taskMag.TaskListControl.FIPW5FmGa().FindAll(delegate (DTask p)
+                    foreach (DTask task in this._taskMag.TaskListControl.GetLocksetRunningTask().FindAll(delegate (DTask p)
                     {
-                        if (p.TaskState != DTaskState.Parse && p.TaskState != DTaskState.Start)
+                        if (p.TaskState != DTaskState.Completed && p.TaskState != DTaskState.Start)
                         {
                             return false;
                         }
@@ -280,7 +285,7 @@ namespace DotNet.Download
                             }
                         }
                     }
-                    else if ((System.DateTime.Now.Subtract(LastCheckTime).TotalSeconds > 5.0) && (this._taskMag.TaskListControl.FIPW5FmGa().Count > 0))
+                    else if ((System.DateTime.Now.Subtract(LastCheckTime).TotalSeconds > 5.0) && (this._taskMag.TaskListControl.GetLocksetRunningTask().Count > 0))
                     {
                         try
                         {
@@ -288,7 +293,7 @@ namespace DotNet.Download
                             // are still short of Size. Only if there are none are tasks whose
                             // threads have all stopped, or still have unstarted threads, restarted
                             // with true.
-                            List<DTask> list = (from p in this._taskMag.TaskListControl.FIPW5FmGa()
+                            List<DTask> list = (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
                                         where (p.TaskConfigs.Count == 0) && p.IsInitialized && (p.DownloadSize < p.Size) && (p.TaskState == DTaskState.Start)
                                         select p).ToList();
                             if ((list != null) && (list.Count() != 0))
@@ -300,7 +305,7 @@ namespace DotNet.Download
                             }
                             else
                             {
-                                foreach (DTask task3 in (from p in this._taskMag.TaskListControl.FIPW5FmGa()
+                                foreach (DTask task3 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
                                                         where p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.eq49pcOP4().ThreadState != ThreadState.Stopped;
@@ -309,7 +314,7 @@ namespace DotNet.Download
                                 {
                                     task3.ReStartTask(true);
                                 }
-                                foreach (DTask task4 in (from p in this._taskMag.TaskListControl.FIPW5FmGa()
+                                foreach (DTask task4 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
                                                         where (p.TaskState == DTaskState.Start) && p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.eq49pcOP4().ThreadState == ThreadState.Unstarted;
@@ -325,7 +330,7 @@ namespace DotNet.Download
                             LogUtilities.WriteException(exception2);
                         }
                     }
-                    decimal curCount = this._taskMag.TaskListControl.GetWaitingTasks().Count+ this._taskMag.TaskListControl.FIPW5FmGa().Count;
+                    decimal curCount = this._taskMag.TaskListControl.GetWaitingTasks().Count+ this._taskMag.TaskListControl.GetLocksetRunningTask().Count;
                     // A MaxTask of 0 is treated as a limit of 10 waiting plus active tasks. Failed
                     // tasks are retried only while there is room under the limit.
                     if ((curCount < this._taskMag.TaskListControl.MaxTask) || ((this._taskMag.TaskListControl.MaxTask == 0) && (curCount < 10)))
@@ -355,7 +360,7 @@ namespace DotNet.Download
                     }
                     // Completion is judged by the completed count matching the whole task list,
                     // and every completed task is checked again with CheckCRC32(true).
-                    if (this._statTask == this._taskMag.TaskList.Count)
+                    if (this._statTask == this._taskMag.TaskList.Count && this._statTask > 0)
                     {
                         if (this._taskMag.TaskListControl.GetCompletedTasks().Where(delegate (DTask p)
                         {
@@ -366,6 +371,7 @@ namespace DotNet.Download
                             // The return skips the rest of this tick.
                             this.OnComplete();
                             this._timer.Dispose();
+                            this._isRun = false;
                             return;
                         }
                         else
@@ -381,7 +387,7 @@ namespace DotNet.Download
                             }
                         }
                     }
-                    this._taskMag.TaskListControl.pavpAV00b();
+                    this._taskMag.TaskListControl.Stage();
                 }
                 catch (Exception exception3)
                 {
@@ -460,11 +466,13 @@ namespace DotNet.Download
         /// </summary>
         public void Start(DTask task)
         {
+            // The task is queued before the scheduler starts, whose first tick would otherwise
+            // still see it as failed.
+            this._taskMag.TaskListControl.RetryTask(task);
             if (!this._isRun)
             {
                 this.Run();
             }
-            this._taskMag.TaskListControl.RetryTask(task);
         }
 
         /// <summary>
@@ -489,11 +497,12 @@ namespace DotNet.Download
         /// </summary>
         public void StartRetry()
         {
+            // Failed tasks are queued again before the scheduler starts, as in Start(DTask).
+            this._taskMag.TaskListControl.StartRetry();
             if (!this._isRun)
             {
                 this.Run();
             }
-            this._taskMag.TaskListControl.StartRetry();
         }
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace DotNet.Download
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            for (int i = 0; i < 5; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16)); // 没有 MsgBox.resx：5 个空白图标
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "point_blue.ico");
             this.imageList1.Images.SetKeyName(1, "point_cyan.ico");

@@ -100,9 +100,9 @@ namespace DotNet.Download
                 {
                     using (FileStream stream3 = new FileStream(fileToZip, FileMode.Open, FileAccess.Read))
                     {
-                        // The entry is named after the text following the last backslash, so the
-                        // archive holds only the bare file name with no folders.
-                        ZipEntry entry = new ZipEntry(fileToZip.Substring(fileToZip.LastIndexOf(@"\") + 1));
+                        // The entry is named after the text following the last backslash or slash,
+                        // so the archive holds only the bare file name with no folders.
+                        ZipEntry entry = new ZipEntry(fileToZip.Substring(fileToZip.LastIndexOfAny(@"\/".ToCharArray()) + 1));
                         stream.PutNextEntry(entry);
                         // The level is set after PutNextEntry. Values run from 0, no compression,
                         // to 9, the highest; the two-argument overload uses 5.
@@ -242,7 +242,10 @@ namespace DotNet.Download
                     return new GZipOutputStream(s);
 
                 case ConvertType.Zip:
-                    return new ZipOutputStream(s);
+                    // A zip stream takes data only inside an entry.
+                    ZipOutputStream zip = new ZipOutputStream(s);
+                    zip.PutNextEntry(new ZipEntry("data"));
+                    return zip;
             }
             // Any value not matched above falls back to GZip. GetStreamb must keep the same
             // mapping or round trips fail.
@@ -261,7 +264,9 @@ namespace DotNet.Download
                     return new GZipInputStream(e);
 
                 case ConvertType.Zip:
-                    return new ZipInputStream(e);
+                    ZipInputStream unzip = new ZipInputStream(e);
+                    unzip.GetNextEntry();
+                    return unzip;
             }
             return new GZipInputStream(e);
         }
