@@ -25,7 +25,7 @@ namespace DevExpress.XtraTabbedMdi
             TabPage = tabPage;
         }
 
-        public Form MdiChild { get; }
+        internal Form MdiChild { get; }
         internal TabPage TabPage { get; }
     }
 

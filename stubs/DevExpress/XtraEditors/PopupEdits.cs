@@ -46,12 +46,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemButtonEdit Properties { get; }
 
-        public virtual object EditValue
-        {
-            get { return Text; }
-            set { Text = value?.ToString() ?? ""; }
-        }
-
         internal abstract RepositoryItemButtonEdit CreateProperties();
 
         /// <summary>
@@ -134,8 +128,6 @@ namespace DevExpress.XtraEditors
     public class GridLookUpEdit : PopupBaseEdit
     {
         private GridControl _grid;
-        private object _editValue;
-        private string _oldText = "";
 
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
 
@@ -144,11 +136,7 @@ namespace DevExpress.XtraEditors
         /// <summary>
         /// 选中行的值列的值
         /// </summary>
-        public override object EditValue
-        {
-            get { return _editValue; }
-            set { _editValue = value; }
-        }
+        public object EditValue { get; set; }
 
         internal override RepositoryItemButtonEdit CreateProperties()
         {
@@ -188,8 +176,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnTextChanged(EventArgs e)
         {
-            EditValueChanging?.Invoke(this, new ChangingEventArgs(_oldText, Text));
-            _oldText = Text;
+            EditValueChanging?.Invoke(this, new ChangingEventArgs());
             base.OnTextChanged(e);
         }
     }

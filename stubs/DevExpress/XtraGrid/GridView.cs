@@ -206,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return dataSourceIndex;
         }
 
-        public object GetRow(int rowHandle)
+        internal object GetRow(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < RowCount ? GridControl.Rows[rowHandle].DataBoundItem : null;
         }
