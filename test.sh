@@ -13,6 +13,7 @@ if [ -n "$need" ]; then
 fi
 export MONO_IOMAP=all
 gcc -shared -fPIC -O2 -o stubs/msc/libmsc.so stubs/msc/msc.c   # 讯飞 msc.dll 的替身
+gcc -shared -fPIC -O2 -o stubs/user32/libuser32.so stubs/user32/user32.c   # Windows user32.dll（窗口消息）的替身
 dotnet build MINOVIO.PrintMan.slnx -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)
 out=tests/bin/Debug

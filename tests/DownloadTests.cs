@@ -9,6 +9,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using DotNet.Download;
+using WindowMessaging;
 using Xunit;
 
 namespace MINOVIO.PrintMan.Tests
@@ -225,6 +226,26 @@ namespace MINOVIO.PrintMan.Tests
             {
                 Assert.Equal(DialogResult.Yes, box.ShowMsgBox("消息", "标题", MsgBoxButtons.YESNO, true, 1));
             }
+        }
+
+        [Fact]
+        public void MessageWindow_DispatchesItsMessageToTheEventsHandler()
+        {
+            MessageWindow window = new MessageWindow();
+            MessageWindow.MessageEvent started = (MessageWindow.MessageEvent)1;
+            int calls = 0;
+            MessageWindow.MessageHandler handler = (ref Message m) => { calls++; m.Result = (IntPtr)7; };
+            window.AddHandler(started, handler);
+            Message message = Message.Create(IntPtr.Zero, MessageWindow.GetMessageId(), (IntPtr)1, IntPtr.Zero);
+            window.WndProc(ref message);
+            Assert.Equal((IntPtr)7, message.Result);
+
+            Message other = Message.Create(IntPtr.Zero, MessageWindow.GetMessageId(), (IntPtr)2, IntPtr.Zero);
+            window.WndProc(ref other);
+            window.RemoveHandler(started, handler);
+            window.WndProc(ref message);
+            Assert.Equal(1, calls);
+            Assert.True(MessageWindow.GetMessageId() >= 0xC000);
         }
     }
 }

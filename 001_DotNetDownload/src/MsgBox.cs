@@ -350,8 +350,11 @@ namespace DotNet.Download
         private void MsgBox_Load(object sender, EventArgs e)
         {
             // Runs once, when the form is first shown, after the button and countdown panels have
-            // been shown.
-            this.Height = this.Height + 80;
+            // been shown. The size is fixed from here: Mono lays out an AutoSize form's docked
+            // panels in its preferred size, which leaves the message panel no room.
+            int height = this.Height;
+            this.AutoSize = false;
+            this.Height = height + 80;
         }
 
         #region 非托管方法
