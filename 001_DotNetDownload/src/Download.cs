@@ -367,11 +367,11 @@ namespace DotNet.Download
                             return !p.CheckCRC32(true);
                         }).Count() == 0)
                         {
-                            // When all checks pass, Completed is raised and the timer disposed.
-                            // The return skips the rest of this tick.
-                            this.OnComplete();
+                            // When all checks pass, the timer is disposed and Completed raised, so
+                            // a handler may start again. The return skips the rest of this tick.
                             this._timer.Dispose();
                             this._isRun = false;
+                            this.OnComplete();
                             return;
                         }
                         else
