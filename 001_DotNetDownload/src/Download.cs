@@ -358,8 +358,9 @@ namespace DotNet.Download
                             }
                         }
                     }
-                    // Completion is judged by the completed count matching the whole task list,
-                    // and every completed task is checked again with CheckCRC32(true).
+                    // Completion is judged by the completed count matching the whole task list
+                    // (of at least one task), and every completed task is checked again with
+                    // CheckCRC32(true).
                     if (this._statTask == this._taskMag.TaskList.Count && this._statTask > 0)
                     {
                         if (this._taskMag.TaskListControl.GetCompletedTasks().Where(delegate (DTask p)
