@@ -1,4 +1,4 @@
-// 替身：DevExpress.XtraEditors 的下拉编辑器（DevExpress 拿不到）：TextBox 右侧一个下拉按钮，下拉内容显示在无边框的弹出窗里
+// 替身：DevExpress.XtraEditors 的下拉编辑器（DevExpress 拿不到）：可输入的 ComboBox，下拉箭头弹出无边框的下拉窗，里面是下拉内容
 using System;
 using System.ComponentModel;
 using System.Drawing;
