@@ -10,6 +10,11 @@ namespace MINOVIO.Order.SDK
     public static class Config
     {
         /// <summary>
+        /// 平台网址（替身不连它，数据在下面的本机文件里）
+        /// </summary>
+        public static string OrderUrl = string.Empty;
+
+        /// <summary>
         /// 应用键
         /// </summary>
         public static string AppKey = string.Empty;

@@ -8,8 +8,8 @@ namespace AutoStart
 	{
 		public static void AddToStartup(object name, object path)
 		{
-			// Per-user Run key, opened writable; null if missing, and then nothing is written.
-			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+			// Per-user Run key, opened writable, created if missing (Mono's emulated registry starts without it).
+			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
 			try
 			{
 				if (registryKey != null)
@@ -30,8 +30,8 @@ namespace AutoStart
 			{
 				if (registryKey != null)
 				{
-					// Fixed value name; false makes a missing entry not an error.
-					registryKey.DeleteValue("MINOVIO.PrintMan.AccelerateBall", false);
+					// false makes a missing entry not an error.
+					registryKey.DeleteValue((string)name, false);
 				}
 			}
 			catch (Exception ex)

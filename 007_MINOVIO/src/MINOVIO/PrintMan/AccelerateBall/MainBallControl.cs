@@ -14,7 +14,6 @@ namespace MINOVIO.PrintMan.AccelerateBall
     public MainBallControl()
     {
       RunStartup();
-      InitializeInstance(this);
       InitializeComponent();
     }
 
@@ -79,7 +78,6 @@ namespace MINOVIO.PrintMan.AccelerateBall
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void RunStartup()
     {
-      AppBootstrap.Initialize();
     }
   }
 }

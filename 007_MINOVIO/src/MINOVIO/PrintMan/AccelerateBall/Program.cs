@@ -13,7 +13,7 @@ namespace MINOVIO.PrintMan.AccelerateBall
 			System.Windows.Forms.Application.EnableVisualStyles();
 			// Must run before any window is created, or it throws.
 			System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-			MINOVIO.Order.SDK.Config.OrderUrl = "http://order.example:8001";
+			MINOVIO.Order.SDK.Config.OrderUrl = System.Configuration.ConfigurationManager.AppSettings["OrderUrl"];
 			MINOVIO.Order.SDK.Config.AppKey = "YOUR_APP_KEY";
 			MINOVIO.Order.SDK.Config.AppSecret = "YOUR_APP_SECRET";
 			// Attached before Run so errors from the first form are logged too.
