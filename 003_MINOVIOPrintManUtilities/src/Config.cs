@@ -47,5 +47,15 @@ namespace MINOVIO.PrintMan.Utilities
         /// 当前用户的网点（登录后设置）
         /// </summary>
         public static BaseOrganizeEntity CurrentOrganize { get; set; }
+
+        /// <summary>
+        /// 大头笔的二段码（第二段，段间用空格或“-”分开）的字符，做水印图片用；不到三个字符时为 null
+        /// </summary>
+        /// <param name="printMark">大头笔</param>
+        public static char[] GetErDuanMaWaterText(string printMark)
+        {
+            var segments = printMark.Split(new[] { ' ', '-' }, System.StringSplitOptions.RemoveEmptyEntries);
+            return segments.Length > 1 && segments[1].Length >= 3 ? segments[1].ToCharArray() : null;
+        }
     }
 }

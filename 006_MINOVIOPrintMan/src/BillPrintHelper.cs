@@ -1,8 +1,13 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.ServiceProcess;
+using System.Windows.Forms;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
+using MINOVIO.PrintMan.Model;
 using MINOVIO.PrintMan.Utilities;
 
 namespace MINOVIO.PrintMan
@@ -67,5 +72,112 @@ namespace MINOVIO.PrintMan
             var parameterManager = new BaseParameterManager(DbHelper, BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
             parameterManager.SetParameter("System", "AutoRun", "System", isAutoRun.ToString());
         }
+
+        #region 打印
+        /// <summary>
+        /// 面单图片的保存文件夹
+        /// </summary>
+        public static string SaveFilePath
+        {
+            get { return Path.Combine(Application.StartupPath, "BillImage"); }
+        }
+
+        /// <summary>
+        /// 读取本地的系统参数，没有时返回空字符串
+        /// </summary>
+        /// <param name="parameterId">参数主键</param>
+        private static string GetSystemParameter(string parameterId)
+        {
+            var parameterManager = new BaseParameterManager(DbHelper, BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
+            return parameterManager.GetParameter("System", parameterId, "System");
+        }
+
+        /// <summary>
+        /// 默认打印模板：设置了就用设置的，否则用程序旁的 Template/Default.grf
+        /// </summary>
+        public static string GetDefaultTemplatePath()
+        {
+            string templatePath = GetSystemParameter("DefaultTemplate");
+            return string.IsNullOrEmpty(templatePath) ? Path.Combine(Application.StartupPath, "Template", "Default.grf") : templatePath;
+        }
+
+        /// <summary>
+        /// 默认打印机：设置了就用设置的，否则用系统的默认打印机
+        /// </summary>
+        public static string GetDefaultPrinter()
+        {
+            string printerName = GetSystemParameter("DefaultPrinter");
+            return string.IsNullOrEmpty(printerName) ? new PrinterSettings().PrinterName : printerName;
+        }
+
+        /// <summary>
+        /// 隐私面单设置（没有设置时都不隐藏）
+        /// </summary>
+        public static BasePrivacyBillConfigEntity GetPrivacyBillConfig()
+        {
+            string json = GetSystemParameter("PrivacyBill");
+            return string.IsNullOrEmpty(json) ? new BasePrivacyBillConfigEntity() : JsonUtilities.FastFromJson<BasePrivacyBillConfigEntity>(json);
+        }
+
+        /// <summary>
+        /// 打印设置（没有设置时都不打开）
+        /// </summary>
+        public static BasePrintSettingConfigEntity GetPrintSetting()
+        {
+            string json = GetSystemParameter("PrintSetting");
+            return string.IsNullOrEmpty(json) ? new BasePrintSettingConfigEntity() : JsonUtilities.FastFromJson<BasePrintSettingConfigEntity>(json);
+        }
+
+        /// <summary>
+        /// 隐藏电话中间四位，如 138****5678
+        /// </summary>
+        /// <param name="telephone">电话</param>
+        public static string FuzzyTelephone(string telephone)
+        {
+            if (string.IsNullOrEmpty(telephone) || telephone.Length < 7)
+            {
+                return telephone;
+            }
+            return telephone.Substring(0, 3) + "****" + telephone.Substring(telephone.Length - 4);
+        }
+
+        /// <summary>
+        /// 只留姓名的第一个字，如 张**
+        /// </summary>
+        /// <param name="userName">姓名</param>
+        public static string FuzzyUserName(string userName)
+        {
+            if (string.IsNullOrEmpty(userName))
+            {
+                return userName;
+            }
+            return userName.Substring(0, 1) + new string('*', userName.Length - 1);
+        }
+
+        /// <summary>
+        /// 二段码一个字符的水印图片（程序旁 WaterMark 文件夹，没有时画出来）
+        /// </summary>
+        /// <param name="text">字符</param>
+        /// <param name="size">大小（倍数）</param>
+        /// <returns>图片文件</returns>
+        public static string GetWaterMarkImage(string text, int size)
+        {
+            string folder = Path.Combine(Application.StartupPath, "WaterMark");
+            string fileName = Path.Combine(folder, ((int)text[0]).ToString() + "_" + size + ".png");
+            if (!File.Exists(fileName))
+            {
+                Directory.CreateDirectory(folder);
+                using (var bitmap = new Bitmap(20 * size, 20 * size))
+                using (var graphics = Graphics.FromImage(bitmap))
+                using (var font = new Font(FontFamily.GenericSansSerif, 12 * size, FontStyle.Bold, GraphicsUnit.Pixel))
+                {
+                    graphics.Clear(Color.White);
+                    graphics.DrawString(text, font, Brushes.Black, 0, 0);
+                    bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            return fileName;
+        }
+        #endregion
     }
 }

@@ -18,7 +18,6 @@ using MINOVIO.PrintMan.Model;
 using MINOVIO.PrintMan.Properties;
 using MINOVIO.PrintMan.Utilities;
 using MINOVIO.PrintMan.Utilities.Common;
-using MINOVIO.PrintMan.Utilities.Common.Db.Db_DataBakService;
 
 namespace MINOVIO.PrintMan
 {
@@ -136,10 +135,10 @@ namespace MINOVIO.PrintMan
         {
             string strSql = "";
 
-            // When Config.OpenByTelvoto is set, every record is listed whatever the printStatus.
+            // When Config.OpenByTelvoto is set, or printStatus is All, every record is listed.
             // Every branch must alias the same column set, because BindGridData and
             // GetCheckedRecord look columns up by these Chinese names.
-            if (Config.OpenByTelvoto)
+            if (Config.OpenByTelvoto || printStatus == PrintStatusEnum.All)
             {
                 strSql = string.Format(@" SELECT
                                     Id,
@@ -309,9 +308,9 @@ namespace MINOVIO.PrintMan
         {
             string strSql = "";
 
-            if (Config.OpenByTelvoto)
+            if (Config.OpenByTelvoto || printStatus == PrintStatusEnum.All)
             {
-                // When Config.OpenByTelvoto is set, printStatus is ignored and every record is
+                // When Config.OpenByTelvoto is set, or printStatus is All, every record is
                 // counted.
                 strSql = string.Format(@"SELECT COUNT(*) FROM {0} ", BasePrintBillEntity.TableName);
             }

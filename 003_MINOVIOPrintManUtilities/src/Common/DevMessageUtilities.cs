@@ -27,5 +27,23 @@ namespace MINOVIO.PrintMan.Utilities.Common
         {
             XtraMessageBox.Show(message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>
+        /// 警告
+        /// </summary>
+        /// <param name="message">信息</param>
+        public static void ShowWarning(string message)
+        {
+            XtraMessageBox.Show(message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// 错误
+        /// </summary>
+        /// <param name="message">信息</param>
+        public static void ShowError(string message)
+        {
+            XtraMessageBox.Show(message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 }

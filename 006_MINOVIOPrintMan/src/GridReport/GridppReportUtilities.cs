@@ -12,10 +12,10 @@ using MINOVIO.Order.Model.Enum;
 using MINOVIO.Order.SDK;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Model;
-using MINOVIO.PrintMan.Model.Entity;
 using MINOVIO.PrintMan.PrinterHelperExtend;
 using MINOVIO.PrintMan.Utilities;
 using MINOVIO.PrintMan.Utilities.Common;
+using Config = MINOVIO.PrintMan.Utilities.Config;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 

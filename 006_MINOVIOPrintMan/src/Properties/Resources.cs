@@ -22,5 +22,21 @@ namespace MINOVIO.PrintMan.Properties
         {
             get { return new Bitmap(32, 32); }
         }
+
+        /// <summary>
+        /// 面单列表收件人列的合计格式（记录数）
+        /// </summary>
+        internal static string FrmPrintData_GridDataBind_
+        {
+            get { return "共{0}条"; }
+        }
+
+        /// <summary>
+        /// 面单列表数值列的合计格式
+        /// </summary>
+        internal static string FrmPrintData_GridDataBind__0_
+        {
+            get { return "{0}"; }
+        }
     }
 }

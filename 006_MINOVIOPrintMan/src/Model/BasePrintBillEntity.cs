@@ -1,0 +1,256 @@
+using System;
+
+namespace MINOVIO.PrintMan.Model
+{
+    /// <summary>
+    /// 面单（本地表 BasePrintBill；备份库里同一张表是打印历史）
+    /// </summary>
+    [Serializable]
+    public class BasePrintBillEntity
+    {
+        /// <summary>
+        /// 表名
+        /// </summary>
+        public static string TableName = "BasePrintBill";
+
+        /// <summary>
+        /// 主键
+        /// </summary>
+        public decimal Id { get; set; }
+
+        /// <summary>
+        /// 单号
+        /// </summary>
+        public string BillCode { get; set; }
+
+        /// <summary>
+        /// 订单号
+        /// </summary>
+        public string OrderId { get; set; }
+
+        /// <summary>
+        /// 大头笔
+        /// </summary>
+        public string PrintMark { get; set; }
+
+        /// <summary>
+        /// 集包
+        /// </summary>
+        public string JiBao { get; set; }
+
+        /// <summary>
+        /// 取件码
+        /// </summary>
+        public string PrintCode { get; set; }
+
+        /// <summary>
+        /// 发件人姓名
+        /// </summary>
+        public string SendMan { get; set; }
+
+        /// <summary>
+        /// 发件电话
+        /// </summary>
+        public string SendMobile { get; set; }
+
+        /// <summary>
+        /// 发件单位
+        /// </summary>
+        public string SendCompany { get; set; }
+
+        /// <summary>
+        /// 发件详细地址
+        /// </summary>
+        public string SendAddress { get; set; }
+
+        /// <summary>
+        /// 发件日期
+        /// </summary>
+        public string SendDate { get; set; }
+
+        /// <summary>
+        /// 发件省份
+        /// </summary>
+        public string SendProvince { get; set; }
+
+        /// <summary>
+        /// 发件城市
+        /// </summary>
+        public string SendCity { get; set; }
+
+        /// <summary>
+        /// 发件区县
+        /// </summary>
+        public string SendCounty { get; set; }
+
+        /// <summary>
+        /// 始发地
+        /// </summary>
+        public string SendDeparture { get; set; }
+
+        /// <summary>
+        /// 发件网点
+        /// </summary>
+        public string SendSite { get; set; }
+
+        /// <summary>
+        /// 发件邮编
+        /// </summary>
+        public string SendPostcode { get; set; }
+
+        /// <summary>
+        /// 收件人姓名
+        /// </summary>
+        public string ReceiveMan { get; set; }
+
+        /// <summary>
+        /// 收件电话
+        /// </summary>
+        public string ReceiveMobile { get; set; }
+
+        /// <summary>
+        /// 收件人单位
+        /// </summary>
+        public string ReceiveCompany { get; set; }
+
+        /// <summary>
+        /// 收件人详细地址
+        /// </summary>
+        public string ReceiveAddress { get; set; }
+
+        /// <summary>
+        /// 收件省份
+        /// </summary>
+        public string ReceiveProvince { get; set; }
+
+        /// <summary>
+        /// 收件城市
+        /// </summary>
+        public string ReceiveCity { get; set; }
+
+        /// <summary>
+        /// 收件区县
+        /// </summary>
+        public string ReceiveCounty { get; set; }
+
+        /// <summary>
+        /// 目的地
+        /// </summary>
+        public string ReceiveDestination { get; set; }
+
+        /// <summary>
+        /// 收件人邮编
+        /// </summary>
+        public string ReceivePostcode { get; set; }
+
+        /// <summary>
+        /// 物品类型
+        /// </summary>
+        public string GoodsName { get; set; }
+
+        /// <summary>
+        /// 重量
+        /// </summary>
+        public string Weight { get; set; }
+
+        /// <summary>
+        /// 数量
+        /// </summary>
+        public string TotalNumber { get; set; }
+
+        /// <summary>
+        /// 运费
+        /// </summary>
+        public string TranFee { get; set; }
+
+        /// <summary>
+        /// 长
+        /// </summary>
+        public string Length { get; set; }
+
+        /// <summary>
+        /// 宽
+        /// </summary>
+        public string Width { get; set; }
+
+        /// <summary>
+        /// 高
+        /// </summary>
+        public string Height { get; set; }
+
+        /// <summary>
+        /// 产品类型
+        /// </summary>
+        public string ProductType { get; set; }
+
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// 身份证
+        /// </summary>
+        public string IdCard { get; set; }
+
+        /// <summary>
+        /// 是否实名
+        /// </summary>
+        public string IsAuth { get; set; }
+
+        /// <summary>
+        /// 付款方式
+        /// </summary>
+        public string PayType { get; set; }
+
+        /// <summary>
+        /// 月结客户
+        /// </summary>
+        public string MonthCustomer { get; set; }
+
+        /// <summary>
+        /// 业务员
+        /// </summary>
+        public string AssignMan { get; set; }
+
+        /// <summary>
+        /// 业务员编号
+        /// </summary>
+        public string AssignManCode { get; set; }
+
+        /// <summary>
+        /// 业务员手机
+        /// </summary>
+        public string AssignManPhone { get; set; }
+
+        /// <summary>
+        /// 接单网点名称
+        /// </summary>
+        public string AssignSiteName { get; set; }
+
+        /// <summary>
+        /// 接单网点编号
+        /// </summary>
+        public string AssignSiteCode { get; set; }
+
+        /// <summary>
+        /// 到付款
+        /// </summary>
+        public decimal? ToPayMent { get; set; }
+
+        /// <summary>
+        /// 代收货款
+        /// </summary>
+        public decimal? GoodsPayMent { get; set; }
+
+        /// <summary>
+        /// 打印次数
+        /// </summary>
+        public int PrintCount { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        public DateTime? CreateOn { get; set; }
+    }
+}
