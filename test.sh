@@ -19,6 +19,7 @@ runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2
 out=tests/bin/Debug
 cp -u "$runner"/* "$out"/
 rm -f "$out/result.xml"
+rm -f "$out"/DataBase/*.db*   # 上次测试留下的本地库（表结构可能已改），和干净的检出一样从头建
 status=0
 (cd "$out" && xvfb-run -a mono xunit.console.exe MINOVIO.PrintMan.Tests.dll -noshadow -parallel none -xml result.xml "$@") || status=$?
 python3 - "$out/result.xml" <<'PY'

@@ -417,35 +417,35 @@ namespace MINOVIO.PrintMan
             {
                 if (pageIndex >= totalPage)
                 {
-                    //上一页不可用
+                    //下一页不可用
                     dataNavigator.Buttons.CustomButtons[2].Enabled = false;
 
-                    //第一页不可用
+                    //最后一页不可用
                     dataNavigator.Buttons.CustomButtons[3].Enabled = false;
                 }
                 else
                 {
-                    //上一页可用
+                    //下一页可用
                     dataNavigator.Buttons.CustomButtons[2].Enabled = true;
 
-                    //第一页可用
+                    //最后一页可用
                     dataNavigator.Buttons.CustomButtons[3].Enabled = true;
                 }
 
                 if (pageIndex > 1)
                 {
-                    //下一页可用
+                    //上一页可用
                     dataNavigator.Buttons.CustomButtons[1].Enabled = true;
 
-                    //最后一页可用
+                    //第一页可用
                     dataNavigator.Buttons.CustomButtons[0].Enabled = true;
                 }
                 else
                 {
-                    //下一页不可用
+                    //上一页不可用
                     dataNavigator.Buttons.CustomButtons[1].Enabled = false;
 
-                    //最后一页不可用
+                    //第一页不可用
                     dataNavigator.Buttons.CustomButtons[0].Enabled = false;
                 }
 
