@@ -21,16 +21,6 @@ namespace MINOVIO.PrintMan.Model
         public static string FieldFilePath = "FilePath";
 
         /// <summary>
-        /// 主键
-        /// </summary>
-        public int Id { get; set; }
-
-        /// <summary>
-        /// 模板名称
-        /// </summary>
-        public string Name { get; set; }
-
-        /// <summary>
         /// 模板文件路径
         /// </summary>
         public string FilePath { get; set; }
@@ -40,8 +30,6 @@ namespace MINOVIO.PrintMan.Model
         /// </summary>
         protected override BaseEntity GetFrom(IDataRow dr)
         {
-            Id = BaseBusinessLogic.ConvertToInt32(dr["Id"]);
-            Name = BaseBusinessLogic.ConvertToString(dr["Name"]);
             FilePath = BaseBusinessLogic.ConvertToString(dr[FieldFilePath]);
             return this;
         }
