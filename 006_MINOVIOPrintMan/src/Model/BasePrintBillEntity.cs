@@ -99,6 +99,11 @@ namespace MINOVIO.PrintMan.Model
         public string SendPostcode { get; set; }
 
         /// <summary>
+        /// 发件部门
+        /// </summary>
+        public string SendDepartment { get; set; }
+
+        /// <summary>
         /// 收件人姓名
         /// </summary>
         public string ReceiveMan { get; set; }
