@@ -73,6 +73,74 @@ namespace MINOVIO.PrintMan
             parameterManager.SetParameter("System", "AutoRun", "System", isAutoRun.ToString());
         }
 
+        #region 电子面单账号
+        /// <summary>
+        /// 默认的电子面单账号类型（ElecAccountType 的描述，如 "22"），没有设置时为空字符串
+        /// </summary>
+        public static string GetDefaultElecAccount()
+        {
+            return GetSystemParameter("DefaultElecAccount");
+        }
+
+        /// <summary>
+        /// 读取参数表里的电子面单账号（JSON），没有设置时为 null
+        /// </summary>
+        /// <param name="parameterId">参数主键，如 ElecAccount22</param>
+        private static T GetElecAccount<T>(string parameterId) where T : class
+        {
+            string json = GetSystemParameter(parameterId);
+            return string.IsNullOrEmpty(json) ? null : JsonUtilities.FastFromJson<T>(json);
+        }
+
+        /// <summary>
+        /// 22 号段电子面单账号，没有设置时为 null
+        /// </summary>
+        public static ElecUserAccount22Entity Get22ElecAccountEntity()
+        {
+            return GetElecAccount<ElecUserAccount22Entity>("ElecAccount22");
+        }
+
+        /// <summary>
+        /// 118 号段代收电子面单账号，没有设置时为 null
+        /// </summary>
+        public static ElecUserAccount118Entity Get118ElecAccountEntity()
+        {
+            return GetElecAccount<ElecUserAccount118Entity>("ElecAccount118");
+        }
+
+        /// <summary>
+        /// 5882 号段到付电子面单账号，没有设置时为 null
+        /// </summary>
+        public static ElecUserAccount5882Entity Get5882ElecAccountEntity()
+        {
+            return GetElecAccount<ElecUserAccount5882Entity>("ElecAccount5882");
+        }
+
+        /// <summary>
+        /// 44 号段电子面单账号，没有设置时为 null
+        /// </summary>
+        public static ElecUserAccount44Entity Get44ElecAccountEntity()
+        {
+            return GetElecAccount<ElecUserAccount44Entity>("ElecAccount44");
+        }
+
+        /// <summary>
+        /// 快宝 77 号段电子面单账号，没有设置时为 null
+        /// </summary>
+        public static KuaiBaoElecUserInfoEntity GetKuaiBaoElecUserInfoEntity()
+        {
+            return GetElecAccount<KuaiBaoElecUserInfoEntity>("ElecAccount77");
+        }
+
+        /// <summary>
+        /// 菜鸟 33 号段电子面单账号，没有设置时为 null
+        /// </summary>
+        public static BaseCaiNiaoElecConfigEntity GetCaiNiaoElecUserInfoEntity()
+        {
+            return GetElecAccount<BaseCaiNiaoElecConfigEntity>("ElecAccount33");
+        }
+        #endregion
+
         #region 打印
         /// <summary>
         /// 面单图片的保存文件夹

@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Utilities.Common;
-using MINOVIO.PrintMan.ViewModel;
 using System.Threading.Tasks;
-using MINOVIO.PrintMan.WinShow.Forms;
 using MINOVIO.PrintMan.Model;
 
 #region 使用冲印菜鸟电子面单异步多线程取码

@@ -91,7 +91,7 @@ namespace MINOVIO.PrintMan
                 {
                     // Skip and Take keep the original order. errorList is passed by ref, so errors
                     // from every batch go into one list.
-                    var minovioPrintBillList = PrintMarkManager.GetMinovioElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGet22ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
                     // A null result stops all later batches. Labels from batches that already
                     // succeeded are still returned. On this path the error dialog is not shown.
                     if (minovioPrintBillList == null)
@@ -119,7 +119,7 @@ namespace MINOVIO.PrintMan
             {
                 // With 10 or fewer labels the whole list goes in one call. Its result, including
                 // null, is returned as it is.
-                var minovioList = PrintMarkManager.GetMinovioElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGet22ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };
@@ -159,7 +159,7 @@ namespace MINOVIO.PrintMan
                 var totalPrintBillList = new List<BasePrintBillEntity>();
                 for (var i = 0; i < dimension; i++)
                 {
-                    var minovioPrintBillList = PrintMarkManager.Get118MinovioElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGet118ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
                     // A null batch result ends the run. Labels already collected are returned, and
                     // later batches are never sent.
                     if (minovioPrintBillList == null)
@@ -184,7 +184,7 @@ namespace MINOVIO.PrintMan
             else
             {
                 // Used for 0 to 10 labels.
-                var minovioList = PrintMarkManager.Get118MinovioElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGet118ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };
@@ -224,7 +224,7 @@ namespace MINOVIO.PrintMan
                 var totalPrintBillList = new List<BasePrintBillEntity>();
                 for (var i = 0; i < dimension; i++)
                 {
-                    var minovioPrintBillList = PrintMarkManager.Get5882MinovioElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGet5882ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
                     // A null batch result ends the run. Labels already collected are returned, and
                     // later batches are never sent.
                     if (minovioPrintBillList == null)
@@ -248,7 +248,7 @@ namespace MINOVIO.PrintMan
             }
             else
             {
-                var minovioList = PrintMarkManager.Get5882MinovioElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGet5882ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };
@@ -293,7 +293,7 @@ namespace MINOVIO.PrintMan
                     // If the batch size changes, the multiplier in Skip and the argument to Take
                     // must change together with the divisor above. Otherwise labels are skipped or
                     // sent twice.
-                    var minovioPrintBillList = PrintMarkManager.GetKuaiBao77ElecBill(minovioPrintBillEntities.Skip(5 * i).Take(5).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGetKuaiBao77ElecBill(minovioPrintBillEntities.Skip(5 * i).Take(5).ToList(), elecUserInfoEntity, ref errorList);
                     if (minovioPrintBillList == null)
                     {
                         if (totalPrintBillList.Any())
@@ -316,7 +316,7 @@ namespace MINOVIO.PrintMan
             else
             {
                 // Used for 0 to 5 labels.
-                var minovioList = PrintMarkManager.GetKuaiBao77ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGetKuaiBao77ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };
@@ -355,7 +355,7 @@ namespace MINOVIO.PrintMan
                 var totalPrintBillList = new List<BasePrintBillEntity>();
                 for (var i = 0; i < dimension; i++)
                 {
-                    var minovioPrintBillList = PrintMarkManager.GetCaiNiao33ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGetCaiNiao33ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
                     // A null batch result ends the run. Labels already collected are returned, and
                     // later batches are never sent.
                     if (minovioPrintBillList == null)
@@ -379,7 +379,7 @@ namespace MINOVIO.PrintMan
             }
             else
             {
-                var minovioList = PrintMarkManager.GetCaiNiao33ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGetCaiNiao33ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };
@@ -418,7 +418,7 @@ namespace MINOVIO.PrintMan
                 var totalPrintBillList = new List<BasePrintBillEntity>();
                 for (var i = 0; i < dimension; i++)
                 {
-                    var minovioPrintBillList = PrintMarkManager.GetMinovio44ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
+                    var minovioPrintBillList = BasePrintBillManager.BatchGet44ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
                     // A null batch result ends the run. Labels already collected are returned, and
                     // later batches are never sent.
                     if (minovioPrintBillList == null)
@@ -442,7 +442,7 @@ namespace MINOVIO.PrintMan
             }
             else
             {
-                var minovioList = PrintMarkManager.GetMinovio44ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
+                var minovioList = BasePrintBillManager.BatchGet44ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
                     var errorForm = new FrmImportError() { ErrorList = errorList };

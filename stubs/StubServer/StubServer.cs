@@ -47,6 +47,7 @@ namespace Stubs
             var server = new StubServer(port);
             // 新的服务：写一个类，在这里登记它的路由
             new ImageService(Path.Combine(DataFolder, "Image")).Register(server);
+            new ElecBillService(Path.Combine(DataFolder, "ElecBill.db")).Register(server);
             server.listener.Start();
             new Thread(server.Listen) { IsBackground = true }.Start();
             return server;

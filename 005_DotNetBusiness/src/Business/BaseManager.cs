@@ -246,6 +246,14 @@ namespace DotNet.Business
         }
 
         /// <summary>
+        /// 按一个条件（如主键）修改多个字段值
+        /// </summary>
+        public int SetProperty(KeyValuePair<string, object> whereParameter, Dictionary<string, object> parameters)
+        {
+            return SetProperty(new[] { whereParameter }, parameters);
+        }
+
+        /// <summary>
         /// 按条件删除，没有条件时删除全部记录
         /// </summary>
         /// <returns>影响行数</returns>

@@ -8,7 +8,7 @@ namespace MINOVIO.PrintMan.Business
     /// <summary>
     /// 面单管理（表 BasePrintBill：本地库里是面单，备份库里是打印历史）
     /// </summary>
-    public class BasePrintBillManager : BaseManager, IBaseManager
+    public partial class BasePrintBillManager : BaseManager, IBaseManager
     {
         #region 构造函数
         /// <summary>

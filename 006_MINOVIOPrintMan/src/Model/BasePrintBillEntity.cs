@@ -14,6 +14,46 @@ namespace MINOVIO.PrintMan.Model
         public static string TableName = "BasePrintBill";
 
         /// <summary>
+        /// 主键（列名）
+        /// </summary>
+        public const string FieldId = "Id";
+
+        /// <summary>
+        /// 单号（列名）
+        /// </summary>
+        public const string FieldBillCode = "BILL_CODE";
+
+        /// <summary>
+        /// 订单号（列名）
+        /// </summary>
+        public const string FieldOrderId = "ORDER_ID";
+
+        /// <summary>
+        /// 大头笔（列名）
+        /// </summary>
+        public const string FieldPrintMark = "PRINT_MARK";
+
+        /// <summary>
+        /// 集包（列名）
+        /// </summary>
+        public const string FieldJiBao = "JI_BAO";
+
+        /// <summary>
+        /// 接单网点编号（列名）
+        /// </summary>
+        public const string FieldAssignSiteCode = "ASSIGN_SITE_CODE";
+
+        /// <summary>
+        /// 接单网点名称（列名）
+        /// </summary>
+        public const string FieldAssignSiteName = "ASSIGN_SITE_NAME";
+
+        /// <summary>
+        /// 修改时间（列名）
+        /// </summary>
+        public const string FieldModifiedOn = "MODIFIEDON";
+
+        /// <summary>
         /// 主键
         /// </summary>
         public decimal Id { get; set; }

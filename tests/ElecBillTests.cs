@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using DotNet.Business;
+using DotNet.Model;
+using DotNet.Utilities;
+using MINOVIO.PrintMan.Business;
+using MINOVIO.PrintMan.Model;
+using Xunit;
+
+namespace MINOVIO.PrintMan.Tests
+{
+    /// <summary>
+    /// 获取电子面单单号（BasePrintBillManager.BatchGet*ElecBill）对本机替身 stubs/StubServer 的电子面单服务
+    /// </summary>
+    public class ElecBillTests
+    {
+        #region 辅助
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// 替身服务里给一个新客户编码登记号段，返回客户编码
+        /// </summary>
+        private static string AddRange(long startNo, long endNo)
+        {
+            string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var db = DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + Path.Combine(Stubs.StubServer.DataFolder, "ElecBill.db"));
+            // 上次测试用过的同一段号先清掉，号段之间不重叠
+            db.ExecuteNonQuery("DELETE FROM ElecBillNo WHERE CAST(BillCode AS INTEGER) BETWEEN @StartNo AND @EndNo; DELETE FROM ElecBillRange WHERE StartNo <= @EndNo AND EndNo >= @StartNo",
+                new[] { db.MakeParameter("StartNo", startNo), db.MakeParameter("EndNo", endNo) });
+            db.ExecuteNonQuery("INSERT INTO ElecBillRange (Code, Password, StartNo, EndNo, NextNo) VALUES (@Code, 'pwd', @StartNo, @EndNo, @StartNo)",
+                new[] { db.MakeParameter("Code", code), db.MakeParameter("StartNo", startNo), db.MakeParameter("EndNo", endNo) });
+            return code;
+        }
+
+        private static BasePrintBillEntity Bill(string receiveCity)
+        {
+            return new BasePrintBillEntity { OrderId = Guid.NewGuid().ToString("N"), ReceiveMan = "李四", ReceiveProvince = "浙江省", ReceiveCity = receiveCity, ReceiveCounty = "西湖区" };
+        }
+        #endregion
+
+        [Fact]
+        public void ScanOrderId_LocalBillGetsNumberFromRangeAndKeepsIt()
+        {
+            int port = FreePort();
+            using (Stubs.StubServer.Start(port))
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                Synchronous.Synchronous.BeforeLogOn();
+                string code = AddRange(2200000000100, 2200000000199);
+                new BaseParameterManager(BillPrintHelper.DbHelper, BaseSystemInfo.UserInfo, BaseParameterEntity.TableName)
+                    .SetParameter("System", "ElecAccount22", "System", JsonUtilities.FastToJson(new ElecUserAccount22Entity { CustomerCode = code, CustomerPassword = "pwd" }));
+                string orderId = Guid.NewGuid().ToString("N");
+                var db = BillPrintHelper.DbHelper;
+                db.ExecuteNonQuery("INSERT INTO BasePrintBill (ORDER_ID, RECEIVE_MAN, RECEIVE_CITY, RECEIVE_COUNTY, PRINT_COUNT) VALUES (@OrderId, '李四', '杭州市', '西湖区', 0)", new[] { db.MakeParameter("OrderId", orderId) });
+
+                var result = BasePrintBillManager.GetObjectByOrderIdBy22ElecBill(orderId);
+
+                Assert.True(result.Status, result.StatusMessage);
+                Assert.Equal("2200000000100", result.Data.BillCode);
+                Assert.Equal("杭州 西湖", result.Data.PrintMark);
+                var stored = new BasePrintBillManager(db).GetObjectByOrderId(orderId);
+                Assert.Equal("2200000000100", stored.BillCode);
+                Assert.Equal("杭州 西湖", stored.PrintMark);
+                // 同一订单再扫：用已有的单号，不再取新号
+                Assert.Equal("2200000000100", BasePrintBillManager.GetObjectByOrderIdBy22ElecBill(orderId).Data.BillCode);
+                Assert.False(BasePrintBillManager.GetObjectByOrderIdBy22ElecBill("没有这个订单").Status);
+            }
+        }
+
+        [Fact]
+        public void BatchGet_RangeExhaustedOrBadAccount_BillsWithoutNumberGoToErrorList()
+        {
+            int port = FreePort();
+            using (Stubs.StubServer.Start(port))
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                string code = AddRange(5882000000001, 5882000000001);
+                var errors = new List<object>();
+                var bills = new List<BasePrintBillEntity> { Bill("杭州市"), Bill(""), Bill("宁波市") };
+
+                var result = BasePrintBillManager.BatchGet5882ElecBill(bills, new ElecUserAccount5882Entity { CustomerCode = code, CustomerPassword = "pwd" }, ref errors);
+
+                Assert.Equal(new[] { "5882000000001" }, result.Select(b => b.BillCode));
+                Assert.Equal(new[] { bills[1].OrderId, bills[2].OrderId }, errors.Cast<CustomerErrorEntity>().Select(e => e.Id));
+                Assert.Contains("号段已用完", ((CustomerErrorEntity)errors[1]).Remark);
+
+                errors.Clear();
+                Assert.Null(BasePrintBillManager.BatchGet22ElecBill(bills, null, ref errors));
+                Assert.Null(BasePrintBillManager.BatchGetKuaiBao77ElecBill(bills, new KuaiBaoElecUserInfoEntity { UserCode = code, UserMobile = "错" }, ref errors));
+                Assert.Equal(new[] { "没有配置22电子面单账号", "客户编码或密码错误" }, errors.Cast<CustomerErrorEntity>().Select(e => e.Remark));
+            }
+        }
+    }
+}
