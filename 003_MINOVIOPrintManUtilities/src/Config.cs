@@ -39,6 +39,16 @@ namespace MINOVIO.PrintMan.Utilities
         public static bool LoadCefWebBrowser = false;
 
         /// <summary>
+        /// 用户中心接口的网址（地址识别），取自配置文件 appSettings 的 WebUserCenterApiUrl
+        /// </summary>
+        public static string WebUserCenterApiUrl = System.Configuration.ConfigurationManager.AppSettings["WebUserCenterApiUrl"];
+
+        /// <summary>
+        /// 地图接口的网址（地址解析出省市区），取自配置文件 appSettings 的 BaiduMapApiUrl
+        /// </summary>
+        public static string BaiduMapApiUrl = System.Configuration.ConfigurationManager.AppSettings["BaiduMapApiUrl"];
+
+        /// <summary>
         /// 当前用户的联系方式（登录后设置）
         /// </summary>
         public static BaseUserContactEntity CurrentUserContact { get; set; }

@@ -75,6 +75,9 @@ CREATE TABLE IF NOT EXISTS BaseOrganize (
     FullName TEXT,
     Address TEXT,
     OuterPhone TEXT,
+    Province TEXT,
+    City TEXT,
+    District TEXT,
     Enabled INTEGER DEFAULT 1,
     DeletionStateCode INTEGER DEFAULT 0,
     CreateOn TEXT,
@@ -204,3 +207,19 @@ CREATE TABLE IF NOT EXISTS PRINT_USER (
     CREATEON DATETIME,
     MODIFIEDON DATETIME
 );
+
+-- 行政区域（省、市、区县，ParentId 指向上一级；录入面单时的省市区下拉）
+CREATE TABLE IF NOT EXISTS BaseArea (
+    Id NVARCHAR(20) NOT NULL PRIMARY KEY,
+    ParentId NVARCHAR(20),
+    FullName NVARCHAR(100),
+    SimpleSpelling NVARCHAR(50),
+    Layer INTEGER
+);
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, FullName, SimpleSpelling, Layer) VALUES
+    ('110000', NULL, '北京市', 'bj', 1), ('110100', '110000', '北京市', 'bj', 2), ('110105', '110100', '朝阳区', 'cy', 3), ('110108', '110100', '海淀区', 'hd', 3),
+    ('310000', NULL, '上海市', 'sh', 1), ('310100', '310000', '上海市', 'sh', 2), ('310115', '310100', '浦东新区', 'pdxq', 3), ('310104', '310100', '徐汇区', 'xh', 3),
+    ('320000', NULL, '江苏省', 'js', 1), ('320500', '320000', '苏州市', 'sz', 2), ('320506', '320500', '吴中区', 'wz', 3), ('320508', '320500', '姑苏区', 'gs', 3),
+    ('320100', '320000', '南京市', 'nj', 2), ('320102', '320100', '玄武区', 'xw', 3),
+    ('440000', NULL, '广东省', 'gd', 1), ('440300', '440000', '深圳市', 'sz', 2), ('440305', '440300', '南山区', 'ns', 3), ('440100', '440000', '广州市', 'gz', 2), ('440106', '440100', '天河区', 'th', 3),
+    ('620000', NULL, '甘肃省', 'gs', 1), ('620100', '620000', '兰州市', 'lz', 2), ('620105', '620100', '安宁区', 'an', 3);

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -62,6 +63,38 @@ namespace MINOVIO.PrintMan
             BaseSystemInfo.BusinessDbType = DbHelper.CurrentDbType;
             BaseSystemInfo.BusinessDbConnection = DbHelper.ConnectionString;
         }
+
+        #region 录入面单
+        /// <summary>
+        /// 省市区下拉数据（列 Id、FullName、SimpleSpelling）
+        /// </summary>
+        /// <param name="isDistrict">true：只要区县，名称是“省-市-区”；false：所有区域，名称是本级名称</param>
+        public static DataTable GetArea(bool isDistrict)
+        {
+            string sql = isDistrict
+                ? "SELECT d.Id, p.FullName || '-' || c.FullName || '-' || d.FullName AS FullName, p.SimpleSpelling || c.SimpleSpelling || d.SimpleSpelling AS SimpleSpelling FROM BaseArea d JOIN BaseArea c ON d.ParentId = c.Id JOIN BaseArea p ON c.ParentId = p.Id WHERE d.Layer = 3 ORDER BY d.Id"
+                : "SELECT Id, FullName, SimpleSpelling FROM BaseArea ORDER BY Id";
+            return DbHelper.Fill(sql);
+        }
+
+        /// <summary>
+        /// 录入面单时是否加载默认发件人："1" 加载，"0" 不加载，没有设置时为空字符串
+        /// </summary>
+        public static string GetLoadDefaultSendMan()
+        {
+            return GetSystemParameter("LoadDefaultSendMan");
+        }
+
+        /// <summary>
+        /// 记下录入面单时是否加载默认发件人
+        /// </summary>
+        /// <param name="isLoad">是否加载</param>
+        public static void SetLoadDefaultSendMan(bool isLoad)
+        {
+            var parameterManager = new BaseParameterManager(DbHelper, BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
+            parameterManager.SetParameter("System", "LoadDefaultSendMan", "System", isLoad ? "1" : "0");
+        }
+        #endregion
 
         /// <summary>
         /// 记下是否开机自动启动

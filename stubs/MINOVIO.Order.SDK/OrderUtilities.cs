@@ -7,7 +7,7 @@ namespace MINOVIO.Order.SDK
     /// <summary>
     /// 订单
     /// </summary>
-    public static class OrderUtilities
+    public static partial class OrderUtilities
     {
         /// <summary>
         /// 上传一次打印的记录

@@ -9,6 +9,18 @@ namespace MINOVIO.Order.Model.Enum
     public enum ProductType
     {
         /// <summary>
+        /// 国内件
+        /// </summary>
+        [EnumDescription("国内件")]
+        国内件 = 1,
+
+        /// <summary>
+        /// 生鲜
+        /// </summary>
+        [EnumDescription("生鲜")]
+        生鲜 = 2,
+
+        /// <summary>
         /// 生鲜
         /// </summary>
         [EnumDescription("生鲜")]

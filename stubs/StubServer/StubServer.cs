@@ -48,6 +48,7 @@ namespace Stubs
             // 新的服务：写一个类，在这里登记它的路由
             new ImageService(Path.Combine(DataFolder, "Image")).Register(server);
             new ElecBillService(Path.Combine(DataFolder, "ElecBill.db")).Register(server);
+            new AddressService().Register(server);
             server.listener.Start();
             new Thread(server.Listen) { IsBackground = true }.Start();
             return server;

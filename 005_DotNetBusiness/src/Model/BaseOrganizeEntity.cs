@@ -57,6 +57,18 @@ namespace DotNet.Model
         /// 对外电话
         /// </summary>
         public string OuterPhone { get; set; }
+        /// <summary>
+        /// 省
+        /// </summary>
+        public string Province { get; set; }
+        /// <summary>
+        /// 市
+        /// </summary>
+        public string City { get; set; }
+        /// <summary>
+        /// 区县
+        /// </summary>
+        public string District { get; set; }
         #endregion
 
         /// <summary>
@@ -70,6 +82,13 @@ namespace DotNet.Model
             FullName = BaseBusinessLogic.ConvertToString(dr[FieldFullName]);
             Address = BaseBusinessLogic.ConvertToString(dr[FieldAddress]);
             OuterPhone = BaseBusinessLogic.ConvertToString(dr[FieldOuterPhone]);
+            // 省市区是后加的列，早先建的库里没有
+            if (dr.ContainsColumn("Province"))
+            {
+                Province = BaseBusinessLogic.ConvertToString(dr["Province"]);
+                City = BaseBusinessLogic.ConvertToString(dr["City"]);
+                District = BaseBusinessLogic.ConvertToString(dr["District"]);
+            }
             return this;
         }
     }

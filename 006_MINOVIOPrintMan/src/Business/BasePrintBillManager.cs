@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using DotNet.Business;
+using DotNet.Model;
 using DotNet.Utilities;
 using MINOVIO.PrintMan.Model;
 
@@ -12,6 +14,13 @@ namespace MINOVIO.PrintMan.Business
     {
         #region 构造函数
         /// <summary>
+        /// 构造函数：本地库
+        /// </summary>
+        public BasePrintBillManager() : this(BillPrintHelper.DbHelper)
+        {
+        }
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         /// <param name="dbHelper">数据库访问对象</param>
@@ -19,6 +28,61 @@ namespace MINOVIO.PrintMan.Business
         {
             DbHelper = dbHelper;
             CurrentTableName = BasePrintBillEntity.TableName;
+        }
+        #endregion
+
+        #region public void Add(...) 新增 public int Update(...) 修改
+        /// <summary>
+        /// 新增面单（保存本地），创建时间为数据库的当前时间
+        /// </summary>
+        /// <param name="entity">面单</param>
+        public void Add(BasePrintBillEntity entity)
+        {
+            SQLBuilder sqlBuilder = new SQLBuilder(DbHelper);
+            sqlBuilder.BeginInsert(CurrentTableName);
+            foreach (string column in BasePrintBillEntity.Columns)
+            {
+                sqlBuilder.SetValue(column, BasePrintBillEntity.GetProperty(column).GetValue(entity));
+            }
+            sqlBuilder.SetValue("PRINT_COUNT", entity.PrintCount);
+            sqlBuilder.SetDBNow("CREATEON");
+            sqlBuilder.EndInsert();
+        }
+
+        /// <summary>
+        /// 按主键修改面单
+        /// </summary>
+        /// <param name="entity">面单</param>
+        /// <returns>修改的行数</returns>
+        public int Update(BasePrintBillEntity entity)
+        {
+            SQLBuilder sqlBuilder = new SQLBuilder(DbHelper);
+            sqlBuilder.BeginUpdate(CurrentTableName);
+            foreach (string column in BasePrintBillEntity.Columns)
+            {
+                sqlBuilder.SetValue(column, BasePrintBillEntity.GetProperty(column).GetValue(entity));
+            }
+            sqlBuilder.SetWhere(BasePrintBillEntity.FieldId, entity.Id);
+            return sqlBuilder.EndUpdate();
+        }
+        #endregion
+
+        #region public BasePrintBillEntity GetObject(...) 读取
+        /// <summary>
+        /// 按主键读取面单，没有时为 null
+        /// </summary>
+        /// <param name="id">主键</param>
+        public BasePrintBillEntity GetObject(string id)
+        {
+            return BaseEntity.Create<BasePrintBillEntity>(GetDataTable(new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, id), 1, null));
+        }
+
+        /// <summary>
+        /// 生成订单号：32 位十六进制（不带连字符的 GUID）
+        /// </summary>
+        public static string CreateOrderId()
+        {
+            return Guid.NewGuid().ToString("N");
         }
         #endregion
 

@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using DotNet.Model;
 
 namespace MINOVIO.PrintMan.Model
 {
@@ -6,7 +9,7 @@ namespace MINOVIO.PrintMan.Model
     /// 面单（本地表 BasePrintBill；备份库里同一张表是打印历史）
     /// </summary>
     [Serializable]
-    public class BasePrintBillEntity
+    public class BasePrintBillEntity : BaseEntity
     {
         /// <summary>
         /// 表名
@@ -297,5 +300,48 @@ namespace MINOVIO.PrintMan.Model
         /// 创建时间
         /// </summary>
         public DateTime? CreateOn { get; set; }
+
+        /// <summary>
+        /// 打印状态（PrintStatusEnum 的值）
+        /// </summary>
+        public string PrintStatus { get; set; }
+
+        #region 列与属性
+        /// <summary>
+        /// 新增、修改时写的列（主键、创建时间、打印次数之外）；列名去掉下划线就是属性名（不分大小写），如 BILL_CODE -> BillCode
+        /// </summary>
+        internal static readonly string[] Columns =
+        {
+            "BILL_CODE", "ORDER_ID", "PRINT_MARK", "JI_BAO", "PRINT_STATUS", "PRODUCT_TYPE", "PAY_TYPE", "MONTH_CUSTOMER", "ID_CARD", "IS_AUTH",
+            "SEND_MAN", "SEND_MOBILE", "SEND_COMPANY", "SEND_DEPARTMENT", "SEND_ADDRESS", "SEND_DATE", "SEND_PROVINCE", "SEND_CITY", "SEND_COUNTY", "SEND_DEPARTURE", "SEND_SITE", "SEND_POSTCODE",
+            "RECEIVE_MAN", "RECEIVE_MOBILE", "RECEIVE_COMPANY", "RECEIVE_ADDRESS", "RECEIVE_PROVINCE", "RECEIVE_CITY", "RECEIVE_COUNTY", "RECEIVE_DESTINATION", "RECEIVE_POSTCODE",
+            "GOODS_NAME", "WEIGHT", "TOTAL_NUMBER", "TRAN_FEE", "LENGTH", "WIDTH", "HEIGHT", "REMARK", "TOPAYMENT", "GOODS_PAYMENT", "ASSIGN_SITE_CODE", "ASSIGN_SITE_NAME"
+        };
+
+        /// <summary>
+        /// 列对应的属性
+        /// </summary>
+        /// <param name="column">列名</param>
+        internal static PropertyInfo GetProperty(string column)
+        {
+            return typeof(BasePrintBillEntity).GetProperty(column.Replace("_", ""), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+        }
+
+        /// <summary>
+        /// 从数据行读取面单
+        /// </summary>
+        protected override BaseEntity GetFrom(IDataRow dr)
+        {
+            foreach (string column in Columns.Concat(new[] { FieldId, "PRINT_COUNT", "CREATEON" }))
+            {
+                if (dr.ContainsColumn(column) && dr[column] != DBNull.Value)
+                {
+                    var property = GetProperty(column);
+                    property.SetValue(this, Convert.ChangeType(dr[column], Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
+                }
+            }
+            return this;
+        }
+        #endregion
     }
 }

@@ -11,7 +11,6 @@ using MINOVIO.PrintMan.Utilities;
 using MINOVIO.PrintMan.Utilities.Common;
 using MINOVIO.Order.Model;
 using MINOVIO.Order.SDK;
-using MINOVIO.Order.SDK.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,9 +20,9 @@ using System.Windows.Forms;
 using MINOVIO.Order.Model.Enum;
 using DevExpress.XtraEditors;
 using System.IO;
-using DotNet.Business.Attributes;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
+using Config = MINOVIO.PrintMan.Utilities.Config;
 
 namespace MINOVIO.PrintMan.UserControl
 {
