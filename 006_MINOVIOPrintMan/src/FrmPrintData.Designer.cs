@@ -29,6 +29,7 @@ namespace MINOVIO.PrintMan
             this.btnUnCheckAll = new DevExpress.XtraEditors.SimpleButton();
             this.btnPrintView = new DevExpress.XtraEditors.SimpleButton();
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
+            this.progressBar = new System.Windows.Forms.ProgressBar();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.dataNavigator = new DevExpress.XtraEditors.DataNavigator();
@@ -42,6 +43,7 @@ namespace MINOVIO.PrintMan
             this.pnlTool.Controls.Add(this.btnUnCheckAll);
             this.pnlTool.Controls.Add(this.btnPrintView);
             this.pnlTool.Controls.Add(this.btnPrint);
+            this.pnlTool.Controls.Add(this.progressBar);
             this.pnlTool.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTool.Height = 36;
             this.pnlTool.Name = "pnlTool";
@@ -63,6 +65,12 @@ namespace MINOVIO.PrintMan
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Text = "直接打印";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // progressBar：获取电子面单单号的进度
+            // 
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new System.Drawing.Size(200, 23);
+            this.progressBar.Visible = false;
             // 
             // gridControl
             // 
@@ -108,6 +116,7 @@ namespace MINOVIO.PrintMan
         private DevExpress.XtraEditors.SimpleButton btnUnCheckAll;
         private DevExpress.XtraEditors.SimpleButton btnPrintView;
         private DevExpress.XtraEditors.SimpleButton btnPrint;
+        private System.Windows.Forms.ProgressBar progressBar;
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private DevExpress.XtraEditors.DataNavigator dataNavigator;

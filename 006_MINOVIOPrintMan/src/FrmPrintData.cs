@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -150,6 +151,10 @@ namespace MINOVIO.PrintMan
                 {
                     alertControl.Show(this, AppMessage.MSG0000, result.StatusMessage);
                 }
+                else if (result.StatusCode == "NoBillCode")
+                {
+                    GetElecBillAndPrint(printPreview);
+                }
                 else
                 {
                     DevMessageUtilities.ShowWarning(result.StatusMessage);
@@ -159,6 +164,54 @@ namespace MINOVIO.PrintMan
             {
                 ProcessException(ex);
             }
+        }
+
+        /// <summary>
+        /// 勾选的面单有的还没有单号：确认后按默认的电子面单账号获取单号和大头笔（ElecBillHelper，进度条显示进度），
+        /// 取到后打印有单号的勾选面单
+        /// </summary>
+        /// <param name="printPreview">是否预览</param>
+        private void GetElecBillAndPrint(bool printPreview)
+        {
+            var checkedList = DevGridViewUtilities.GetCheckedRecord(gridView);
+            var list = checkedList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
+            string elecAccountType = BillPrintHelper.GetDefaultElecAccount();
+            if (string.IsNullOrEmpty(elecAccountType))
+            {
+                elecAccountType = ElecAccountType.Elec22.ToDescription();
+            }
+            if (!DevMessageUtilities.ConfirmYesNo("有" + list.Count + "条面单未获取单号，确定获取" + elecAccountType + "号段的电子面单后打印吗？"))
+            {
+                return;
+            }
+            Action method = () => new GridppReportUtilities(false).PrintBillByLocalData(checkedList.Where(p => !string.IsNullOrEmpty(p.BillCode)).ToList(), printPreview, BindData);
+            progressBar.Visible = true;
+            if (elecAccountType == ElecAccountType.Elec118.ToDescription())
+            {
+                ElecBillHelper.Get118BillAndBigPenByMultiThread(list, BillPrintHelper.Get118ElecAccountEntity(), this, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec5882.ToDescription())
+            {
+                ElecBillHelper.Get5882BillAndBigPenByMultiThread(list, BillPrintHelper.Get5882ElecAccountEntity(), this, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec44.ToDescription())
+            {
+                ElecBillHelper.Get44BillAndBigPenByMultiThread(list, BillPrintHelper.Get44ElecAccountEntity(), this, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec77.ToDescription())
+            {
+                ElecBillHelper.GetKuaiBaoBillCodeByMultiThread(list, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), this, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec33.ToDescription())
+            {
+                ElecBillHelper.GetCaiNiaoBillCodeByMultiThread(list, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), this, progressBar, method);
+            }
+            else
+            {
+                ElecBillHelper.GetBillAndBigPenByMultiThread(list, BillPrintHelper.Get22ElecAccountEntity(), this, progressBar, method);
+            }
+            progressBar.Visible = false;
+            BindData();
         }
         #endregion
     }
