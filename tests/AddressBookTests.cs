@@ -1,32 +1,235 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Business;
+using DotNet.Model;
 using DotNet.Utilities;
+using MINOVIO.Order.SDK;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Model;
+using MINOVIO.PrintMan.UserControl;
 using Xunit;
 
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 地址簿（常用发件人、收件人：BaseUserAddressManager，本地表 PRINT_USER）与系统设置
+    /// 地址簿（常用发件人、收件人：FrmSendManData、FrmReceiveManData，本地表 PRINT_USER）与系统设置
+    /// （FrmSystemSetting：UCPrintSetting、UCMessageRemind；FrmSetDefaultInfoByAddBill）
     /// </summary>
     public class AddressBookTests
     {
-        [Fact]
-        public void AddressBook_AddGetUpdateDelete()
+        #region 辅助方法
+        private static FieldInfo FindField(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return field;
+                }
+            }
+            return null;
+        }
+
+        private static T Get<T>(object target, string name)
+        {
+            return (T)FindField(target.GetType(), name).GetValue(target);
+        }
+
+        private static void Click(object target, string handler)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var method = type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (method != null)
+                {
+                    method.Invoke(target, new object[] { null, method.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 做 action，其间程序弹出的提示框都以 answer 回答；返回提示的文字
+        /// </summary>
+        private static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        messages.Add((string)FindField(form.GetType(), "msgbox_text").GetValue(form));
+                        form.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        /// <summary>
+        /// 登录后的用户与用户中心库（本地库）
+        /// </summary>
+        private static void LogOn()
         {
             Synchronous.Synchronous.BeforeLogOn();
-            var manager = new BaseUserAddressManager(BillPrintHelper.DbHelper);
-            string name = "张" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            manager.Add(new PrintUserEntity { Realname = name, Mobile = "13812345678", Province = "江苏省", City = "苏州市", County = "吴中区", Address = "东吴北路 1 号", IsDefault = "0", Issendorreceive = "1" }, true);
+            string code = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Id = code, Code = code, UserName = code, RealName = code };
+            BaseSystemInfo.UserCenterDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.UserCenterReadDbConnection = MINOVIO.PrintMan.Utilities.Config.BillPrintConnectionString;
+        }
 
-            var entity = manager.GetList<PrintUserEntity>(new KeyValuePair<string, object>(PrintUserEntity.FieldRealname, name))[0];
-            Assert.Equal("吴中区", entity.County);
-            entity.Address = "东吴北路 2 号";
-            Assert.Equal(1, manager.Update(entity));
-            Assert.Equal("东吴北路 2 号", manager.GetObject(entity.Id.ToString()).Address);
-            Assert.Equal(1, manager.Delete(entity.Id.ToString()));
-            Assert.Null(manager.GetObject(entity.Id.ToString()));
+        private static List<PrintUserEntity> Find(string name)
+        {
+            return new BaseUserAddressManager(BillPrintHelper.DbHelper).GetList<PrintUserEntity>(new KeyValuePair<string, object>(PrintUserEntity.FieldRealname, name));
+        }
+        #endregion
+
+        [Fact]
+        public void AddressBook_AddEditDeleteInTheForm()
+        {
+            LogOn();
+            string name = "张" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var form = new FrmSendManData())
+            {
+                form.Show();
+                Get<TextEdit>(form, "txtRealname").Text = name;
+                Get<TextEdit>(form, "txtMobile").Text = "13812345678";
+                Get<TextEdit>(form, "txtCounty").Text = "吴中区";
+                Get<CheckEdit>(form, "ckIsDefault").Checked = true;
+                Assert.Equal(new[] { "保存成功" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSave_Click")));
+
+                var saved = Find(name).Single();
+                Assert.Equal("1", saved.Issendorreceive);
+                Assert.Equal("1", saved.IsDefault);
+                // 默认的发件人排在最前
+                var gridView = Get<GridView>(form, "gridView");
+                gridView.FocusedRowHandle = Enumerable.Range(0, gridView.RowCount).First(i => (string)gridView.GetRowCellValue(i, "姓名") == name);
+                Click(form, "gridView_RowClick");
+                Assert.Equal("吴中区", Get<TextEdit>(form, "txtCounty").Text);
+                Get<TextEdit>(form, "txtAddress").Text = "东吴北路 88 号";
+                AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSave_Click"));
+                Assert.Equal("东吴北路 88 号", Find(name).Single().Address);
+
+                gridView.FocusedRowHandle = Enumerable.Range(0, gridView.RowCount).First(i => (string)gridView.GetRowCellValue(i, "姓名") == name);
+                Click(form, "gridView_RowClick");
+                AnswerMessageBoxes(DialogResult.Yes, () => Click(form, "btnDelete_Click"));
+                Assert.Empty(Find(name));
+            }
+        }
+
+        [Fact]
+        public void AddressBook_ReceiversAreListedApartAndMissingFieldsAreRefused()
+        {
+            LogOn();
+            string name = "李" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new BaseUserAddressManager(BillPrintHelper.DbHelper).Add(new PrintUserEntity { Realname = name, Mobile = "13987654321", IsDefault = "0", Issendorreceive = "1" }, true);
+            using (var form = new FrmReceiveManData())
+            {
+                form.Show();
+                var gridView = Get<GridView>(form, "gridView");
+                Assert.DoesNotContain(name, Enumerable.Range(0, gridView.RowCount).Select(i => (string)gridView.GetRowCellValue(i, "姓名")));
+
+                Assert.Equal(new[] { "请输入姓名" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSave_Click")));
+                Get<TextEdit>(form, "txtRealname").Text = name;
+                Assert.Equal(new[] { "请输入手机" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSave_Click")));
+                Assert.Equal(new[] { "请先在列表里选择要删除的记录" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnDelete_Click")));
+                Assert.Single(Find(name));
+            }
+        }
+
+        [Fact]
+        public void SystemSetting_SavesLocallyAndToUserCentreAndSyncsBack()
+        {
+            LogOn();
+            using (var form = new FrmSystemSetting())
+            {
+                form.Show();
+                var printSetting = Get<UCPrintSetting>(form, "ucPrintSetting");
+                Get<ToggleSwitch>(printSetting, "tsPrintWeight").IsOn = true;
+                Get<ToggleSwitch>(printSetting, "tsPrintVerticalBillCode").IsOn = true;
+                Assert.Equal(new[] { "保存成功,信息已同步保存服务器。" }, AnswerMessageBoxes(DialogResult.OK, () => Click(printSetting, "btnSave_Click")));
+                Assert.True(BillPrintHelper.GetPrintSetting().IsPrintVerticalBillCode);
+
+                // 本地改掉之后，从用户中心同步回来
+                BillPrintHelper.SetPrintSetting(JsonUtilities.FastToJson(new BasePrintSettingConfigEntity()));
+                AnswerMessageBoxes(DialogResult.Yes, () => Click(printSetting, "btnSyncData_Click"));
+                Assert.True(BillPrintHelper.GetPrintSetting().IsPrintWeight);
+                Assert.True(Get<ToggleSwitch>(printSetting, "tsPrintVerticalBillCode").IsOn);
+
+                var messageRemind = Get<UCMessageRemind>(form, "ucMessageRemind");
+                Get<ToggleSwitch>(messageRemind, "tsDispReceiveMan").IsOn = true;
+                Assert.Equal(new[] { "保存成功，同步云端成功" }, AnswerMessageBoxes(DialogResult.OK, () => Click(messageRemind, "btnSave_Click")));
+                // 保存后本地也是新的设置（再打开时显示）
+                Assert.True(BillPrintHelper.GetMessageRemindEntity().Single(p => p.MessageEventType == "Disp").Parameter["ReceiveMan"]);
+                Assert.Contains("\"ReceiveMan\":true", ParameterUtilities.GetParameterByCache(BaseSystemInfo.UserInfo, BaseParameterEntity.TableName, "PrintMan", BaseSystemInfo.UserInfo.Code, "MessageRemind"));
+            }
+        }
+
+        [Fact]
+        public void SystemSetting_SyncWithoutServerCopyKeepsLocalSettings()
+        {
+            LogOn();
+            BillPrintHelper.SetMessageRemind("[{\"MessageEventType\":\"Sign\",\"Parameter\":{\"SendMan\":false}}]");
+            using (var form = new FrmSystemSetting())
+            {
+                form.Show();
+                var messageRemind = Get<UCMessageRemind>(form, "ucMessageRemind");
+                var messages = AnswerMessageBoxes(DialogResult.Yes, () => Click(messageRemind, "btnSyncData_Click"));
+                Assert.Equal("同步失败，服务器暂无最新配置信息，请填写后点击保存", messages.Last());
+                Assert.False(BillPrintHelper.GetMessageRemindEntity().Single().Parameter["SendMan"]);
+                Assert.False(Get<ToggleSwitch>(messageRemind, "tsSignSendMan").IsOn);
+            }
+        }
+
+        [Fact]
+        public void DefaultInfoByAddBill_SavesLocallyAndOnPlatformThenSyncs()
+        {
+            LogOn();
+            using (var form = new FrmSetDefaultInfoByAddBill())
+            {
+                form.Show();
+                var control = Get<UCSetDefaultInfoByAddBill>(form, "ucSetDefaultInfoByAddBill");
+                Get<ComboBoxEdit>(control, "txtGoodsType").Text = "文件";
+                Get<TextEdit>(control, "txtRemark").Text = "轻放";
+                var messages = AnswerMessageBoxes(DialogResult.OK, () => Click(control, "btnOK_Click"));
+                Assert.Equal("保存本地创建订单默认值信息成功,信息已同步保存服务器", messages.Single());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("轻放", BillPrintHelper.GetCreateOrderDefaultInfoEntity().Remark);
+            Assert.Equal("文件", OrderUtilities.GetCreateOrderDefaultInfo().Data.GoodsType);
+
+            BillPrintHelper.AddCreateOrderDefaultInfoEntity(new MINOVIO.Order.Model.BaseCreateOrderDefaultInfoEntity { Remark = "本地改过" });
+            using (var form = new FrmSetDefaultInfoByAddBill())
+            {
+                form.Show();
+                var control = Get<UCSetDefaultInfoByAddBill>(form, "ucSetDefaultInfoByAddBill");
+                Assert.Equal("本地改过", Get<TextEdit>(control, "txtRemark").Text);
+                AnswerMessageBoxes(DialogResult.Yes, () => Click(control, "btnSyncServerData_Click"));
+                Assert.Equal("轻放", Get<TextEdit>(control, "txtRemark").Text);
+            }
+            Assert.Equal("轻放", BillPrintHelper.GetCreateOrderDefaultInfoEntity().Remark);
+        }
+
+        [Fact]
+        public void DefaultInfoByAddBill_SyncWithoutPlatformCopyFails()
+        {
+            LogOn();
+            using (var form = new FrmSetDefaultInfoByAddBill())
+            {
+                form.Show();
+                var control = Get<UCSetDefaultInfoByAddBill>(form, "ucSetDefaultInfoByAddBill");
+                Assert.Equal("获取失败", AnswerMessageBoxes(DialogResult.Yes, () => Click(control, "btnSyncServerData_Click")).Last());
+            }
         }
     }
 }

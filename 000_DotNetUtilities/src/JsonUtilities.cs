@@ -16,6 +16,14 @@ namespace DotNet.Utilities
         }
 
         /// <summary>
+        /// 对象转 JSON
+        /// </summary>
+        public static string FastToJson<T>(T value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>
         /// JSON 转对象
         /// </summary>
         public static T FastFromJson<T>(string json)

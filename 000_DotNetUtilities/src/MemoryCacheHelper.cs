@@ -27,5 +27,14 @@ namespace DotNet.Utilities
             }
             return (T)value;
         }
+
+        /// <summary>
+        /// 清掉缓存项
+        /// </summary>
+        /// <param name="key">缓存键</param>
+        public static void Remove(string key)
+        {
+            MemoryCache.Default.Remove(key);
+        }
     }
 }

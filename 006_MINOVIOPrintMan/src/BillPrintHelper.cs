@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
+using MINOVIO.Order.Model;
 using MINOVIO.PrintMan.Model;
 using MINOVIO.PrintMan.Utilities;
 
@@ -278,6 +280,61 @@ namespace MINOVIO.PrintMan
                 }
             }
             return fileName;
+        }
+        #endregion
+            #region 设置（本地参数表）
+        /// <summary>
+        /// 保存本地的系统参数
+        /// </summary>
+        /// <param name="parameterId">参数主键</param>
+        /// <param name="content">参数内容</param>
+        private static bool SetSystemParameter(string parameterId, string content)
+        {
+            var parameterManager = new BaseParameterManager(DbHelper, BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
+            return parameterManager.SetParameter("System", parameterId, "System", content) > 0;
+        }
+
+        /// <summary>
+        /// 保存打印设置（JSON）
+        /// </summary>
+        public static void SetPrintSetting(string json)
+        {
+            SetSystemParameter("PrintSetting", json);
+        }
+
+        /// <summary>
+        /// 消息提醒设置，没有设置时为 null
+        /// </summary>
+        public static List<BaseMessageRemindConfigEntity> GetMessageRemindEntity()
+        {
+            string json = GetSystemParameter("MessageRemind");
+            return string.IsNullOrEmpty(json) ? null : JsonUtilities.FastFromJson<List<BaseMessageRemindConfigEntity>>(json);
+        }
+
+        /// <summary>
+        /// 保存消息提醒设置（JSON）
+        /// </summary>
+        public static void SetMessageRemind(string json)
+        {
+            SetSystemParameter("MessageRemind", json);
+        }
+
+        /// <summary>
+        /// 下单默认值，没有设置时为 null
+        /// </summary>
+        public static BaseCreateOrderDefaultInfoEntity GetCreateOrderDefaultInfoEntity()
+        {
+            string json = GetSystemParameter("CreateOrderDefaultInfo");
+            return string.IsNullOrEmpty(json) ? null : JsonUtilities.FastFromJson<BaseCreateOrderDefaultInfoEntity>(json);
+        }
+
+        /// <summary>
+        /// 保存下单默认值
+        /// </summary>
+        /// <returns>是否保存成功</returns>
+        public static bool AddCreateOrderDefaultInfoEntity(BaseCreateOrderDefaultInfoEntity entity)
+        {
+            return SetSystemParameter("CreateOrderDefaultInfo", JsonUtilities.FastToJson(entity));
         }
         #endregion
     }

@@ -61,6 +61,7 @@ namespace MINOVIO.PrintMan.UserControl
             // The base message is shown even when the store call reports failure; only a true
             // Status adds the cloud-sync suffix.
             string content="保存成功";
+            BillPrintHelper.SetMessageRemind(JsonUtilities.FastToJson(list));
             // The JSON is stored under the current user's Code with section "PrintMan" and key
             // "MessageRemind", the same lookup SyncData reads back, so both must change together.
             BaseResult result = ParameterUtilities.SetParameter(BaseSystemInfo.UserInfo, BaseParameterEntity.TableName, "PrintMan", BaseSystemInfo.UserInfo.Code, "MessageRemind", JsonUtilities.FastToJson(list));
