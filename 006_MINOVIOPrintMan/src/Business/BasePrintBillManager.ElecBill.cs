@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
-using System.Data;
 using System.Linq;
 using System.Net;
 using System.Text;
+using DotNet.Model;
 using DotNet.Utilities;
 using MINOVIO.PrintMan.Model;
 
@@ -138,23 +138,7 @@ namespace MINOVIO.PrintMan.Business
         /// <param name="orderId">订单号</param>
         public BasePrintBillEntity GetObjectByOrderId(string orderId)
         {
-            var dataTable = GetDataTable(new[] { new KeyValuePair<string, object>(BasePrintBillEntity.FieldOrderId, orderId) }, 1);
-            if (dataTable.Rows.Count == 0)
-            {
-                return null;
-            }
-            // 列名去掉下划线就是属性名（不分大小写），如 BILL_CODE -> BillCode
-            var entity = new BasePrintBillEntity();
-            foreach (DataColumn column in dataTable.Columns)
-            {
-                var property = typeof(BasePrintBillEntity).GetProperties().FirstOrDefault(p => string.Equals(p.Name, column.ColumnName.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
-                object value = dataTable.Rows[0][column];
-                if (property != null && value != DBNull.Value)
-                {
-                    property.SetValue(entity, Convert.ChangeType(value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
-                }
-            }
-            return entity;
+            return BaseEntity.Create<BasePrintBillEntity>(GetDataTable(new KeyValuePair<string, object>(BasePrintBillEntity.FieldOrderId, orderId), 1, null));
         }
 
         /// <summary>

@@ -78,6 +78,14 @@ namespace MINOVIO.PrintMan.Business
         }
 
         /// <summary>
+        /// 最大的主键，没有面单时为 0
+        /// </summary>
+        public int GetMaxId()
+        {
+            return BaseBusinessLogic.ConvertToInt32(ReadDbHelper.ExecuteScalar("SELECT MAX(" + BasePrintBillEntity.FieldId + ") FROM " + CurrentTableName));
+        }
+
+        /// <summary>
         /// 生成订单号：32 位十六进制（不带连字符的 GUID）
         /// </summary>
         public static string CreateOrderId()

@@ -367,8 +367,8 @@ namespace MINOVIO.PrintMan.Business
                     dr["BillCode"] = entity.BillCode;
                     dr["JiBao"] = entity.JiBao;
                     dr["OrderId"] = entity.OrderId;
-                    dr["TOPAYMENT"] = entity.TOPAYMENT;
-                    dr["GOODS_PAYMENT"] = entity.GOODS_PAYMENT;
+                    dr["TOPAYMENT"] = entity.ToPayMent;
+                    dr["GOODS_PAYMENT"] = entity.GoodsPayMent;
                     dr["ReceiveDepartment"] = "";
                     dr["AssignMan"] = entity.AssignMan;
                     dr["AssignManCode"] = entity.AssignManCode;

@@ -57,9 +57,19 @@ namespace MINOVIO.PrintMan.Model
         public const string FieldModifiedOn = "MODIFIEDON";
 
         /// <summary>
+        /// 打印状态（列名）
+        /// </summary>
+        public const string FieldPrintStatus = "PRINT_STATUS";
+
+        /// <summary>
         /// 主键
         /// </summary>
         public decimal Id { get; set; }
+
+        /// <summary>
+        /// 快递公司
+        /// </summary>
+        public string ExpressId { get; set; }
 
         /// <summary>
         /// 单号
@@ -312,7 +322,7 @@ namespace MINOVIO.PrintMan.Model
         /// </summary>
         internal static readonly string[] Columns =
         {
-            "BILL_CODE", "ORDER_ID", "PRINT_MARK", "JI_BAO", "PRINT_STATUS", "PRODUCT_TYPE", "PAY_TYPE", "MONTH_CUSTOMER", "ID_CARD", "IS_AUTH",
+            "BILL_CODE", "ORDER_ID", "EXPRESS_ID", "PRINT_MARK", "JI_BAO", "PRINT_STATUS", "PRODUCT_TYPE", "PAY_TYPE", "MONTH_CUSTOMER", "ID_CARD", "IS_AUTH",
             "SEND_MAN", "SEND_MOBILE", "SEND_COMPANY", "SEND_DEPARTMENT", "SEND_ADDRESS", "SEND_DATE", "SEND_PROVINCE", "SEND_CITY", "SEND_COUNTY", "SEND_DEPARTURE", "SEND_SITE", "SEND_POSTCODE",
             "RECEIVE_MAN", "RECEIVE_MOBILE", "RECEIVE_COMPANY", "RECEIVE_ADDRESS", "RECEIVE_PROVINCE", "RECEIVE_CITY", "RECEIVE_COUNTY", "RECEIVE_DESTINATION", "RECEIVE_POSTCODE",
             "GOODS_NAME", "WEIGHT", "TOTAL_NUMBER", "TRAN_FEE", "LENGTH", "WIDTH", "HEIGHT", "REMARK", "TOPAYMENT", "GOODS_PAYMENT", "ASSIGN_SITE_CODE", "ASSIGN_SITE_NAME"
