@@ -108,6 +108,22 @@ namespace MINOVIO.PrintMan
             parameterManager.SetParameter("System", "AutoRun", "System", isAutoRun.ToString());
         }
 
+        /// <summary>
+        /// 物流宝服务的地址（系统参数 SearchMandServerAddress），没有设置时为空字符串
+        /// </summary>
+        public static string GetDbHelperSearchMandServerAddress()
+        {
+            return GetSystemParameter("SearchMandServerAddress");
+        }
+
+        /// <summary>
+        /// 打印服务的地址（系统参数 PSSearchMandServerAddress），没有设置时为空字符串
+        /// </summary>
+        public static string GetDbHelperPSSearchMandServerAddress()
+        {
+            return GetSystemParameter("PSSearchMandServerAddress");
+        }
+
         #region 电子面单账号
         /// <summary>
         /// 默认的电子面单账号类型（ElecAccountType 的描述，如 "22"），没有设置时为空字符串

@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DotNet.Utilities;
 using grproLib;
+using MINOVIO.PrintMan.PrinterHelperExtend;
 
 namespace MINOVIO.PrintMan
 {
@@ -53,6 +54,19 @@ namespace MINOVIO.PrintMan
             
             InitializeComponent();
         }
+        /// <summary>
+        /// 打开窗口：报表事件交给本窗体的处理方法，显示默认的电子面单账号类型
+        /// </summary>
+        private void FrmPrintBillByOrderId_Load(object sender, EventArgs e)
+        {
+            IsOpen = true;
+            _report.Initialize += ReportInitialize;
+            _report.FetchRecord += ReportFetchRecord;
+            _report.PrintBegin += ReportPrintBegin;
+            _report.PrintEnd += ReportPrintEnd;
+            lblDefaultElecAccount.Text = "默认电子面单账号：" + BillPrintHelper.GetDefaultElecAccount();
+        }
+
         /// <summary>
         /// 单号输入完毕后触发
         /// </summary>
@@ -517,12 +531,12 @@ namespace MINOVIO.PrintMan
                     {
                         // The payment values are printed inside square brackets, so an empty value
                         // prints as "[]".
-                        _toPayMentField.AsString = "[" + o.TOPAYMENT + "]";
+                        _toPayMentField.AsString = "[" + o.ToPayMent + "]";
                     }
 
                     if (_goodsPayMentField != null)
                     {
-                        _goodsPayMentField.AsString = "[" + o.GOODS_PAYMENT + "]";
+                        _goodsPayMentField.AsString = "[" + o.GoodsPayMent + "]";
                     }
 
                     if (_sendSiteField != null)
