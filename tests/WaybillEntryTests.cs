@@ -1,17 +1,141 @@
+using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using DotNet.Model;
 using DotNet.Utilities;
 using MINOVIO.PrintMan.Business;
+using MINOVIO.PrintMan.UserControl;
 using MINOVIO.PrintMan.Utilities;
 using Xunit;
 
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 录入面单（UCAddOrderByAddress）：识别粘贴的收件人（RecognitionUtilities 对本机替身服务器 stubs/StubServer）
+    /// 录入面单（FrmAddBillByCustomer 里的 UCAddOrderByAddress）：识别粘贴的收件人（RecognitionUtilities 对本机替身服务器
+    /// stubs/StubServer），大头笔（订单平台替身），保存本地，输入检查
     /// </summary>
     public class WaybillEntryTests
     {
+        // 校验码正确的身份证号码
+        private const string IdCard = "32050619900101123X";
+
+        /// <summary>
+        /// 打开录入窗体（给了主键时是修改），返回其中的录入控件
+        /// </summary>
+        private static UCAddOrderByAddress Open(FrmAddBillByCustomer form)
+        {
+            Synchronous.Synchronous.BeforeLogOn();
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "u1", RealName = "测试", SystemCode = "PrintMan", CompanyName = "苏州网点" };
+            Config.CurrentUserContact = new BaseUserContactEntity { Mobile = "13900000000" };
+            form.Show();
+            return (UCAddOrderByAddress)typeof(FrmAddBillByCustomer).GetField("ucAddOrderByAddress1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// 单击按钮，其间弹出的提示框自动关掉
+        /// </summary>
+        private static void Click(Button button)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
+                    {
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                button.PerformClick();
+            }
+        }
+
+        private static object BillValue(string column, string remark)
+        {
+            var db = BillPrintHelper.DbHelper;
+            return db.ExecuteScalar("SELECT " + column + " FROM BasePrintBill WHERE REMARK = @Remark", new[] { db.MakeParameter("Remark", remark) });
+        }
+
+        [Fact]
+        public void EnterWaybill_RecognizedReceiverGetsPrintMark_SaveAddsThenEditUpdatesLocalBill()
+        {
+            string remark = "T" + DateTime.Now.Ticks;
+            int port = FreePort();
+            using (Stubs.StubServer.Start(port))
+            using (var form = new FrmAddBillByCustomer())
+            {
+                Config.WebUserCenterApiUrl = "http://127.0.0.1:" + port;
+                var uc = Open(form);
+                uc.txtReceiveAllInfo.Text = "甘肃省兰州市安宁区示例小区  李四 13111111111";
+                Click(uc.btnReceiveAllInfo);
+                Assert.Equal(new[] { "李四", "甘肃省-兰州市-安宁区", "示例小区", "兰州", "兰州转运中心" }, new[] { uc.txtReceiveMan.Text, uc.dgvReceiveArea.Text, uc.txtReceiveAddress.Text, uc.txtBigPen.Text, uc.txtJiBao.Text });
+
+                uc.txtIdCard.Text = IdCard;
+                uc.txtSendMan.Text = "张三";
+                uc.txtSendPhone.Text = "13111111111";
+                uc.dgvSendArea.Text = "江苏省-苏州市-吴中区";
+                uc.txtSendAddress.Text = "示例镇示例村1号";
+                uc.txtRemark.Text = remark;
+                Click(uc.btnSave);
+            }
+            Assert.Equal("兰州", BillValue("PRINT_MARK", remark));
+            Assert.Equal("吴中区", BillValue("SEND_COUNTY", remark));
+            Assert.Equal("1", BillValue("IS_AUTH", remark));
+
+            // 列表里的修改：按主键读出面单，保存时改这一条
+            string id = BillValue("Id", remark).ToString();
+            using (var form = new FrmAddBillByCustomer { SelectedId = id })
+            {
+                var uc = Open(form);
+                Assert.Equal("李四", uc.txtReceiveMan.Text);
+                Assert.Equal("甘肃省-兰州市-安宁区", uc.dgvReceiveArea.Text);
+                uc.txtReceiveAddress.Text = "示例小区2栋";
+                Click(uc.btnSave);
+            }
+            Assert.Equal("示例小区2栋", BillValue("RECEIVE_ADDRESS", remark));
+            Assert.Equal(1L, BillPrintHelper.DbHelper.ExecuteScalar("SELECT COUNT(*) FROM BasePrintBill WHERE REMARK = @Remark", new[] { BillPrintHelper.DbHelper.MakeParameter("Remark", remark) }));
+        }
+
+        [Fact]
+        public void CheckInput_RefusesMissingFieldBadIdCardAndFreightWithCollection()
+        {
+            using (var form = new FrmAddBillByCustomer())
+            {
+                var uc = Open(form);
+                var checkInput = typeof(UCAddOrderByAddress).GetMethod("CheckInput", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<bool> check = () => (bool)checkInput.Invoke(uc, null);
+                uc.txtSendMan.Text = "张三";
+                uc.txtSendPhone.Text = "13111111111";
+                uc.dgvSendArea.Text = "江苏省-苏州市-吴中区";
+                uc.txtSendAddress.Text = "示例镇示例村1号";
+                uc.txtReceiveMan.Text = "李四";
+                uc.dgvReceiveArea.Text = "甘肃省-兰州市-安宁区";
+                uc.txtReceiveAddress.Text = "示例小区";
+                uc.txtBigPen.Text = "兰州";
+                uc.txtJiBao.Text = "兰州转运中心";
+
+                Assert.False(check());                       // 没有身份证号码
+                uc.txtIdCard.Text = "320506199001011230";    // 校验码不对
+                Assert.False(check());
+                uc.txtIdCard.Text = IdCard;
+                Assert.False(check());                       // 收件人电话没填
+                uc.txtReceivePhone.Text = "13111111111";
+                Assert.True(check());
+
+                uc.txtTranFee.Text = "10";                   // 有运费时不能有到付款
+                uc.txtToPayMent.Text = "5";
+                Assert.False(check());
+                uc.txtTranFee.Text = "";                     // 没有运费时代收与到付只能有一个
+                uc.txtGoodsPayment.Text = "20";
+                Assert.False(check());
+                uc.txtToPayMent.Text = "";
+                Assert.True(check());
+            }
+        }
+
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);

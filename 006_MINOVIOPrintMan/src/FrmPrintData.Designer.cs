@@ -25,6 +25,8 @@ namespace MINOVIO.PrintMan
             this.components = new System.ComponentModel.Container();
             this.pnlTool = new System.Windows.Forms.FlowLayoutPanel();
             this.btnRefresh = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnEdit = new DevExpress.XtraEditors.SimpleButton();
             this.btnCheckAll = new DevExpress.XtraEditors.SimpleButton();
             this.btnUnCheckAll = new DevExpress.XtraEditors.SimpleButton();
             this.btnPrintView = new DevExpress.XtraEditors.SimpleButton();
@@ -39,6 +41,8 @@ namespace MINOVIO.PrintMan
             // pnlTool
             // 
             this.pnlTool.Controls.Add(this.btnRefresh);
+            this.pnlTool.Controls.Add(this.btnAdd);
+            this.pnlTool.Controls.Add(this.btnEdit);
             this.pnlTool.Controls.Add(this.btnCheckAll);
             this.pnlTool.Controls.Add(this.btnUnCheckAll);
             this.pnlTool.Controls.Add(this.btnPrintView);
@@ -53,6 +57,12 @@ namespace MINOVIO.PrintMan
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "刷新";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "新增面单";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "修改面单";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             this.btnCheckAll.Name = "btnCheckAll";
             this.btnCheckAll.Text = "全选";
             this.btnCheckAll.Click += new System.EventHandler(this.btnCheckAll_Click);
@@ -112,6 +122,8 @@ namespace MINOVIO.PrintMan
 
         private System.Windows.Forms.FlowLayoutPanel pnlTool;
         private DevExpress.XtraEditors.SimpleButton btnRefresh;
+        private DevExpress.XtraEditors.SimpleButton btnAdd;
+        private DevExpress.XtraEditors.SimpleButton btnEdit;
         private DevExpress.XtraEditors.SimpleButton btnCheckAll;
         private DevExpress.XtraEditors.SimpleButton btnUnCheckAll;
         private DevExpress.XtraEditors.SimpleButton btnPrintView;

@@ -90,6 +90,43 @@ namespace MINOVIO.PrintMan
         }
         #endregion
 
+        #region 新增、修改
+        /// <summary>
+        /// 新增面单：录入窗体（实名寄件），关闭后重新读出
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            EditBill(null);
+        }
+
+        /// <summary>
+        /// 修改当前行的面单
+        /// </summary>
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            object id = gridView.GetFocusedRowCellValue("Id");
+            if (id == null)
+            {
+                DevMessageUtilities.ShowWarning("请选择要修改的面单");
+                return;
+            }
+            EditBill(id.ToString());
+        }
+
+        /// <summary>
+        /// 打开录入窗体，给了主键时是修改这张面单
+        /// </summary>
+        /// <param name="id">面单主键（新增时为空）</param>
+        private void EditBill(string id)
+        {
+            using (var form = new FrmAddBillByCustomer { SelectedId = id })
+            {
+                form.ShowDialog(this);
+            }
+            BindData();
+        }
+        #endregion
+
         #region 勾选
         private void btnCheckAll_Click(object sender, EventArgs e)
         {

@@ -26,7 +26,7 @@ namespace MINOVIO.PrintMan.GridReport
         /// <param name="printBillList">面单</param>
         /// <param name="printPreview">是否预览（否则直接打印）</param>
         /// <param name="method">打印成功后执行的方法</param>
-        public BaseResult PrintBillByLocalData(List<BasePrintBillEntity> printBillList, bool printPreview = true, Action method = null)
+        public BaseResult PrintBillByLocalData(List<BasePrintBillEntity> printBillList, bool printPreview = false, Action method = null)
         {
             BaseResult result = BaseResult.Fail("提交打印任务失败");
             if (printBillList.Count == 0)

@@ -951,8 +951,6 @@ namespace MINOVIO.PrintMan.UserControl
         {
             try
             {
-                // The returns below still run the finally block, so even a failed check clears the
-                // mark and JiBao.
                 if (!CheckInput())
                 {
                     return;
@@ -988,17 +986,14 @@ namespace MINOVIO.PrintMan.UserControl
                     GridppReportUtilities report = new GridppReportUtilities(false);
                     report.PrintBillByLocalData(_list, true);
                 }
+                // As in direct print, the mark and JiBao are cleared only once the checks pass.
+                this.txtBigPen.Text = "";
+                this.txtJiBao.Text = "";
             }
             catch (Exception ex)
             {
                 LogUtilities.WriteException(ex);
                 DevMessageUtilities.ShowError(ex.Message);
-            }
-            finally
-            {
-                // Runs on every exit, including validation failures and a declined reprint.
-                this.txtBigPen.Text = "";
-                this.txtJiBao.Text = "";
             }
         }
 
