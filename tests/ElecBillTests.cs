@@ -79,6 +79,32 @@ namespace MINOVIO.PrintMan.Tests
         }
 
         [Fact]
+        public void BindElecBill_BillsWithoutOrderIdGoInBatchesOfTenAndAreStored()
+        {
+            int port = FreePort();
+            using (Stubs.StubServer.Start(port))
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                Synchronous.Synchronous.BeforeLogOn();
+                string code = AddRange(2200000000300, 2200000000399);
+                var db = BillPrintHelper.DbHelper;
+                string mark = Guid.NewGuid().ToString("N");
+                for (int i = 0; i < 12; i++)
+                {
+                    db.ExecuteNonQuery("INSERT INTO BasePrintBill (RECEIVE_MAN, RECEIVE_CITY, RECEIVE_COUNTY, REMARK, PRINT_COUNT) VALUES ('李四', '宁波市', '鄞州区', @Mark, 0)", new[] { db.MakeParameter("Mark", mark) });
+                }
+                var bills = new BasePrintBillManager(db).GetDataTable(new KeyValuePair<string, object>("REMARK", mark), 0, null).Rows.Cast<System.Data.DataRow>()
+                    .Select(dr => new BasePrintBillEntity { Id = Convert.ToDecimal(dr["Id"]), ReceiveCity = "宁波市", ReceiveCounty = "鄞州区" }).ToList();
+
+                var result = MinovioElecBillHelper.BindElecBillByCustomerId(bills, new ElecUserAccount22Entity { CustomerCode = code, CustomerPassword = "pwd" });
+
+                Assert.Equal(12, result.Select(b => b.BillCode).Distinct().Count());
+                Assert.Equal(12, ElecBillHelper.UpdateBillCodeAndBigPen(result));
+                Assert.Equal(12L, db.ExecuteScalar("SELECT COUNT(DISTINCT BILL_CODE) FROM BasePrintBill WHERE REMARK = @Mark AND ORDER_ID IS NOT NULL AND PRINT_MARK = '宁波 鄞州'", new[] { db.MakeParameter("Mark", mark) }));
+            }
+        }
+
+        [Fact]
         public void BatchGet_RangeExhaustedOrBadAccount_BillsWithoutNumberGoToErrorList()
         {
             int port = FreePort();
