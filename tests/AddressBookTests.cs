@@ -148,6 +148,20 @@ namespace MINOVIO.PrintMan.Tests
         }
 
         [Fact]
+        public void AddressBook_BillSavesOnlyTickedContactsOnce()
+        {
+            LogOn();
+            string sender = "王" + Guid.NewGuid().ToString("N").Substring(0, 6), receiver = "赵" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var bill = new BasePrintBillEntity { SendMan = sender, SendMobile = "13811112222", ReceiveMan = receiver, ReceiveMobile = "13933334444" };
+            var manager = new BaseUserAddressManager(BillPrintHelper.DbHelper);
+            manager.AddObject(bill, true, false);
+            manager.AddObject(bill, true, false);
+
+            Assert.Equal("1", Find(sender).Single().Issendorreceive);
+            Assert.Empty(Find(receiver));
+        }
+
+        [Fact]
         public void SystemSetting_SavesLocallyAndToUserCentreAndSyncsBack()
         {
             LogOn();

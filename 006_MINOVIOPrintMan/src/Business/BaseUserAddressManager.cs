@@ -402,7 +402,7 @@ namespace MINOVIO.PrintMan.Business
             // the literal used in the entity below.
             dict.Add(PrintUserEntity.FieldIssendorreceive, "1");
 
-            if (!this.Exists(dict))
+            if (saveSendMan && !this.Exists(dict))
             {
                 MINOVIO.PrintMan.Model.PrintUserEntity userAddressSender = new MINOVIO.PrintMan.Model.PrintUserEntity()
                 {
@@ -434,7 +434,7 @@ namespace MINOVIO.PrintMan.Business
             dict.Add(PrintUserEntity.FieldIssendorreceive, "0");
 
             // 添加收件人地址信息
-            if (!this.Exists(dict))
+            if (saveRecMan && !this.Exists(dict))
             {
                 MINOVIO.PrintMan.Model.PrintUserEntity userAddressReceiver = new MINOVIO.PrintMan.Model.PrintUserEntity();
                 userAddressReceiver.Realname = printEntity.ReceiveMan;
