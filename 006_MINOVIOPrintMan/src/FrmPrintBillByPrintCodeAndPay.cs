@@ -4,6 +4,7 @@ using DotNet.Utilities;
 using grproLib;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Model;
+using MINOVIO.PrintMan.PrinterHelperExtend;
 using MINOVIO.PrintMan.Utilities;
 using MINOVIO.PrintMan.Utilities.Common;
 using System;
@@ -134,11 +135,55 @@ namespace MINOVIO.PrintMan
             selectPrintList = new List<BasePrintBillEntity>();
             InitializeComponent();
         }
+
+        /// <summary>
+        /// 打开窗口：报表事件交给本窗体的处理方法，按默认的电子面单账号类型选账号（22 为 1，快宝 77 为 2，菜鸟 33 为 3），
+        /// 显示打印机与模板
+        /// </summary>
+        private void FrmPrintBillByPrintCodeAndPay_Load(object sender, EventArgs e)
+        {
+            IsOpen = true;
+            _report.Initialize += ReportInitialize;
+            _report.FetchRecord += ReportFetchRecord;
+            _report.PrintBegin += ReportPrintBegin;
+            _report.PrintEnd += ReportPrintEnd;
+            string elecAccountType = BillPrintHelper.GetDefaultElecAccount();
+            if (string.IsNullOrEmpty(elecAccountType))
+            {
+                elecAccountType = ElecAccountType.Elec22.ToDescription();
+            }
+            if (elecAccountType == ElecAccountType.Elec22.ToDescription())
+            {
+                base.Tag = "1";
+            }
+            else if (elecAccountType == ElecAccountType.Elec77.ToDescription())
+            {
+                base.Tag = "2";
+            }
+            else if (elecAccountType == ElecAccountType.Elec33.ToDescription())
+            {
+                base.Tag = "3";
+            }
+            lblDefaultElecAccount.Text = elecAccountType;
+            lblPrinterName.Text = BillPrintHelper.GetDefaultPrinter();
+            lblTemplateName.Text = BillPrintHelper.GetDefaultTemplatePath();
+        }
         #endregion
 
         #region 获取条码号
+        /// <summary>
+        /// 条码号输入完（回车）后输入付款码；“打印”按钮（没有按键）按付款码回车处理
+        /// </summary>
         private void txtPrintCode_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e == null)
+            {
+                txtPayAuthCode_KeyPress(sender, new KeyPressEventArgs('\r'));
+            }
+            else if (e.KeyChar == '\r')
+            {
+                txtPayAuthCode.Focus();
+            }
         }
 
 
@@ -421,11 +466,11 @@ namespace MINOVIO.PrintMan
                     }
                     if (_toPayMentField != null)
                     {
-                        _toPayMentField.AsString = "[" + bill.TOPAYMENT + "]";
+                        _toPayMentField.AsString = "[" + bill.ToPayMent + "]";
                     }
                     if (_goodsPayMentField != null)
                     {
-                        _goodsPayMentField.AsString = "[" + bill.GOODS_PAYMENT + "]";
+                        _goodsPayMentField.AsString = "[" + bill.GoodsPayMent + "]";
                     }
                     if (_sendSiteField != null)
                     {
@@ -502,7 +547,7 @@ namespace MINOVIO.PrintMan
             BasePrintBillManager manager2 = new BasePrintBillManager();
             foreach (var item2 in selectPrintList)
             {
-                manager2.SetProperty(new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, item2.Id), new KeyValuePair<string, object>(BasePrintBillEntity.FieldPrintStatus, PrintStatusEnum.AlreadyPrinted.ToInt().ToString()));
+                manager2.SetProperty(new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, item2.Id), new KeyValuePair<string, object>(BasePrintBillEntity.FieldPrintStatus, ConvertUtility.ToInt(PrintStatusEnum.AlreadyPrinted).ToString()));
             }
 
             if (i > 0)
@@ -1021,7 +1066,7 @@ namespace MINOVIO.PrintMan
 
                         _report.LoadFromFile(BillPrintHelper.GetDefaultTemplatePath());
                         _report.Printer.PrinterName = BillPrintHelper.GetDefaultPrinter();
-                        if (ckPrintPreview.Checked)
+                        if (!ckPrintPreview.Checked)
                         {
                             _report.PrintEx(GRPrintGenerateStyle.grpgsPreviewAll, false);
                         }

@@ -957,7 +957,7 @@ namespace MINOVIO.PrintMan
         /// </summary>
         private void btnPrintBillByScanCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ChildFormManagementHelper.LoadMdiForm(this, typeof(FrmPrintBillByPrintCode));
+            ChildFormManagementHelper.LoadMdiForm(this, typeof(FrmPrintBillByPrintCodeAndPay));
         }
 
         /// <summary>

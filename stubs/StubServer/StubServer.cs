@@ -49,6 +49,7 @@ namespace Stubs
             new ImageService(Path.Combine(DataFolder, "Image")).Register(server);
             new ElecBillService(Path.Combine(DataFolder, "ElecBill.db")).Register(server);
             new AddressService().Register(server);
+            new PayService().Register(server);
             server.listener.Start();
             new Thread(server.Listen) { IsBackground = true }.Start();
             return server;

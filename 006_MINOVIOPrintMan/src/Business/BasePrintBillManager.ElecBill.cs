@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using DotNet.Model;
 using DotNet.Utilities;
+using MINOVIO.Order.SDK;
 using MINOVIO.PrintMan.Model;
 
 namespace MINOVIO.PrintMan.Business
@@ -163,7 +164,7 @@ namespace MINOVIO.PrintMan.Business
 
         private delegate List<BasePrintBillEntity> BatchGetHandler(List<BasePrintBillEntity> list, ref List<object> errorList);
 
-        private static JsonResult<BasePrintBillEntity> GetObjectByOrderId(string orderId, BatchGetHandler batchGet)
+        private static JsonResult<BasePrintBillEntity> GetObjectByOrderId(string orderId, BatchGetHandler batchGet, List<object> errorList = null)
         {
             var result = new JsonResult<BasePrintBillEntity> { Status = false };
             result.Data = new BasePrintBillManager(BillPrintHelper.DbHelper).GetObjectByOrderId(orderId);
@@ -174,7 +175,7 @@ namespace MINOVIO.PrintMan.Business
             }
             if (string.IsNullOrEmpty(result.Data.BillCode))
             {
-                var errorList = new List<object>();
+                errorList = errorList ?? new List<object>();
                 var list = batchGet(new List<BasePrintBillEntity> { result.Data }, ref errorList);
                 if (list == null || list.Count == 0)
                 {
@@ -185,6 +186,71 @@ namespace MINOVIO.PrintMan.Business
             }
             result.Status = true;
             result.StatusMessage = "单号获取成功";
+            return result;
+        }
+        #endregion
+
+        #region 按取件码获取电子面单（取件码打印）
+        /// <summary>
+        /// 按取件码取订单平台上的订单，本地还没有这张面单时存入本地，还没有单号时用 22 号段电子面单账号获取并存入本地
+        /// </summary>
+        /// <param name="printCode">取件码</param>
+        /// <param name="userInfo">查订单的用户，null 时为登录用户</param>
+        /// <param name="errorList">获取单号失败时的错误（CustomerErrorEntity），null 时不要</param>
+        public static JsonResult<BasePrintBillEntity> GetObjectByPrintCodeBy22ElecBill(string printCode, BaseUserInfo userInfo, List<object> errorList)
+        {
+            var elecInfo = BillPrintHelper.Get22ElecAccountEntity();
+            return GetObjectByPrintCode(printCode, userInfo, errorList, (List<BasePrintBillEntity> list, ref List<object> errors) => BatchGet22ElecBill(list, elecInfo, ref errors));
+        }
+
+        /// <summary>
+        /// 按取件码取订单，还没有单号时用快宝 77 号段电子面单账号获取并存入本地
+        /// </summary>
+        /// <param name="printCode">取件码</param>
+        /// <param name="kuaiBaoInfo">快宝账号</param>
+        /// <param name="userInfo">查订单的用户，null 时为登录用户</param>
+        /// <param name="errorList">获取单号失败时的错误，null 时不要</param>
+        public static JsonResult<BasePrintBillEntity> GetObjectByPrintCodeByKuaiBao(string printCode, KuaiBaoElecUserInfoEntity kuaiBaoInfo, BaseUserInfo userInfo, List<object> errorList)
+        {
+            return GetObjectByPrintCode(printCode, userInfo, errorList, (List<BasePrintBillEntity> list, ref List<object> errors) => BatchGetKuaiBao77ElecBill(list, kuaiBaoInfo, ref errors));
+        }
+
+        /// <summary>
+        /// 按取件码取订单，还没有单号时用菜鸟 33 号段电子面单账号获取并存入本地
+        /// </summary>
+        /// <param name="printCode">取件码</param>
+        /// <param name="caiNiaoInfo">菜鸟账号</param>
+        /// <param name="userInfo">查订单的用户，null 时为登录用户</param>
+        /// <param name="errorList">获取单号失败时的错误，null 时不要</param>
+        public static JsonResult<BasePrintBillEntity> GetObjectByPrintCodeByCaiNiao(string printCode, BaseCaiNiaoElecConfigEntity caiNiaoInfo, BaseUserInfo userInfo, List<object> errorList)
+        {
+            return GetObjectByPrintCode(printCode, userInfo, errorList, (List<BasePrintBillEntity> list, ref List<object> errors) => BatchGetCaiNiao33ElecBill(list, caiNiaoInfo, ref errors));
+        }
+
+        private static JsonResult<BasePrintBillEntity> GetObjectByPrintCode(string printCode, BaseUserInfo userInfo, List<object> errorList, BatchGetHandler batchGet)
+        {
+            var order = OrderUtilities.GetOrderListByPrintCode(userInfo ?? BaseSystemInfo.UserInfo, new List<string> { printCode }).Data?.FirstOrDefault();
+            if (order == null)
+            {
+                return new JsonResult<BasePrintBillEntity> { Status = false, StatusMessage = "没有取件码为" + printCode + "的订单" };
+            }
+            var manager = new BasePrintBillManager(BillPrintHelper.DbHelper);
+            if (manager.GetObjectByOrderId(order.OrderId) == null)
+            {
+                manager.Add(new BasePrintBillEntity
+                {
+                    OrderId = order.OrderId, BillCode = order.BillCode, PrintMark = order.PrintMark, JiBao = order.JiBao,
+                    ReceiveMan = order.RecName, ReceiveMobile = string.IsNullOrEmpty(order.RecMobile) ? order.RecPhone : order.RecMobile,
+                    ReceiveProvince = order.RecProv, ReceiveCity = order.RecCity, ReceiveCounty = order.RecArea, ReceiveAddress = order.RecAddress, ReceiveDestination = order.RecProv + order.RecCity,
+                    SendMan = order.SendName, SendMobile = string.IsNullOrEmpty(order.SendMobile) ? order.SendPhone : order.SendMobile,
+                    SendProvince = order.SendProv, SendCity = order.SendCity, SendCounty = order.SendArea, SendAddress = order.SendAddress, SendDeparture = order.SendProv + order.SendCity,
+                    SendDate = order.OrderDate?.ToString(BaseSystemInfo.DateFormat), GoodsName = order.GoodsType, Weight = order.Weight, PayType = order.PayType, Remark = order.Remark,
+                    TotalNumber = order.Pieces.GetValueOrDefault().ToString(), ToPayMent = order.ToPayMent, GoodsPayMent = order.GoodsPayMent,
+                    AssignMan = order.AssignMan, AssignManCode = order.AssignManCode, AssignManPhone = order.AssignManPhone
+                });
+            }
+            var result = GetObjectByOrderId(order.OrderId, batchGet, errorList);
+            result.Data.PrintCode = printCode;
             return result;
         }
         #endregion

@@ -18,6 +18,11 @@ namespace MINOVIO.PrintMan.Utilities
         public static readonly string AppSecret = "YOUR_APP_SECRET"; //接入密钥 
 
 
+        /// <summary>
+        /// 支付服务的网址（app.config 的 JinZhuPayUrl）
+        /// </summary>
+        public static string PayUrl = System.Configuration.ConfigurationManager.AppSettings["JinZhuPayUrl"];
+
         public static object _lock = new object();
         public static int count = 1;
         /// <summary>
@@ -70,7 +75,7 @@ namespace MINOVIO.PrintMan.Utilities
             // The sign is the MD5 of the sorted pairs plus the secret, sent as uppercase hex.
             var sign = SecretUtilitiesBase.md5(parastr).ToUpper();
 
-            HttpGet(string.Format("https://jzw.jzt365.net/jztmicropay/jsgdjspay.htm?{0}&sign={1}", querystr, sign));
+            HttpGet(string.Format("{0}?{1}&sign={2}", PayUrl, querystr, sign));
         }
         #region 支付宝聚合支付辅助方法
 
