@@ -32,6 +32,7 @@ namespace DevExpress.XtraEditors
     public abstract class PopupBaseEdit : ComboBox
     {
         private readonly PopupForm _popup = new PopupForm();
+        private bool _returnFocus;
 
         protected PopupBaseEdit()
         {
@@ -41,6 +42,8 @@ namespace DevExpress.XtraEditors
             // 焦点既不在编辑器也不在下拉里时收起
             EventHandler closeIfLeft = (s, e) => BeginInvoke(new MethodInvoker(() => { if (!Focused && !_popup.ContainsFocus) ClosePopup(); }));
             _popup.Deactivate += closeIfLeft;
+            // 窗口管理器把焦点给刚弹出的下拉窗时，交回编辑器所在的窗体，继续输入
+            _popup.Activated += (s, e) => { if (_returnFocus) { _returnFocus = false; BeginInvoke(new MethodInvoker(() => { int start = SelectionStart; (TopLevelControl as Form)?.Activate(); Focus(); Select(start, 0); })); } };
             LostFocus += closeIfLeft;
         }
 
@@ -80,6 +83,7 @@ namespace DevExpress.XtraEditors
                 _popup.Controls.Add(control);
             }
             _popup.Location = PointToScreen(new Point(0, Height));
+            _returnFocus = true;
             _popup.Show(FindForm());
             Focus();
         }
