@@ -24,5 +24,20 @@ namespace MINOVIO.PrintMan
                 return qrCode.GetGraphic(pixelsPerModule, Color.Black, Color.White, margin > 0);
             }
         }
+
+        /// <summary>
+        /// 生成彩色二维码图片（深蓝码点、白底，留白边）
+        /// </summary>
+        /// <param name="content">内容</param>
+        /// <returns>二维码图片</returns>
+        public static Image CreateColorQrCode(string content)
+        {
+            using (var generator = new QRCodeGenerator())
+            using (var data = generator.CreateQrCode(content, QRCodeGenerator.ECCLevel.M))
+            using (var qrCode = new QRCode(data))
+            {
+                return qrCode.GetGraphic(5, Color.DarkBlue, Color.White, true);
+            }
+        }
     }
 }
