@@ -24,6 +24,20 @@ namespace DevExpress.XtraEditors
         }
 
         protected override bool ShowWithoutActivation => true;
+
+        /// <summary>
+        /// 弹出式、工具窗口、不激活（WS_POPUP，WS_EX_TOOLWINDOW | WS_EX_NOACTIVATE）：窗口管理器不把焦点给它，键入仍到编辑器
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                var cp = base.CreateParams;
+                cp.Style |= unchecked((int)0x80000000);
+                cp.ExStyle |= 0x08000080;
+                return cp;
+            }
+        }
     }
 
     /// <summary>
@@ -32,7 +46,6 @@ namespace DevExpress.XtraEditors
     public abstract class PopupBaseEdit : ComboBox
     {
         private readonly PopupForm _popup = new PopupForm();
-        private bool _returnFocus;
 
         protected PopupBaseEdit()
         {
@@ -42,8 +55,6 @@ namespace DevExpress.XtraEditors
             // 焦点既不在编辑器也不在下拉里时收起
             EventHandler closeIfLeft = (s, e) => BeginInvoke(new MethodInvoker(() => { if (!Focused && !_popup.ContainsFocus) ClosePopup(); }));
             _popup.Deactivate += closeIfLeft;
-            // 窗口管理器把焦点给刚弹出的下拉窗时，交回编辑器所在的窗体，继续输入
-            _popup.Activated += (s, e) => { if (_returnFocus) { _returnFocus = false; BeginInvoke(new MethodInvoker(() => { int start = SelectionStart; (TopLevelControl as Form)?.Activate(); Focus(); Select(start, 0); })); } };
             LostFocus += closeIfLeft;
         }
 
@@ -83,7 +94,6 @@ namespace DevExpress.XtraEditors
                 _popup.Controls.Add(control);
             }
             _popup.Location = PointToScreen(new Point(0, Height));
-            _returnFocus = true;
             _popup.Show(FindForm());
             Focus();
         }
