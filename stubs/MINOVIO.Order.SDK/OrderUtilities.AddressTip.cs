@@ -34,16 +34,7 @@ namespace MINOVIO.Order.SDK
         /// <returns>StatusCode 为 "OK" 时 Data 是提示的地点；没有时 StatusCode 为 "Failed"、Data 为空列表</returns>
         public static BaiduAddressTip ShowAddressTip(string address)
         {
-            var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
-            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS Place (Province TEXT, City TEXT, District TEXT, Address TEXT, Name TEXT)");
-            if (System.Convert.ToInt32(dbHelper.ExecuteScalar("SELECT COUNT(*) FROM Place")) == 0)
-            {
-                for (int i = 0; i < Places.GetLength(0); i++)
-                {
-                    dbHelper.ExecuteNonQuery("INSERT INTO Place (Province, City, District, Address, Name) VALUES (@Province, @City, @District, @Address, @Name)",
-                        new[] { dbHelper.MakeParameter("Province", Places[i, 0]), dbHelper.MakeParameter("City", Places[i, 1]), dbHelper.MakeParameter("District", Places[i, 2]), dbHelper.MakeParameter("Address", Places[i, 3]), dbHelper.MakeParameter("Name", Places[i, 4]) });
-                }
-            }
+            var dbHelper = Config.OpenTable("Place", new[] { "Province", "City", "District", "Address", "Name" }, Places);
             DataTable dt = dbHelper.Fill("SELECT Province, City, District, Address, Name FROM Place WHERE Province || City || District || Address || Name LIKE '%' || @Text || '%' LIMIT 10",
                 new[] { dbHelper.MakeParameter("Text", (address ?? string.Empty).Replace(" ", string.Empty)) });
             var result = new BaiduAddressTip { StatusCode = (dt.Rows.Count > 0 ? Status.OK : Status.Failed).ToString(), Data = new List<BaiduAddressTip.AddressTip>() };

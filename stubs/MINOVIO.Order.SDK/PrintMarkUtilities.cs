@@ -32,16 +32,7 @@ namespace MINOVIO.Order.SDK
         /// <returns>Status 为 false、Data 为空时表示没有对应的规则</returns>
         public static JsonResult<RoutingResponseEntity> GetPrintMark(BaseUserInfo userInfo, string receiveProvince, string receiveCity, string receiveDistrict, string receiveAddress, string sendProvince, string sendCity, string sendDistrict, string sendAddress)
         {
-            var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
-            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS PrintMarkRule (Province TEXT, City TEXT, District TEXT, PrintMark TEXT, JiBao TEXT)");
-            if (System.Convert.ToInt32(dbHelper.ExecuteScalar("SELECT COUNT(*) FROM PrintMarkRule")) == 0)
-            {
-                for (int i = 0; i < PrintMarkRules.GetLength(0); i++)
-                {
-                    dbHelper.ExecuteNonQuery("INSERT INTO PrintMarkRule (Province, City, District, PrintMark, JiBao) VALUES (@Province, @City, @District, @PrintMark, @JiBao)",
-                        new[] { dbHelper.MakeParameter("Province", PrintMarkRules[i, 0]), dbHelper.MakeParameter("City", PrintMarkRules[i, 1]), dbHelper.MakeParameter("District", PrintMarkRules[i, 2]), dbHelper.MakeParameter("PrintMark", PrintMarkRules[i, 3]), dbHelper.MakeParameter("JiBao", PrintMarkRules[i, 4]) });
-                }
-            }
+            var dbHelper = Config.OpenTable("PrintMarkRule", new[] { "Province", "City", "District", "PrintMark", "JiBao" }, PrintMarkRules);
             // 城市、区为空的规则适用于整个省、市；匹配得越细越靠前
             DataTable dt = dbHelper.Fill("SELECT PrintMark, JiBao FROM PrintMarkRule WHERE Province = @Province AND (City = '' OR City = @City) AND (District = '' OR District = @District) ORDER BY (City <> '') + (District <> '') DESC LIMIT 1",
                 new[] { dbHelper.MakeParameter("Province", (receiveProvince ?? string.Empty).Trim()), dbHelper.MakeParameter("City", (receiveCity ?? string.Empty).Trim()), dbHelper.MakeParameter("District", (receiveDistrict ?? string.Empty).Trim()) });
