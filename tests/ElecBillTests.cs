@@ -19,15 +19,6 @@ namespace MINOVIO.PrintMan.Tests
     public class ElecBillTests
     {
         #region 辅助
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         /// <summary>
         /// 替身服务里给一个新客户编码登记号段，返回客户编码
         /// </summary>
@@ -52,7 +43,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void ScanOrderId_LocalBillGetsNumberFromRangeAndKeepsIt()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
@@ -81,7 +72,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void BindElecBill_BillsWithoutOrderIdGoInBatchesOfTenAndAreStored()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
@@ -107,7 +98,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void BatchGet_RangeExhaustedOrBadAccount_BillsWithoutNumberGoToErrorList()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";

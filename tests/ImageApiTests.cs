@@ -18,14 +18,6 @@ namespace MINOVIO.PrintMan.Tests
         // 1x1 的 png
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         private static string TempFile(string extension, byte[] bytes)
         {
@@ -58,7 +50,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void UploadFileStreamAndPostedFiles_FetchedBackByBillAndById()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 ImageUtilities.RequestImageUrl = "http://127.0.0.1:" + port + "/";
@@ -87,7 +79,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void Upload_ServerDownOrNotAPicture_FailsWithMessage()
         {
-            ImageUtilities.RequestImageUrl = "http://127.0.0.1:" + FreePort();
+            ImageUtilities.RequestImageUrl = "http://127.0.0.1:" + TestPorts.FreePort();
             var down = ImageUtilities.UploadBillImage2("B1", TempFile(".png", Png), "PrintMan", "Bill");
             Assert.False(down.Status);
             Assert.Equal(Status.Failed.ToString(), down.StatusCode);

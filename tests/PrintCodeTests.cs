@@ -25,15 +25,6 @@ namespace MINOVIO.PrintMan.Tests
     public class PrintCodeTests
     {
         #region 辅助
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         /// <summary>
         /// 替身服务器、22 号段账号与号段、订单平台里一张带取件码的订单，返回取件码
         /// </summary>
@@ -78,7 +69,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void PrintCode_LooksUpOrderGetsNumberAndPrintsOnlyWhenPaid()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             using (var form = new FrmPrintBillByPrintCodeAndPay())
             {
@@ -110,7 +101,7 @@ namespace MINOVIO.PrintMan.Tests
         [Fact]
         public void PrintCode_NoFeeUnknownCodeOrAccountTypeWithoutPrintCodeLookupAreRefused()
         {
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 string printCode = Prepare(port, 2200000000600);

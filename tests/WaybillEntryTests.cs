@@ -63,7 +63,7 @@ namespace MINOVIO.PrintMan.Tests
         public void EnterWaybill_RecognizedReceiverGetsPrintMark_SaveAddsThenEditUpdatesLocalBill()
         {
             string remark = "T" + DateTime.Now.Ticks;
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             using (var form = new FrmAddBillByCustomer())
             {
@@ -136,20 +136,12 @@ namespace MINOVIO.PrintMan.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         [Fact]
         public void RecognizeReceiver_ServerResultFirst_LocalParseWhenServerFailsOrIsDown()
         {
             BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "u1", RealName = "测试", SystemCode = "PrintMan" };
-            int port = FreePort();
+            int port = TestPorts.FreePort();
             using (Stubs.StubServer.Start(port))
             {
                 Config.WebUserCenterApiUrl = "http://127.0.0.1:" + port;
@@ -163,7 +155,7 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Equal(new[] { "王五", "13222222222", "示例路8号", null }, new[] { fallback.RealName, fallback.Mobile, fallback.Address, fallback.Province });
 
                 // 服务不通：同样本地拆分，地图接口给出省市区；有邮编时省市区与邮编从地址里去掉
-                Config.WebUserCenterApiUrl = "http://127.0.0.1:" + FreePort();
+                Config.WebUserCenterApiUrl = "http://127.0.0.1:" + TestPorts.FreePort();
                 var down = RecognitionUtilities.ConvertToUserAddress("张三，13111111111，江苏省苏州市吴中区示例镇示例村1号，215100");
                 Assert.Equal(new[] { "张三", "13111111111", "215100", "江苏省", "苏州市", "吴中区", "示例镇示例村1号" }, new[] { down.RealName, down.Mobile, down.PostCode, down.Province, down.City, down.District, down.Address });
             }
