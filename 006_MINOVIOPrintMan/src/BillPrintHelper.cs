@@ -319,6 +319,23 @@ namespace MINOVIO.PrintMan
         }
 
         /// <summary>
+        /// 云打印设置（没有设置时为新的设置）
+        /// </summary>
+        public static BaseCloudPrintConfigEntity GetCloudPrintConfig()
+        {
+            string json = GetSystemParameter("CloudPrintConfig");
+            return string.IsNullOrEmpty(json) ? new BaseCloudPrintConfigEntity() : JsonUtilities.FastFromJson<BaseCloudPrintConfigEntity>(json);
+        }
+
+        /// <summary>
+        /// 保存云打印设置（JSON）
+        /// </summary>
+        public static void SetCloudPrintConfig(string json)
+        {
+            SetSystemParameter("CloudPrintConfig", json);
+        }
+
+        /// <summary>
         /// 消息提醒设置，没有设置时为 null
         /// </summary>
         public static List<BaseMessageRemindConfigEntity> GetMessageRemindEntity()
