@@ -138,6 +138,46 @@ namespace MINOVIO.PrintMan.Tests
 
 
         [Fact]
+        public void AreaLookup_TypedTextNamingNoRowIsNotSaved_PickedRowIsAndClosesTheList()
+        {
+            string remark = "A" + DateTime.Now.Ticks;
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FrmAddBillByCustomer())
+            {
+                var uc = Open(form);
+                var area = uc.dgvReceiveArea;
+                Action leave = () => typeof(Control).GetMethod("OnLeave", flags).Invoke(area, new object[] { EventArgs.Empty });
+                uc.txtIdCard.Text = IdCard;
+                uc.txtSendMan.Text = "张三";
+                uc.txtSendPhone.Text = "13111111111";
+                uc.dgvSendArea.Text = "江苏省-苏州市-吴中区";
+                uc.txtSendAddress.Text = "示例镇示例村1号";
+                uc.txtReceiveMan.Text = "李四";
+                uc.txtReceivePhone.Text = "13111111111";
+                uc.txtReceiveAddress.Text = "示例小区";
+                uc.txtRemark.Text = remark;
+
+                area.Text = "广东省深圳市南山区";
+                leave();
+                Click(uc.btnSave);                           // 省市区必填：不保存
+                Assert.Equal("", area.Text);
+                Assert.Null(BillValue("Id", remark));
+
+                // 输入“安宁区”筛选，选取第一行：下拉收起，不再打开
+                Application.DoEvents();
+                area.Text = "安宁区";
+                Application.DoEvents();
+                typeof(DevExpress.XtraEditors.GridLookUpEdit).GetMethod("SelectFocusedRow", flags).Invoke(area, null);
+                Application.DoEvents();
+                Assert.False(((Form)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("_popup", flags).GetValue(area)).Visible);
+                leave();
+                Click(uc.btnSave);
+            }
+            Assert.Equal("安宁区", BillValue("RECEIVE_COUNTY", remark));
+        }
+
+
+        [Fact]
         public void RecognizeReceiver_ServerResultFirst_LocalParseWhenServerFailsOrIsDown()
         {
             BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "u1", RealName = "测试", SystemCode = "PrintMan" };

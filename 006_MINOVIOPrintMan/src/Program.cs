@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Threading;
 using System.Windows.Forms;
 using DotNet.Utilities;
 
@@ -27,8 +28,15 @@ namespace MINOVIO.PrintMan
             {
                 Utilities.Config.OpenByTelvoto = openByTelvoto;
             }
+            // 界面处理中漏出的异常记入日志，程序接着运行（同悬浮球的启动）
+            Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
             mainForm = new FrmRibbonMain();
             Application.Run(mainForm);
+        }
+
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            NLogHelper.Error(e.Exception, "打印专家UI线程异常");
         }
 
         /// <summary>

@@ -1,7 +1,9 @@
 // 替身：DevExpress.XtraEditors 的下拉编辑器（DevExpress 拿不到）：可输入的 ComboBox，下拉箭头弹出无边框的下拉窗，里面是下拉内容
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -142,6 +144,7 @@ namespace DevExpress.XtraEditors
     public class GridLookUpEdit : PopupBaseEdit
     {
         private GridControl _grid;
+        private bool _picking;
 
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
 
@@ -183,15 +186,36 @@ namespace DevExpress.XtraEditors
                 return;
             }
             EditValue = Properties.ValueMember == null ? view.GetRow(row) : view.GetRowCellValue(row, Properties.ValueMember);
+            // 选取不是输入：不引发 EditValueChanging，免得筛选又把下拉打开
+            _picking = true;
             Text = Convert.ToString(Properties.DisplayMember == null ? EditValue : view.GetRowCellValue(row, Properties.DisplayMember));
+            _picking = false;
             ClosePopup();
             Focus();
         }
 
         protected override void OnTextChanged(EventArgs e)
         {
-            EditValueChanging?.Invoke(this, new ChangingEventArgs());
+            if (!_picking)
+            {
+                EditValueChanging?.Invoke(this, new ChangingEventArgs());
+            }
             base.OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// 离开时，输入的文字不是数据表里一行的显示列就不留下：文字与值都清空
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            var table = Properties.DataSource as DataTable;
+            if (table != null && Properties.DisplayMember != null && Text.Length > 0
+                && !table.Rows.Cast<DataRow>().Any(r => Text == Convert.ToString(r[Properties.DisplayMember])))
+            {
+                Text = "";
+                EditValue = null;
+            }
+            base.OnLeave(e);
         }
     }
 }
