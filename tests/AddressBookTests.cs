@@ -23,7 +23,7 @@ namespace MINOVIO.PrintMan.Tests
     public class AddressBookTests
     {
         #region 辅助方法
-        private static FieldInfo FindField(Type type, string name)
+        internal static FieldInfo FindField(Type type, string name)
         {
             for (; type != null; type = type.BaseType)
             {
@@ -36,12 +36,12 @@ namespace MINOVIO.PrintMan.Tests
             return null;
         }
 
-        private static T Get<T>(object target, string name)
+        internal static T Get<T>(object target, string name)
         {
             return (T)FindField(target.GetType(), name).GetValue(target);
         }
 
-        private static void Click(object target, string handler)
+        internal static void Click(object target, string handler)
         {
             for (var type = target.GetType(); type != null; type = type.BaseType)
             {
@@ -57,7 +57,7 @@ namespace MINOVIO.PrintMan.Tests
         /// <summary>
         /// 做 action，其间程序弹出的提示框都以 answer 回答；返回提示的文字
         /// </summary>
-        private static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
+        internal static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
         {
             var messages = new List<string>();
             using (var timer = new Timer { Interval = 50 })

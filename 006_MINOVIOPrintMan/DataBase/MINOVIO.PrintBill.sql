@@ -110,6 +110,20 @@ CREATE TABLE IF NOT EXISTS BaseUserContact (
     ModifiedOn TEXT
 );
 
+-- 业务员工牌（BaseUserCardExpressManager：由用户中心同步）
+CREATE TABLE IF NOT EXISTS BASE_USER_EXPRESS_CARD (
+    ID TEXT PRIMARY KEY,
+    CODE NVARCHAR(50),
+    REALNAME NVARCHAR(50),
+    MOBILE NVARCHAR(50),
+    COMPANYNAME NVARCHAR(100),
+    COMPANYCODE NVARCHAR(50),
+    COMPANYADDRESS NVARCHAR(200),
+    OUTERPHONE NVARCHAR(50),
+    WECHATQRCODEURL NVARCHAR(500),
+    WXAPP_QRCODE_URL NVARCHAR(500)
+);
+
 -- 打印模板
 CREATE TABLE IF NOT EXISTS BaseTemplate (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -181,6 +195,14 @@ CREATE TABLE IF NOT EXISTS BaseConfig (
     Key NVARCHAR(100) NOT NULL PRIMARY KEY,
     Value NVARCHAR(500)
 );
+-- 驱动下载网址（ToolHelper.OpenBrowserUrl 把驱动的键换成网址）
+INSERT OR IGNORE INTO BaseConfig (Key, Value) VALUES
+    ('IdCardDrive_HanYin', 'http://www.printexpert.example/Driver/HanYin'),
+    ('IdCardDrive_QiRui', 'http://www.printexpert.example/Driver/QiRui'),
+    ('IdCardDrive_KuaiMai', 'http://www.printexpert.example/Driver/KuaiMai'),
+    ('IdCardDrive_HangWang', 'http://www.printexpert.example/Driver/HangWang'),
+    ('IdCardDrive_DeLi', 'http://www.printexpert.example/Driver/DeLi'),
+    ('IdCardDrive_QiTa', 'http://www.printexpert.example/Driver/QiTa');
 
 -- 常用发件人、收件人（BaseUserAddressManager；ISSENDORRECEIVE：1 发件人，0 收件人）
 CREATE TABLE IF NOT EXISTS PRINT_USER (

@@ -847,6 +847,7 @@ namespace MINOVIO.PrintMan
             // 两种打开方式都从本地库读用户中心的资料（InitForm 要用）
             BaseSystemInfo.UserCenterDbType = CurrentDbType.SQLite;
             BaseSystemInfo.UserCenterReadDbConnection = Utilities.Config.BillPrintConnectionString;
+            BaseSystemInfo.UserCenterHost = Utilities.Config.WebUserCenterApiUrl;
 
             this.notifyIcon.Visible = true;
             if (!MINOVIO.PrintMan.Utilities.Config.OpenByTelvoto)

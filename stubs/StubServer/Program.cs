@@ -1,4 +1,4 @@
-// 替身：拿不到的 Web 服务（图片服务等）的启动程序。用法：mono StubServer.exe [端口]，默认 18080
+// 替身：拿不到的 Web 服务（图片服务等）的启动程序。用法：mono StubServer.exe [端口 [用户中心库]]，默认 18080、StubData/UserCenter.db
 using System;
 using System.Threading;
 
@@ -17,11 +17,11 @@ namespace Stubs
         /// <summary>
         /// 在 127.0.0.1 上启动，直到进程结束（Ctrl+C）
         /// </summary>
-        /// <param name="args">[端口]</param>
+        /// <param name="args">[端口 [用户中心库（SQLite 文件）]]</param>
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : DefaultPort;
-            using (StubServer.Start(port))
+            using (StubServer.Start(port, args.Length > 1 ? args[1] : null))
             {
                 Console.WriteLine("StubServer: http://127.0.0.1:" + port + "/ （Ctrl+C 结束）");
                 Thread.Sleep(Timeout.Infinite);

@@ -42,7 +42,8 @@ namespace Stubs
         /// 登记所有服务的路由，并在 http://127.0.0.1:port/ 上开始服务
         /// </summary>
         /// <param name="port">端口</param>
-        public static StubServer Start(int port)
+        /// <param name="userCenterDataFile">用户中心库（SQLite 文件），默认数据文件夹的 UserCenter.db</param>
+        public static StubServer Start(int port, string userCenterDataFile = null)
         {
             var server = new StubServer(port);
             // 新的服务：写一个类，在这里登记它的路由
@@ -50,6 +51,7 @@ namespace Stubs
             new ElecBillService(Path.Combine(DataFolder, "ElecBill.db")).Register(server);
             new AddressService().Register(server);
             new PayService().Register(server);
+            new UserCenterService(userCenterDataFile ?? Path.Combine(DataFolder, "UserCenter.db")).Register(server);
             server.listener.Start();
             new Thread(server.Listen) { IsBackground = true }.Start();
             return server;

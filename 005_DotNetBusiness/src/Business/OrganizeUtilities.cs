@@ -17,7 +17,7 @@ namespace DotNet.Business
         /// <param name="userInfo">当前用户</param>
         /// <param name="id">组织机构主键</param>
         /// <param name="fromCache">是否先从缓存取</param>
-        public static BaseOrganizeEntity GetObject(BaseUserInfo userInfo, string id, bool fromCache)
+        public static BaseOrganizeEntity GetObject(BaseUserInfo userInfo, string id, bool fromCache = false)
         {
             BaseOrganizeEntity entity;
             if (fromCache && Cache.TryGetValue(id, out entity))

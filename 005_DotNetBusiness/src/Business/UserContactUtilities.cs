@@ -15,13 +15,23 @@ namespace DotNet.Business
         /// <param name="userInfo">用户</param>
         public static BaseUserContactEntity GetObject(BaseUserInfo userInfo)
         {
+            return GetObject(userInfo, userInfo.Id);
+        }
+
+        /// <summary>
+        /// 读取一个用户的联系方式（用户中心库），没有时为 null
+        /// </summary>
+        /// <param name="userInfo">当前用户</param>
+        /// <param name="userId">用户主键</param>
+        public static BaseUserContactEntity GetObject(BaseUserInfo userInfo, string userId)
+        {
             var manager = new BaseManager
             {
                 DbHelper = DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterReadDbConnection),
                 UserInfo = userInfo,
                 CurrentTableName = BaseUserContactEntity.TableName
             };
-            return BaseEntity.Create<BaseUserContactEntity>(manager.GetDataTable(new[] { new KeyValuePair<string, object>(BaseUserContactEntity.FieldId, userInfo.Id) }));
+            return BaseEntity.Create<BaseUserContactEntity>(manager.GetDataTable(new[] { new KeyValuePair<string, object>(BaseUserContactEntity.FieldId, userId) }));
         }
     }
 }
