@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DotNet.Utilities;
+using MINOVIO.PrintMan.Business;
 using Microsoft.Win32;
 
 namespace MINOVIO.PrintMan
@@ -15,11 +16,15 @@ namespace MINOVIO.PrintMan
         /// <summary>
         /// 用默认浏览器打开网址
         /// </summary>
-        /// <param name="url">网址</param>
+        /// <param name="url">网址，或设置的键（如驱动的 IdCardDrive_QiRui），键的网址在本地库 BaseConfig 表里</param>
         public static void OpenBrowserUrl(string url)
         {
             try
             {
+                if (!url.Contains("://"))
+                {
+                    url = new BaseConfigManager(BillPrintHelper.DbHelper).GetValue(url);
+                }
                 Process.Start(url);
             }
             catch (Exception ex)
