@@ -59,21 +59,7 @@ namespace MINOVIO.PrintMan.Tests
         /// </summary>
         private static List<string> AnswerMessageBoxes(DialogResult answer, Action action)
         {
-            var messages = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        messages.Add((string)FindField(form.GetType(), "msgbox_text").GetValue(form));
-                        form.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return messages;
+            return MessageBoxes.Answer(answer, action);
         }
 
         /// <summary>

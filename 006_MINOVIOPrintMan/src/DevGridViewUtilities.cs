@@ -369,16 +369,7 @@ namespace MINOVIO.PrintMan
                 strSql += string.Format(@" LIMIT {0} OFFSET {0}*{1} ", pageSize, pageIndex - 1);
             }
 
-            DataTable dt = BillPrintHelper.DbHelper.Fill(strSql);
-
-            // A Boolean "Check" column defaulting to false is added on the client, not selected
-            // from the database, and moved to ordinal 0 so it is the first grid column. All the
-            // check and uncheck helpers depend on this exact column name.
-            DataColumn column = new DataColumn("Check");
-            column.DataType = Type.GetType("System.Boolean");
-            column.DefaultValue = false;
-            dt.Columns.Add(column);
-            dt.Columns["Check"].SetOrdinal(0);
+            DataTable dt = AddCheckColumn(BillPrintHelper.DbHelper.Fill(strSql));
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -395,6 +386,23 @@ namespace MINOVIO.PrintMan
                 }
             }
 
+            return dt;
+        }
+
+        /// <summary>
+        /// 表格数据加上勾选列
+        /// </summary>
+        /// <param name="dt">表格数据</param>
+        public static DataTable AddCheckColumn(DataTable dt)
+        {
+            // A Boolean "Check" column defaulting to false is added on the client, not selected
+            // from the database, and moved to ordinal 0 so it is the first grid column. All the
+            // check and uncheck helpers depend on this exact column name.
+            DataColumn column = new DataColumn("Check");
+            column.DataType = Type.GetType("System.Boolean");
+            column.DefaultValue = false;
+            dt.Columns.Add(column);
+            dt.Columns["Check"].SetOrdinal(0);
             return dt;
         }
 

@@ -784,6 +784,52 @@ namespace MINOVIO.PrintMan
         }
 
         /// <summary>
+        /// 没有单号的面单：确认后按默认的电子面单账号类型（没有设置时 22）获取单号和大头笔（进度条显示进度），取到后执行 method
+        /// </summary>
+        /// <param name="list">没有单号的面单</param>
+        /// <param name="frm">窗体</param>
+        /// <param name="progressBar">进度条</param>
+        /// <param name="method">取到单号后执行的方法（打印）</param>
+        public static void GetBillByDefaultAccount(List<BasePrintBillEntity> list, Form frm, ProgressBar progressBar, Action method)
+        {
+            string elecAccountType = BillPrintHelper.GetDefaultElecAccount();
+            if (string.IsNullOrEmpty(elecAccountType))
+            {
+                elecAccountType = ElecAccountType.Elec22.ToDescription();
+            }
+            if (!DevMessageUtilities.ConfirmYesNo("有" + list.Count + "条面单未获取单号，确定获取" + elecAccountType + "号段的电子面单后打印吗？"))
+            {
+                return;
+            }
+            progressBar.Visible = true;
+            if (elecAccountType == ElecAccountType.Elec118.ToDescription())
+            {
+                Get118BillAndBigPenByMultiThread(list, BillPrintHelper.Get118ElecAccountEntity(), frm, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec5882.ToDescription())
+            {
+                Get5882BillAndBigPenByMultiThread(list, BillPrintHelper.Get5882ElecAccountEntity(), frm, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec44.ToDescription())
+            {
+                Get44BillAndBigPenByMultiThread(list, BillPrintHelper.Get44ElecAccountEntity(), frm, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec77.ToDescription())
+            {
+                GetKuaiBaoBillCodeByMultiThread(list, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), frm, progressBar, method);
+            }
+            else if (elecAccountType == ElecAccountType.Elec33.ToDescription())
+            {
+                GetCaiNiaoBillCodeByMultiThread(list, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), frm, progressBar, method);
+            }
+            else
+            {
+                GetBillAndBigPenByMultiThread(list, BillPrintHelper.Get22ElecAccountEntity(), frm, progressBar, method);
+            }
+            progressBar.Visible = false;
+        }
+
+        /// <summary>
         /// Shared pre-check called by every batch method before any request is sent.
         /// </summary>
         [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

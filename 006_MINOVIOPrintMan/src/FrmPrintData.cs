@@ -211,43 +211,8 @@ namespace MINOVIO.PrintMan
         private void GetElecBillAndPrint(bool printPreview)
         {
             var checkedList = DevGridViewUtilities.GetCheckedRecord(gridView);
-            var list = checkedList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
-            string elecAccountType = BillPrintHelper.GetDefaultElecAccount();
-            if (string.IsNullOrEmpty(elecAccountType))
-            {
-                elecAccountType = ElecAccountType.Elec22.ToDescription();
-            }
-            if (!DevMessageUtilities.ConfirmYesNo("有" + list.Count + "条面单未获取单号，确定获取" + elecAccountType + "号段的电子面单后打印吗？"))
-            {
-                return;
-            }
-            Action method = () => new GridppReportUtilities(false).PrintBillByLocalData(checkedList.Where(p => !string.IsNullOrEmpty(p.BillCode)).ToList(), printPreview, BindData);
-            progressBar.Visible = true;
-            if (elecAccountType == ElecAccountType.Elec118.ToDescription())
-            {
-                ElecBillHelper.Get118BillAndBigPenByMultiThread(list, BillPrintHelper.Get118ElecAccountEntity(), this, progressBar, method);
-            }
-            else if (elecAccountType == ElecAccountType.Elec5882.ToDescription())
-            {
-                ElecBillHelper.Get5882BillAndBigPenByMultiThread(list, BillPrintHelper.Get5882ElecAccountEntity(), this, progressBar, method);
-            }
-            else if (elecAccountType == ElecAccountType.Elec44.ToDescription())
-            {
-                ElecBillHelper.Get44BillAndBigPenByMultiThread(list, BillPrintHelper.Get44ElecAccountEntity(), this, progressBar, method);
-            }
-            else if (elecAccountType == ElecAccountType.Elec77.ToDescription())
-            {
-                ElecBillHelper.GetKuaiBaoBillCodeByMultiThread(list, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), this, progressBar, method);
-            }
-            else if (elecAccountType == ElecAccountType.Elec33.ToDescription())
-            {
-                ElecBillHelper.GetCaiNiaoBillCodeByMultiThread(list, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), this, progressBar, method);
-            }
-            else
-            {
-                ElecBillHelper.GetBillAndBigPenByMultiThread(list, BillPrintHelper.Get22ElecAccountEntity(), this, progressBar, method);
-            }
-            progressBar.Visible = false;
+            ElecBillHelper.GetBillByDefaultAccount(checkedList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList(), this, progressBar,
+                () => new GridppReportUtilities(false).PrintBillByLocalData(checkedList.Where(p => !string.IsNullOrEmpty(p.BillCode)).ToList(), printPreview, BindData));
             BindData();
         }
         #endregion

@@ -59,12 +59,14 @@ namespace MINOVIO.Order.Model.ApiModel
         /// <summary>备注</summary>
         public string Remark { get; set; }
         /// <summary>到付款</summary>
-        public decimal? ToPayMent { get; set; }
+        public decimal ToPayMent { get; set; }
         /// <summary>代收货款</summary>
-        public decimal? GoodsPayMent { get; set; }
+        public decimal GoodsPayMent { get; set; }
         /// <summary>下单时间</summary>
         public DateTime? OrderDate { get; set; }
         /// <summary>件数</summary>
         public int? Pieces { get; set; }
+        /// <summary>取件码</summary>
+        public string PrintCode { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 // 替身：MINOVIO 订单平台 SDK 的订单查询（OrderUtilities.GetOrderListBy*、GetObjectBy*，平台服务器拿不到）。
-// 平台的订单放在本机 SQLite 文件的 OrderInfo 表里：列名与 BaseOrderDetailResponseEntity 的属性名相同，另有取件码 PrintCode、网点编号 CompanyCode。
+// 平台的订单放在本机 SQLite 文件的 OrderInfo 表里：列名与 BaseOrderDetailResponseEntity 的属性名（含取件码 PrintCode）相同，另有网点编号 CompanyCode。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -77,7 +77,7 @@ namespace MINOVIO.Order.SDK
         {
             var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
             var properties = typeof(BaseOrderDetailResponseEntity).GetProperties();
-            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS OrderInfo (" + string.Join(", ", properties.Select(p => p.Name + " TEXT")) + ", PrintCode TEXT, CompanyCode TEXT)");
+            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS OrderInfo (" + string.Join(", ", properties.Select(p => p.Name + " TEXT")) + ", CompanyCode TEXT)");
             var parameters = values.Select((value, i) => dbHelper.MakeParameter("V" + i, value)).ToArray();
             DataTable dt = dbHelper.Fill("SELECT * FROM OrderInfo WHERE " + column + " IN (" + string.Join(", ", values.Select((value, i) => dbHelper.GetParameter("V" + i))) + ")", parameters);
             var list = new List<BaseOrderDetailResponseEntity>();

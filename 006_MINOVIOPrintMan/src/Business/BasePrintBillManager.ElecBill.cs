@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using DotNet.Model;
 using DotNet.Utilities;
+using MINOVIO.Order.Model.ApiModel;
 using MINOVIO.Order.SDK;
 using MINOVIO.PrintMan.Model;
 
@@ -143,6 +144,19 @@ namespace MINOVIO.PrintMan.Business
         }
 
         /// <summary>
+        /// 平台订单的本地面单：本地还没有时按订单存入本地（OrderPrintDataManager.CreatePrintBill）
+        /// </summary>
+        /// <param name="order">平台订单</param>
+        public BasePrintBillEntity GetObjectByOrder(BaseOrderDetailResponseEntity order)
+        {
+            if (GetObjectByOrderId(order.OrderId) == null)
+            {
+                Add(OrderPrintDataManager.CreatePrintBill(order));
+            }
+            return GetObjectByOrderId(order.OrderId);
+        }
+
+        /// <summary>
         /// 按订单号取本地面单，还没有单号时用 22 号段电子面单账号获取并存入本地
         /// </summary>
         /// <param name="orderId">订单号</param>
@@ -234,21 +248,7 @@ namespace MINOVIO.PrintMan.Business
             {
                 return new JsonResult<BasePrintBillEntity> { Status = false, StatusMessage = "没有取件码为" + printCode + "的订单" };
             }
-            var manager = new BasePrintBillManager(BillPrintHelper.DbHelper);
-            if (manager.GetObjectByOrderId(order.OrderId) == null)
-            {
-                manager.Add(new BasePrintBillEntity
-                {
-                    OrderId = order.OrderId, BillCode = order.BillCode, PrintMark = order.PrintMark, JiBao = order.JiBao,
-                    ReceiveMan = order.RecName, ReceiveMobile = string.IsNullOrEmpty(order.RecMobile) ? order.RecPhone : order.RecMobile,
-                    ReceiveProvince = order.RecProv, ReceiveCity = order.RecCity, ReceiveCounty = order.RecArea, ReceiveAddress = order.RecAddress, ReceiveDestination = order.RecProv + order.RecCity,
-                    SendMan = order.SendName, SendMobile = string.IsNullOrEmpty(order.SendMobile) ? order.SendPhone : order.SendMobile,
-                    SendProvince = order.SendProv, SendCity = order.SendCity, SendCounty = order.SendArea, SendAddress = order.SendAddress, SendDeparture = order.SendProv + order.SendCity,
-                    SendDate = order.OrderDate?.ToString(BaseSystemInfo.DateFormat), GoodsName = order.GoodsType, Weight = order.Weight, PayType = order.PayType, Remark = order.Remark,
-                    TotalNumber = order.Pieces.GetValueOrDefault().ToString(), ToPayMent = order.ToPayMent, GoodsPayMent = order.GoodsPayMent,
-                    AssignMan = order.AssignMan, AssignManCode = order.AssignManCode, AssignManPhone = order.AssignManPhone
-                });
-            }
+            new BasePrintBillManager(BillPrintHelper.DbHelper).GetObjectByOrder(order);
             var result = GetObjectByOrderId(order.OrderId, batchGet, errorList);
             result.Data.PrintCode = printCode;
             return result;

@@ -13,8 +13,8 @@ namespace MINOVIO.PrintMan.Business
     public class OrderPrintDataManager
     {
         /// <summary>
-        /// Loads orders for one query type. Commas split the query into several values: PrintCode,
-        /// Mobile and AssignManCode pass the whole list in one call, while OrderId and Company
+        /// Loads orders for one query type (a GetOrderType name). Commas split the query into several values: PrintCode,
+        /// SendMobile and UserCode pass the whole list in one call, while OrderId and CompanyCode
         /// (with more than one value) make one call per value. An unrecognised type returns an
         /// empty result whose Data is null.
         /// </summary>
@@ -63,11 +63,11 @@ namespace MINOVIO.PrintMan.Business
                     jsonResult.Data.Add(jsonResult_tmp.Data);
                 }
             }
-            else if (type == "Mobile")
+            else if (type == "SendMobile")
             {
                 jsonResult = OrderUtilities.GetOrderListByMobile(BaseSystemInfo.UserInfo, queryStrList);
             }
-            else if (type == "Company")
+            else if (type == "CompanyCode")
             {
                 // Each company is queried on its own and the lists are merged. A value whose
                 // result failed or had null Data adds nothing.
@@ -91,7 +91,7 @@ namespace MINOVIO.PrintMan.Business
                     jsonResult = OrderUtilities.GetOrderListByCompany(BaseSystemInfo.UserInfo, queryContent);
                 }
             }
-            else if (type == "AssignManCode")
+            else if (type == "UserCode")
             {
                 jsonResult = OrderUtilities.GetOrderListByUser(BaseSystemInfo.UserInfo, queryStrList);
             }
@@ -404,6 +404,25 @@ namespace MINOVIO.PrintMan.Business
                 }
             }
             return dt;
+        }
+
+        /// <summary>
+        /// 平台订单转成面单（还没有存入本地）
+        /// </summary>
+        /// <param name="order">平台订单</param>
+        public static BasePrintBillEntity CreatePrintBill(BaseOrderDetailResponseEntity order)
+        {
+            return new BasePrintBillEntity
+            {
+                OrderId = order.OrderId, BillCode = order.BillCode, PrintMark = order.PrintMark, JiBao = order.JiBao, PrintCode = order.PrintCode,
+                ReceiveMan = order.RecName, ReceiveMobile = string.IsNullOrEmpty(order.RecMobile) ? order.RecPhone : order.RecMobile,
+                ReceiveProvince = order.RecProv, ReceiveCity = order.RecCity, ReceiveCounty = order.RecArea, ReceiveAddress = order.RecAddress, ReceiveDestination = order.RecProv + order.RecCity,
+                SendMan = order.SendName, SendMobile = string.IsNullOrEmpty(order.SendMobile) ? order.SendPhone : order.SendMobile,
+                SendProvince = order.SendProv, SendCity = order.SendCity, SendCounty = order.SendArea, SendAddress = order.SendAddress, SendDeparture = order.SendProv + order.SendCity,
+                SendDate = order.OrderDate?.ToString(BaseSystemInfo.DateFormat), GoodsName = order.GoodsType, Weight = order.Weight, PayType = order.PayType, Remark = order.Remark,
+                TotalNumber = order.Pieces.GetValueOrDefault().ToString(), ToPayMent = order.ToPayMent, GoodsPayMent = order.GoodsPayMent,
+                AssignMan = order.AssignMan, AssignManCode = order.AssignManCode, AssignManPhone = order.AssignManPhone
+            };
         }
     }
 }
