@@ -9,5 +9,10 @@ namespace DotNet.Utilities
         /// 提示信息（消息框标题）
         /// </summary>
         public static string MSG0000 = "提示信息";
+
+        /// <summary>
+        /// 邮件发件人显示名的后缀
+        /// </summary>
+        public static string MSG0243 = "系统邮件";
     }
 }

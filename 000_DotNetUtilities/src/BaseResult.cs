@@ -53,5 +53,9 @@ namespace DotNet.Utilities
         /// 数据
         /// </summary>
         public T Data { get; set; }
+        /// <summary>
+        /// 返回值
+        /// </summary>
+        public T ResultValue { get; set; }
     }
 }

@@ -121,6 +121,10 @@ namespace DotNet.Utilities
         /// 邮件编码
         /// </summary>
         public static string MailEncoding = string.Empty;
+        /// <summary>
+        /// 邮件服务（HTTP）的网址
+        /// </summary>
+        public static string MailServerUrl = string.Empty;
         #endregion
     }
 }

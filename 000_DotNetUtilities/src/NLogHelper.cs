@@ -13,6 +13,14 @@ namespace DotNet.Utilities
         /// <summary>
         /// 错误
         /// </summary>
+        public static void Error(Exception exception)
+        {
+            Error(exception, exception.Message);
+        }
+
+        /// <summary>
+        /// 错误
+        /// </summary>
         public static void Error(Exception exception, string message)
         {
             Logger.Error(exception, message);

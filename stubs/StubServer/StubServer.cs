@@ -50,6 +50,9 @@ namespace Stubs
             new ElecBillService(Path.Combine(DataFolder, "ElecBill.db")).Register(server);
             new AddressService().Register(server);
             new PayService().Register(server);
+            new ScanService(Path.Combine(DataFolder, "Scan.db")).Register(server);
+            new SiteBalanceService(Path.Combine(DataFolder, "SiteBalance.db")).Register(server);
+            new MailService(Path.Combine(DataFolder, "Mail")).Register(server);
             server.listener.Start();
             new Thread(server.Listen) { IsBackground = true }.Start();
             return server;

@@ -410,14 +410,11 @@ namespace PriraDor
                 // errorMsg is not passed back.
                 if (storeBll.SaveData(entity, out errorMsg, out strContent, out inserttime, out scantype, out isUploaded))
                 {
-                    ProblemScanBLL problemScanBLL = new ProblemScanBLL();
-
                     // Reply layout:
                     // "usercode<name>,orgcode<org>,inserttime<time>,<uploaded>,<scantype>,count<n>,tablecount<n>".
-                    // count stays 0 here, and tablecount comes from the problem-scan table, not
-                    // the store table.
+                    // count stays 0 here, and tablecount comes from the store table.
                     strTotal += "usercode" + ScanBase.GetUserName + ",orgcode" + ScanBase.GetOrgName +
-                                ",inserttime" + inserttime + "," + isUploaded.ToString() + "," + scantype + ",count" + count + ",tablecount" + problemScanBLL.GetTableCount();
+                                ",inserttime" + inserttime + "," + isUploaded.ToString() + "," + scantype + ",count" + count + ",tablecount" + storeBll.GetTableCount();
                     cvScan = CfrV8Value.CreateString(strTotal);
                     e.SetReturnValue(cvScan);
                 }                 
@@ -444,7 +441,7 @@ namespace PriraDor
                     if (!string.IsNullOrEmpty(e.Arguments[0].StringValue))
                     {
                         //接口地址
-                        string url = string.Format("http://sitebalanceapi.example:8098/API/BalanceScan/GetBalanceMoney?siteCode={0}&centerCode={1}"
+                        string url = string.Format(ScanBase.SiteBalanceApiUrl + "?siteCode={0}&centerCode={1}"
                                              , e.Arguments[0].StringValue, ScanBase.GetOpOrgCode);
                         // DownloadData blocks the calling thread until the reply arrives or fails.
                         // Errors are logged and the empty result is kept.
@@ -792,20 +789,20 @@ namespace PriraDor
                     CfrV8Value cv8Scan;
 
 
-                    // A 6-character value in the waybill slot triggers an extra check of the
-                    // next-station field before the normal checks. Unlike VerifyBagSend, this path
-                    // does not return early. It falls through and is validated again as a waybill
-                    // below.
+                    // A 6-character value in the waybill slot is a next-station code, as in
+                    // VerifyBagSend: it is checked and answered with "一00" plus the code, nothing saved.
                     if (!string.IsNullOrEmpty(e.Arguments[2].StringValue))
                     {
                         if (e.Arguments[2].StringValue.Length == 6)
                         {
-                            if (string.IsNullOrEmpty(scanBLL.GetNextOrgName(e.Arguments[1].StringValue)))
+                            if (string.IsNullOrEmpty(scanBLL.GetNextOrgName(e.Arguments[2].StringValue)))
                             {
                                 cv8Scan = CfrV8Value.CreateString("下一站输入有误!");
                                 e.SetReturnValue(cv8Scan);
                                 return;
                             }
+                            e.SetReturnValue(CfrV8Value.CreateString("一00" + e.Arguments[2].StringValue.Trim() + ","));
+                            return;
                         }
                     }
 
@@ -978,16 +975,16 @@ namespace PriraDor
                         return;
                     }
 
-                    // A bag number longer than 12 characters is checked as an electronic bag tag.
-                    // Shorter numbers skip the check and are saved as typed. The first 11 digits
-                    // feed EPackHelper.GetSignCodeBySplit, and the first 13 digits must equal the
-                    // code it returns. Only those 13 digits are kept and saved as containerNo, so
-                    // anything after character 13 is dropped.
+                    // A bag number longer than 12 characters is checked as an electronic bag tag of
+                    // 13 or 23 characters; other lengths are refused. Shorter numbers skip the check
+                    // and are saved as typed. The first 11 digits feed EPackHelper.GetSignCodeBySplit,
+                    // and the first 13 digits must equal the code it returns. Only those 13 digits are
+                    // kept and saved as containerNo, so anything after character 13 is dropped.
                     if (containerNo.Length > 12)
                     {
                         bool isVerify = false;
 
-                        if (containerNo.Length != 13 || containerNo.Length != 23)
+                        if (containerNo.Length == 13 || containerNo.Length == 23)
                         {
                             // Substring(0, 11) and Substring(0, 13) both rely on the outer Length
                             // > 12 test. Moving either call out of that block would throw on short
@@ -1120,7 +1117,7 @@ namespace PriraDor
                 {
                         bool isVerify = false;
 
-                        if (containerNo.Length != 13 || containerNo.Length != 23)
+                        if (containerNo.Length == 13 || containerNo.Length == 23)
                         {
                             // The first 11 digits produce the sign code, which must equal the
                             // number formed by the first 13 digits. For example,
@@ -1279,7 +1276,7 @@ namespace PriraDor
                     cvScan = CfrV8Value.CreateString(JsonUtilities.FastToJson(routeBLL.BindRouteCode()));
                     break;
                 case "Organizations":
-                    cvScan = CfrV8Value.CreateString(JsonUtilities.FastToJson(GlobalCache.Instance.Organize));
+                    cvScan = CfrV8Value.CreateString(JsonUtilities.FastToJson(GlobalCache.Instance.Organizations));
                     break;
                 case "Store":
                     ScanStoreBLL scanStore = new ScanStoreBLL();
@@ -1847,15 +1844,14 @@ namespace PriraDor
 
                     string strTotal = string.Empty;
 
-                    // The previous station is resolved from argument 1 before any other check. A
-                    // 6-character scan is then refused if that lookup came back empty.
+                    // The previous station is resolved from argument 1 before any other check.
                     string lastorgcode = scanBLL.GetOrgCode(e.Arguments[1].StringValue);
 
-                    // On this page a 6-character scan returns the "一00" prefix reply without
-                    // saving. It only needs the previous station from argument 1 to resolve.
+                    // On this page a 6-character scan is a previous-station code. A known code
+                    // returns the "一00" prefix reply without saving.
                     if (!string.IsNullOrEmpty(e.Arguments[5].StringValue) && e.Arguments[5].StringValue.Length == 6)
                     {
-                        if (string.IsNullOrEmpty(lastorgcode))
+                        if (string.IsNullOrEmpty(scanBLL.GetOrgCode(e.Arguments[5].StringValue)))
                         {
                             cvScan = CfrV8Value.CreateString("上一站数据无效!");
                             e.SetReturnValue(cvScan);
@@ -2083,7 +2079,7 @@ namespace PriraDor
 
                     if (!string.IsNullOrEmpty(e.Arguments[5].StringValue) && e.Arguments[5].StringValue.Length == 6)
                     {
-                        if (string.IsNullOrEmpty(scanBLL.GetNextOrgName(e.Arguments[1].StringValue)))
+                        if (string.IsNullOrEmpty(scanBLL.GetNextOrgName(e.Arguments[5].StringValue)))
                         {
                             cvScan = CfrV8Value.CreateString("下一站输入有误!");
                             e.SetReturnValue(cvScan);
