@@ -102,6 +102,13 @@ namespace MINOVIO.PrintMan.Tests
 
             manager.Add(new MinovioPrintdateJiBaoEntity { Firstcode = "F2", Destinationtransfercentercode = "D1" });
             Assert.Null(manager.GetObject("F2", "D1"));
+
+            // 建在自己的库上的管理类：打印记录存进它读集包的库，不进默认的业务库
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + fileName + ".other";
+            var own = new MinovioPrintdateJiBaoManager(dbHelper, BaseSystemInfo.UserInfo);
+            Assert.Equal("保存成功1条，失败0条。", own.AddRange(new List<string> { "F1,D1" }, 1).StatusMessage);
+            Assert.Equal("1", own.GetObject("F1", "D1").Printnumber);
+            File.Delete(fileName + ".other");
         }
     }
 }

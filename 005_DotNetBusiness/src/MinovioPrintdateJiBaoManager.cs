@@ -365,7 +365,7 @@ namespace DotNet.Business
                     var obj = minovioBaseJiBaoManager.GetObjectByCode(desArr[0], desArr[1]);
                     if (obj != null)
                     {
-                        var entity = PrintDateJiBaoUtilities.GetObjectByJiBaoCodeAndTransferCompanyCode(UserInfo,
+                        var entity = PrintDateJiBaoUtilities.GetObjectByJiBaoCodeAndTransferCompanyCode(DbHelper, UserInfo,
                             obj.JiBaoCode, obj.TransferCompanyCode, false);
                         if (entity != null)
                         {
@@ -377,7 +377,7 @@ namespace DotNet.Business
                                 // Adds the new copies to the stored count. Stored "3" plus
                                 // printNumber 2 gives "5".
                                 entity.Printnumber = (pnum+printNumber).ToString();
-                                PrintDateJiBaoUtilities.Update(UserInfo, entity);
+                                PrintDateJiBaoUtilities.Update(DbHelper, UserInfo, entity);
                                 j++;
                             }
                         }
@@ -404,7 +404,7 @@ namespace DotNet.Business
                             spben.CreateUserId = UserInfo.Id;
                             spben.CreateUserName = UserInfo.RealName;
                             spben.Printstatus = PrintStatus.UnGetBagCode.ToDescription();
-                            PrintDateJiBaoUtilities.Add(UserInfo, spben);
+                            PrintDateJiBaoUtilities.Add(DbHelper, UserInfo, spben);
                             j++;
                         }
                     }

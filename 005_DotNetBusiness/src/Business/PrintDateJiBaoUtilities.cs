@@ -6,7 +6,7 @@ using MINOVIO.Print.Model;
 namespace DotNet.Business.MINOVIO
 {
     /// <summary>
-    /// 集包签打印记录的读写（本地业务数据库，BaseSystemInfo.BusinessDbConnection）
+    /// 集包签打印记录的读写（在调用者给的数据库上，即管理类读集包的库）
     /// </summary>
     public static class PrintDateJiBaoUtilities
     {
@@ -14,11 +14,12 @@ namespace DotNet.Business.MINOVIO
         /// <summary>
         /// 按集包地代码与目的转运中心代码获取打印记录，没有时返回 null
         /// </summary>
+        /// <param name="dbHelper">数据库</param>
         /// <param name="userInfo">当前用户</param>
         /// <param name="jiBaoCode">集包地代码</param>
         /// <param name="transferCompanyCode">目的转运中心代码</param>
         /// <param name="includeDeleted">是否包含已删除（DeletionStateCode 不为 0）的记录</param>
-        public static MinovioPrintdateJiBaoEntity GetObjectByJiBaoCodeAndTransferCompanyCode(BaseUserInfo userInfo, string jiBaoCode, string transferCompanyCode, bool includeDeleted)
+        public static MinovioPrintdateJiBaoEntity GetObjectByJiBaoCodeAndTransferCompanyCode(IDbHelper dbHelper, BaseUserInfo userInfo, string jiBaoCode, string transferCompanyCode, bool includeDeleted)
         {
             Dictionary<string, object> dicWhere = new Dictionary<string, object>();
             dicWhere.Add(MinovioPrintdateJiBaoEntity.FieldFirstcode, jiBaoCode);
@@ -27,7 +28,7 @@ namespace DotNet.Business.MINOVIO
             {
                 dicWhere.Add(MinovioPrintdateJiBaoEntity.FieldDeletionStateCode, "0");
             }
-            return new MinovioPrintdateJiBaoManager(userInfo).GetList<MinovioPrintdateJiBaoEntity>(dicWhere, 1).FirstOrDefault();
+            return new MinovioPrintdateJiBaoManager(dbHelper, userInfo).GetList<MinovioPrintdateJiBaoEntity>(dicWhere, 1).FirstOrDefault();
         }
         #endregion
 
@@ -35,18 +36,18 @@ namespace DotNet.Business.MINOVIO
         /// 更新打印记录
         /// </summary>
         /// <returns>影响行数</returns>
-        public static int Update(BaseUserInfo userInfo, MinovioPrintdateJiBaoEntity entity)
+        public static int Update(IDbHelper dbHelper, BaseUserInfo userInfo, MinovioPrintdateJiBaoEntity entity)
         {
-            return new MinovioPrintdateJiBaoManager(userInfo).Update(entity);
+            return new MinovioPrintdateJiBaoManager(dbHelper, userInfo).Update(entity);
         }
 
         /// <summary>
         /// 添加打印记录
         /// </summary>
         /// <returns>主键</returns>
-        public static string Add(BaseUserInfo userInfo, MinovioPrintdateJiBaoEntity entity)
+        public static string Add(IDbHelper dbHelper, BaseUserInfo userInfo, MinovioPrintdateJiBaoEntity entity)
         {
-            return new MinovioPrintdateJiBaoManager(userInfo).Add(entity);
+            return new MinovioPrintdateJiBaoManager(dbHelper, userInfo).Add(entity);
         }
     }
 }
