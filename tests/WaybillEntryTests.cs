@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -25,13 +26,13 @@ namespace MINOVIO.PrintMan.Tests
         /// <summary>
         /// 打开录入窗体（给了主键时是修改），返回其中的录入控件
         /// </summary>
-        private static UCAddOrderByAddress Open(FrmAddBillByCustomer form)
+        private static UCAddOrderByAddress Open(Form form)
         {
             Synchronous.Synchronous.BeforeLogOn();
             BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "u1", RealName = "测试", SystemCode = "PrintMan", CompanyName = "苏州网点" };
             Config.CurrentUserContact = new BaseUserContactEntity { Mobile = "13900000000" };
             form.Show();
-            return (UCAddOrderByAddress)typeof(FrmAddBillByCustomer).GetField("ucAddOrderByAddress1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (UCAddOrderByAddress)form.GetType().GetField("ucAddOrderByAddress1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>
@@ -174,6 +175,37 @@ namespace MINOVIO.PrintMan.Tests
                 Click(uc.btnSave);
             }
             Assert.Equal("安宁区", BillValue("RECEIVE_COUNTY", remark));
+        }
+
+
+        [Fact]
+        public void HuaShiReadCard_FillsSenderFromCardFile_IdNumberFailingItsCheckIsNotCopied()
+        {
+            // 阅读器替身读的卡：IDCARD_FILE 指定的文件
+            string card = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("IDCARD_FILE", card);
+            try
+            {
+                using (var form = new FrmAddBillByHuaShi())
+                {
+                    var uc = Open(form);
+                    var readCard = typeof(FrmAddBillByHuaShi).GetMethod("btnReadCard_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Func<string[]> read = () =>
+                    {
+                        readCard.Invoke(form, new object[] { null, EventArgs.Empty });
+                        return new[] { uc.txtSendMan.Text, uc.txtIdCard.Text, uc.txtSendAddress.Text };
+                    };
+                    File.WriteAllLines(card, new[] { "姓名=王五", "公民身份号码=" + IdCard, "住址=江苏省苏州市吴中区示例村1号" });
+                    Assert.Equal(new[] { "王五", IdCard, "江苏省苏州市吴中区示例村1号" }, read());
+                    File.WriteAllLines(card, new[] { "姓名=赵六", "公民身份号码=320506199001011230", "住址=示例路2号" });
+                    Assert.Equal(new[] { "赵六", IdCard, "示例路2号" }, read());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IDCARD_FILE", null);
+                File.Delete(card);
+            }
         }
 
 

@@ -38,6 +38,15 @@ namespace MINOVIO.PrintMan
         }
 
         /// <summary>
+        /// 文字放到剪贴板
+        /// </summary>
+        /// <param name="text">文字</param>
+        public static void Clip(string text)
+        {
+            Clipboard.SetText(text);
+        }
+
+        /// <summary>
         /// 打开计算器
         /// </summary>
         /// <param name="parameter">未用</param>

@@ -59,5 +59,55 @@ namespace MINOVIO.PrintMan
         /// 身份证号码
         /// </summary>
         public string IDCard { get; set; }
+
+        /// <summary>
+        /// 真实姓名
+        /// </summary>
+        public string RealName { get; set; }
+
+        /// <summary>
+        /// 性别
+        /// </summary>
+        public string Gender { get; set; }
+
+        /// <summary>
+        /// 民族
+        /// </summary>
+        public string Lang { get; set; }
+
+        /// <summary>
+        /// 户籍省份
+        /// </summary>
+        public string Province { get; set; }
+
+        /// <summary>
+        /// 户籍城市
+        /// </summary>
+        public string City { get; set; }
+
+        /// <summary>
+        /// 户籍区县
+        /// </summary>
+        public string District { get; set; }
+
+        /// <summary>
+        /// 户籍详细地址
+        /// </summary>
+        public string HomeAddress { get; set; }
+
+        /// <summary>
+        /// 手机（用户名）
+        /// </summary>
+        public string UserName { get; set; }
+
+        /// <summary>
+        /// 签发机关
+        /// </summary>
+        public string Manager { get; set; }
+
+        /// <summary>
+        /// 身份证有效期
+        /// </summary>
+        public string Theme { get; set; }
     }
 }
