@@ -96,8 +96,11 @@ namespace DevExpress.XtraEditors
                 _popup.Controls.Add(control);
             }
             _popup.Location = PointToScreen(new Point(0, Height));
+            // 焦点回到编辑器时文字会全选，下一个键就替换了已输入的字：光标放回原处
+            int start = SelectionStart, length = SelectionLength;
             _popup.Show(FindForm());
             Focus();
+            Select(start, length);
         }
 
         public void ClosePopup()
