@@ -28,7 +28,8 @@ namespace MINOVIO.PrintMan
             var writer = new BarcodeWriter { Format = BarcodeFormat.CODE_128, Options = new EncodingOptions { Width = 360, Height = 120, Margin = 10 } };
             try
             {
-                picCode.Image = writer.Write(txtContent.Text.Trim());
+                // 复制成 32 位图片：Mono 的图片框不画 ZXing 写出的 24 位图片
+                picCode.Image = new System.Drawing.Bitmap(writer.Write(txtContent.Text.Trim()));
             }
             catch (ArgumentException)
             {
