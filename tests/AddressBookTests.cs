@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
+using grproLib;
 using MINOVIO.Order.SDK;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Model;
@@ -203,6 +205,102 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.False(BillPrintHelper.GetMessageRemindEntity().Single().Parameter["SendMan"]);
                 Assert.False(Get<ToggleSwitch>(messageRemind, "tsSignSendMan").IsOn);
             }
+        }
+
+        [Fact]
+        public void SystemSetting_AccountTemplatePrinterSetOnTabsAreUsedByFetchAndPrint()
+        {
+            int port = TestPorts.FreePort();
+            string template = Path.Combine(Application.StartupPath, "Template", "设置测试.grf");
+            using (Stubs.StubServer.Start(port))
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                LogOn();
+                string code = ElecBillTests.AddRange(2200000000500, 2200000000599);
+                File.WriteAllText(template, "[Fields]\n单号\n大头笔\n");
+                try
+                {
+                    using (var form = new FrmSystemSetting())
+                    {
+                        form.Show();
+                        Get<ComboBoxEdit>(form, "cmbDefaultElecAccount").EditValue = "22";
+                        Get<TextEdit>(form, "txt22CustomerCode").Text = code;
+                        Get<TextEdit>(form, "txt22CustomerPassword").Text = "pwd";
+                        Assert.Equal(new[] { "保存成功" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSaveElecAccount_Click")));
+                        Get<ComboBoxEdit>(form, "cmbDefaultTemplate").EditValue = "设置测试.grf";
+                        AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSaveTemplate_Click"));
+                        // 这台机器上可能没有打印机：列表里加一台
+                        var printer = Get<ComboBoxEdit>(form, "cmbDefaultPrinter");
+                        printer.Properties.Items.Add("设置测试打印机");
+                        printer.EditValue = "设置测试打印机";
+                        AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSavePrinter_Click"));
+                        Get<ToggleSwitch>(form, "tsCloudPrintOn").IsOn = true;
+                        Get<MemoEdit>(form, "txtCloudUserCode").Text = "U1\r\n U2 \r\n";
+                        AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSaveCloudPrint_Click"));
+                    }
+                    Assert.Equal(code, BillPrintHelper.Get22ElecAccountEntity().CustomerCode);
+                    Assert.Equal(template, BillPrintHelper.GetDefaultTemplatePath());
+                    Assert.Equal("设置测试打印机", BillPrintHelper.GetDefaultPrinter());
+                    Assert.Equal(new[] { "U1", "U2" }, BillPrintHelper.GetCloudPrintConfig().UserCode);
+                    using (var form = new FrmSystemSetting())
+                    {
+                        form.Show();
+                        Assert.Equal(code, Get<TextEdit>(form, "txt22CustomerCode").Text);
+                        Assert.Equal("设置测试.grf", Get<ComboBoxEdit>(form, "cmbDefaultTemplate").Text);
+                        Assert.True(Get<ToggleSwitch>(form, "tsCloudPrintOn").IsOn);
+                    }
+
+                    // 面单列表里没有单号的面单：用这个账号取号，用这个模板和打印机打印
+                    string orderId = Guid.NewGuid().ToString("N");
+                    var db = BillPrintHelper.DbHelper;
+                    db.ExecuteNonQuery("INSERT INTO BasePrintBill (ORDER_ID, PRINT_MARK, RECEIVE_MAN, RECEIVE_CITY, RECEIVE_COUNTY, PRINT_STATUS, PRINT_COUNT, CREATEON) VALUES (@OrderId, '杭州', '李四', '杭州市', '西湖区', 0, 0, @CreateOn)",
+                        new[] { db.MakeParameter("OrderId", orderId), db.MakeParameter("CreateOn", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) });
+                    using (var form = new FrmPrintData())
+                    {
+                        form.Show();
+                        var gridView = Get<GridView>(form, "gridView");
+                        gridView.FocusedRowHandle = Enumerable.Range(0, gridView.RowCount).Single(i => gridView.GetRowCellValue(i, "订单号").ToString() == orderId);
+                        DevGridViewUtilities.CheckSingle(gridView);
+                        AnswerMessageBoxes(DialogResult.Yes, () => Click(form, "btnPrint_Click"));
+                    }
+                    Assert.Equal("2200000000500", new BasePrintBillManager(db).GetObjectByOrderId(orderId).BillCode);
+                    string text = File.ReadAllText(new DirectoryInfo(GridppReport.OutputFolder).GetFiles("*-打印.txt").OrderBy(f => f.LastWriteTime).Last().FullName);
+                    Assert.Contains("打印机：设置测试打印机", text);
+                    Assert.Contains("单号：2200000000500", text);
+                    Assert.DoesNotContain("收件人姓名", text);
+                }
+                finally
+                {
+                    BillPrintHelper.SetDefaultTemplatePath(string.Empty);
+                    BillPrintHelper.SetDefaultPrinter(string.Empty);
+                    File.Delete(template);
+                }
+            }
+        }
+
+        [Fact]
+        public void SystemSetting_EmptyRequiredAccountFieldIsRefusedAndNothingSaved()
+        {
+            LogOn();
+            BillPrintHelper.SetDefaultElecAccount("22");
+            BillPrintHelper.SetElecAccount(ElecAccountType.Elec77, new KuaiBaoElecUserInfoEntity { UserCode = "K1", UserMobile = "13800000000" });
+            using (var form = new FrmSystemSetting())
+            {
+                form.Show();
+                Get<TextEdit>(form, "txt22CustomerCode").Text = "C1";
+                Get<TextEdit>(form, "txt22CustomerPassword").Text = "pwd";
+                // 默认类型的账号空着
+                Get<ComboBoxEdit>(form, "cmbDefaultElecAccount").EditValue = "77";
+                Get<TextEdit>(form, "txt77UserMobile").Text = "";
+                Assert.Equal(new[] { "请填写77电子面单账号的手机" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSaveElecAccount_Click")));
+                // 不是默认类型、只填了一项的账号
+                Get<TextEdit>(form, "txt77UserMobile").Text = "13900000000";
+                Get<TextEdit>(form, "txt118CustomerPassword").Text = "pwd";
+                Assert.Equal(new[] { "请填写118电子面单账号的客户编码" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSaveElecAccount_Click")));
+            }
+            Assert.Equal("22", BillPrintHelper.GetDefaultElecAccount());
+            Assert.Equal("13800000000", BillPrintHelper.GetKuaiBaoElecUserInfoEntity().UserMobile);
+            Assert.NotEqual("C1", BillPrintHelper.Get22ElecAccountEntity()?.CustomerCode);
         }
 
         [Fact]

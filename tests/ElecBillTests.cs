@@ -22,7 +22,7 @@ namespace MINOVIO.PrintMan.Tests
         /// <summary>
         /// 替身服务里给一个新客户编码登记号段，返回客户编码
         /// </summary>
-        private static string AddRange(long startNo, long endNo)
+        internal static string AddRange(long startNo, long endNo)
         {
             string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var db = DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + Path.Combine(Stubs.StubServer.DataFolder, "ElecBill.db"));

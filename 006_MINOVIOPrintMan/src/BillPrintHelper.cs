@@ -311,6 +311,40 @@ namespace MINOVIO.PrintMan
         }
 
         /// <summary>
+        /// 保存默认的电子面单账号类型（ElecAccountType 的描述，如 "22"）
+        /// </summary>
+        public static void SetDefaultElecAccount(string elecAccountType)
+        {
+            SetSystemParameter("DefaultElecAccount", elecAccountType);
+        }
+
+        /// <summary>
+        /// 保存一种电子面单账号（JSON，参数主键如 ElecAccount22），账号为 null 时清空
+        /// </summary>
+        /// <param name="elecAccountType">账号类型</param>
+        /// <param name="account">账号实体，如 ElecUserAccount22Entity</param>
+        public static void SetElecAccount(ElecAccountType elecAccountType, object account)
+        {
+            SetSystemParameter("ElecAccount" + elecAccountType.ToDescription(), account == null ? string.Empty : JsonUtilities.FastToJson(account));
+        }
+
+        /// <summary>
+        /// 保存默认打印模板（文件路径，空时用程序旁的 Template/Default.grf）
+        /// </summary>
+        public static void SetDefaultTemplatePath(string templatePath)
+        {
+            SetSystemParameter("DefaultTemplate", templatePath);
+        }
+
+        /// <summary>
+        /// 保存默认打印机（空时用系统的默认打印机）
+        /// </summary>
+        public static void SetDefaultPrinter(string printerName)
+        {
+            SetSystemParameter("DefaultPrinter", printerName);
+        }
+
+        /// <summary>
         /// 保存打印设置（JSON）
         /// </summary>
         public static void SetPrintSetting(string json)
