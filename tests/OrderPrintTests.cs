@@ -16,7 +16,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 订单平台的订单：订单调度（FrmPrintOrderData）
+    /// 订单平台的订单：订单调度（FrmPrintOrderData）、取件码面单（FrmPrintCodeList）
     /// </summary>
     public class OrderPrintTests
     {
@@ -105,6 +105,33 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Equal("2300000000001", stored.BillCode);
                 Assert.Equal(1, stored.PrintCount);
                 Assert.Equal("2300000000001", Get<GridView>(form, "gridView").GetRowCellValue(0, "BillCode"));
+            }
+        }
+
+        [Fact]
+        public void PrintCodeList_ListsTheUsersOrdersWithPrintCodeAndPrintsEachCodeWithItsQrCode()
+        {
+            string key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string first = AddOrder(key, null, "13900000000");
+            string second = AddOrder(key, "B" + key, "13900000000");
+            using (var form = new FrmPrintCodeList())
+            {
+                form.Show();
+                var gridView = Get<GridView>(form, "gridView");
+                Assert.Equal(new[] { "P" + first, "P" + second }, Enumerable.Range(0, gridView.RowCount).Select(i => gridView.GetRowCellValue(i, "PrintCode")).ToArray());
+                Assert.Equal(new[] { "请勾选要打印的取件码" }, MessageBoxes.Answer(DialogResult.OK, () => Call(form, "Print", false)));
+                var before = Printed();
+
+                DevGridViewUtilities.CheckAll(gridView);
+                Call(form, "Print", false);
+
+                string text = File.ReadAllText(Printed().Except(before).Single());
+                foreach (string printCode in new[] { "P" + first, "P" + second })
+                {
+                    Assert.Contains("取件码：" + printCode + "\n", text.Replace("\r", ""));
+                    Assert.Contains("取件码二维码：" + Path.Combine(Application.StartupPath, "PrintCodeQrCode", printCode + ".png"), text);
+                    Assert.True(File.Exists(Path.Combine(Application.StartupPath, "PrintCodeQrCode", printCode + ".png")));
+                }
             }
         }
 

@@ -407,7 +407,7 @@ namespace MINOVIO.PrintMan.Business
         }
 
         /// <summary>
-        /// 平台订单转成面单（还没有存入本地）
+        /// 平台订单转成面单（还没有存入本地；创建时间是下单时间，没有时同 CreateOrderData 为 DateTime.MinValue）
         /// </summary>
         /// <param name="order">平台订单</param>
         public static BasePrintBillEntity CreatePrintBill(BaseOrderDetailResponseEntity order)
@@ -421,7 +421,7 @@ namespace MINOVIO.PrintMan.Business
                 SendProvince = order.SendProv, SendCity = order.SendCity, SendCounty = order.SendArea, SendAddress = order.SendAddress, SendDeparture = order.SendProv + order.SendCity,
                 SendDate = order.OrderDate?.ToString(BaseSystemInfo.DateFormat), GoodsName = order.GoodsType, Weight = order.Weight, PayType = order.PayType, Remark = order.Remark,
                 TotalNumber = order.Pieces.GetValueOrDefault().ToString(), ToPayMent = order.ToPayMent, GoodsPayMent = order.GoodsPayMent,
-                AssignMan = order.AssignMan, AssignManCode = order.AssignManCode, AssignManPhone = order.AssignManPhone
+                AssignMan = order.AssignMan, AssignManCode = order.AssignManCode, AssignManPhone = order.AssignManPhone, CreateOn = order.OrderDate.GetValueOrDefault()
             };
         }
     }
