@@ -1,5 +1,5 @@
 // 替身：代替 Grid++Report 5 报表引擎的 GridppReport（grproLib，COM 组件拿不到）。不画报表：LoadFromFile 读纯文本模板
-// （[Fields] 下每行一个字段名，[Controls] 下每行一个部件名），打印或预览时按引擎的次序触发事件（Initialize、FetchRecord，
+// （[Fields] 下每行一个字段名，[Controls] 下每行一个部件名；SaveToFile 照样存回），打印或预览时按引擎的次序触发事件（Initialize、FetchRecord，
 // 打印时再有 PrintBegin、每条记录一页的 PrintPage、PrintEnd），由程序自己的处理方法填记录，再把每条记录的字段写进
 // OutputFolder 下的一个文本文件，看得出打印了什么。
 using System;
@@ -213,6 +213,43 @@ namespace grproLib
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// 存为模板文件（LoadFromFile 读的纯文本格式）
+        /// </summary>
+        /// <param name="fileName">模板文件</param>
+        public void SaveToFile(string fileName)
+        {
+            File.WriteAllLines(fileName, new[] { "[Fields]" }.Concat(fieldNames).Concat(new[] { "[Controls]" }).Concat(controls.Keys));
+        }
+
+        /// <summary>
+        /// 字段名（设计器用）
+        /// </summary>
+        internal List<string> FieldNames
+        {
+            get { return fieldNames; }
+        }
+
+        /// <summary>
+        /// 部件名（设计器用）
+        /// </summary>
+        internal IEnumerable<string> ControlNames
+        {
+            get { return controls.Keys; }
+        }
+
+        /// <summary>
+        /// 换掉部件（设计器用）
+        /// </summary>
+        internal void SetControls(IEnumerable<string> names)
+        {
+            controls.Clear();
+            foreach (string name in names)
+            {
+                controls[name] = new PictureBox();
+            }
         }
 
         /// <summary>
