@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,7 +17,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 订单平台的订单：订单调度（FrmPrintOrderData）、取件码面单（FrmPrintCodeList）
+    /// 订单平台的订单：订单调度（FrmPrintOrderData）、取件码面单（FrmPrintCodeList）、云打印（FrmCloudPrint）
     /// </summary>
     public class OrderPrintTests
     {
@@ -132,6 +133,69 @@ namespace MINOVIO.PrintMan.Tests
                     Assert.Contains("取件码二维码：" + Path.Combine(Application.StartupPath, "PrintCodeQrCode", printCode + ".png"), text);
                     Assert.True(File.Exists(Path.Combine(Application.StartupPath, "PrintCodeQrCode", printCode + ".png")));
                 }
+            }
+        }
+
+        /// <summary>
+        /// 云打印设置（JSON 存在本地参数表）
+        /// </summary>
+        private static void SetCloudPrint(bool isOn, params string[] userCodes)
+        {
+            var config = new BaseCloudPrintConfigEntity { IsOn = isOn, Interval = 3600, Printer = "云打印机" };
+            config.UserCode.AddRange(userCodes);
+            BillPrintHelper.SetCloudPrintConfig(JsonUtilities.FastToJson(config));
+        }
+
+        private static string[] Column(object form, string column)
+        {
+            var gridView = Get<GridView>(form, "gridView");
+            return Enumerable.Range(0, gridView.RowCount).Select(i => gridView.GetRowCellValue(i, column).ToString()).ToArray();
+        }
+
+        [Fact]
+        public void CloudPrint_PrintsTheOrdersWaitingForTheUserAndItsUserCodesWithTheSetPrinterAndMarksThem()
+        {
+            string otherKey = Guid.NewGuid().ToString("N").Substring(0, 8), listedKey = Guid.NewGuid().ToString("N").Substring(0, 8), key = Guid.NewGuid().ToString("N").Substring(0, 8);
+            AddOrder(otherKey, "B" + otherKey, "13900000000");
+            string listed = AddOrder(listedKey, "B" + listedKey, "13900000000");
+            string mine = AddOrder(key, "B" + key, "13900000000");
+            SetCloudPrint(true, "U" + listedKey);
+            try
+            {
+                using (var form = new FrmCloudPrint())
+                {
+                    var before = Printed();
+                    form.Show();
+                    Assert.Equal(new[] { listed, mine }, Column(form, "订单号"));
+                    Assert.Equal(new[] { "等待打印", "等待打印" }, Column(form, "状态"));
+                    Assert.Empty(Printed().Except(before));
+
+                    Call(form, "btnPrint_Click", null, EventArgs.Empty);
+
+                    string text = File.ReadAllText(Printed().Except(before).Single());
+                    Assert.StartsWith("打印，打印机：云打印机，2 条记录", text);
+                    Assert.Contains("单号：B" + listedKey, text);
+                    Assert.Contains("单号：B" + key, text);
+                    Assert.Equal(new[] { "已打印", "已打印" }, Column(form, "状态"));
+                    Assert.Empty(MINOVIO.Order.SDK.OrderUtilities.GetWaitPrintOrderList(null, new List<string> { "U" + key, "U" + listedKey }).Data);
+                }
+            }
+            finally
+            {
+                SetCloudPrint(false);
+            }
+        }
+
+        [Fact]
+        public void CloudPrint_OffSaysSoAndFetchesNothing()
+        {
+            AddOrder(Guid.NewGuid().ToString("N").Substring(0, 8), "B1", "13900000000");
+            SetCloudPrint(false);
+            using (var form = new FrmCloudPrint())
+            {
+                form.Show();
+                Assert.Equal("云打印没有开启，请在系统设置的云打印里开启", Get<LabelControl>(form, "lblStatus").Text);
+                Assert.Empty(Column(form, "订单号"));
             }
         }
 

@@ -1,4 +1,4 @@
-// 替身：MINOVIO 订单平台 SDK 的订单查询（OrderUtilities.GetOrderListBy*、GetObjectBy*，平台服务器拿不到）。
+// 替身：MINOVIO 订单平台 SDK 的订单查询（OrderUtilities.GetOrderListBy*、GetObjectBy*、GetWaitPrintOrderList，平台服务器拿不到）。
 // 平台的订单放在本机 SQLite 文件的 OrderInfo 表里：列名与 BaseOrderDetailResponseEntity 的属性名（含取件码 PrintCode）相同，另有网点编号 CompanyCode。
 using System;
 using System.Collections.Generic;
@@ -39,6 +39,15 @@ namespace MINOVIO.Order.SDK
         }
 
         /// <summary>
+        /// 等着云打印的订单：业务员编号是给出的几个之一、平台上还没有打印记录（UploadPrintHistoryInfo 记在 PrintHistory）的订单
+        /// </summary>
+        public static JsonResult<List<BaseOrderDetailResponseEntity>> GetWaitPrintOrderList(BaseUserInfo userInfo, List<string> userCodeList)
+        {
+            OpenPrintHistory();
+            return GetOrderList("AssignManCode", userCodeList, " AND OrderId NOT IN (SELECT OrderId FROM PrintHistory WHERE OrderId IS NOT NULL)");
+        }
+
+        /// <summary>
         /// 按网点编号查订单
         /// </summary>
         public static JsonResult<List<BaseOrderDetailResponseEntity>> GetOrderListByCompany(BaseUserInfo userInfo, string companyCode)
@@ -71,15 +80,15 @@ namespace MINOVIO.Order.SDK
         }
 
         /// <summary>
-        /// 按一列的几个值查订单，每行按列名填到同名属性
+        /// 按一列的几个值（再加上给出的条件）查订单，每行按列名填到同名属性
         /// </summary>
-        private static JsonResult<List<BaseOrderDetailResponseEntity>> GetOrderList(string column, List<string> values)
+        private static JsonResult<List<BaseOrderDetailResponseEntity>> GetOrderList(string column, List<string> values, string condition = "")
         {
             var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
             var properties = typeof(BaseOrderDetailResponseEntity).GetProperties();
             dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS OrderInfo (" + string.Join(", ", properties.Select(p => p.Name + " TEXT")) + ", CompanyCode TEXT)");
             var parameters = values.Select((value, i) => dbHelper.MakeParameter("V" + i, value)).ToArray();
-            DataTable dt = dbHelper.Fill("SELECT * FROM OrderInfo WHERE " + column + " IN (" + string.Join(", ", values.Select((value, i) => dbHelper.GetParameter("V" + i))) + ")", parameters);
+            DataTable dt = dbHelper.Fill("SELECT * FROM OrderInfo WHERE " + column + " IN (" + string.Join(", ", values.Select((value, i) => dbHelper.GetParameter("V" + i))) + ")" + condition, parameters);
             var list = new List<BaseOrderDetailResponseEntity>();
             foreach (DataRow dr in dt.Rows)
             {

@@ -15,8 +15,7 @@ namespace MINOVIO.Order.SDK
         /// <returns>是否记下</returns>
         public static bool UploadPrintHistoryInfo(BaseUserInfo userInfo, string orderId, string billCode, string printPlatform, string printSource, string printType, string printerName, int printCount, DateTime printTime)
         {
-            var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
-            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS PrintHistory (Id INTEGER PRIMARY KEY AUTOINCREMENT, UserId TEXT, OrderId TEXT, BillCode TEXT, PrintPlatform TEXT, PrintSource TEXT, PrintType TEXT, PrinterName TEXT, PrintCount INTEGER, PrintTime TEXT)");
+            var dbHelper = OpenPrintHistory();
             var names = new[] { "UserId", "OrderId", "BillCode", "PrintPlatform", "PrintSource", "PrintType", "PrinterName", "PrintCount", "PrintTime" };
             var values = new object[] { userInfo == null ? null : userInfo.Id, orderId, billCode, printPlatform, printSource, printType, printerName, printCount, printTime.ToString(BaseSystemInfo.DateTimeFormat) };
             var parameters = new System.Data.IDbDataParameter[names.Length];
@@ -25,6 +24,16 @@ namespace MINOVIO.Order.SDK
                 parameters[i] = dbHelper.MakeParameter(names[i], values[i]);
             }
             return dbHelper.ExecuteNonQuery("INSERT INTO PrintHistory (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", Array.ConvertAll(names, dbHelper.GetParameter)) + ")", parameters) > 0;
+        }
+
+        /// <summary>
+        /// 平台的打印记录表（PrintHistory，没有时建立）
+        /// </summary>
+        private static IDbHelper OpenPrintHistory()
+        {
+            var dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, Config.DbConnection);
+            dbHelper.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS PrintHistory (Id INTEGER PRIMARY KEY AUTOINCREMENT, UserId TEXT, OrderId TEXT, BillCode TEXT, PrintPlatform TEXT, PrintSource TEXT, PrintType TEXT, PrinterName TEXT, PrintCount INTEGER, PrintTime TEXT)");
+            return dbHelper;
         }
     }
 }

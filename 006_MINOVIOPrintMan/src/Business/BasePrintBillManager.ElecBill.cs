@@ -78,6 +78,38 @@ namespace MINOVIO.PrintMan.Business
         }
 
         /// <summary>
+        /// 按电子面单类型（ElecAccountType 的描述；空时用默认账号类型，再没有时 22）用这个类型的账号批量获取单号
+        /// </summary>
+        /// <param name="list">面单（要有订单号）</param>
+        /// <param name="elecAccountType">电子面单类型</param>
+        /// <param name="errorList">没有取到单号的面单与原因（CustomerErrorEntity）</param>
+        public static List<BasePrintBillEntity> BatchGetElecBillByType(List<BasePrintBillEntity> list, string elecAccountType, ref List<object> errorList)
+        {
+            elecAccountType = string.IsNullOrEmpty(elecAccountType) ? BillPrintHelper.GetDefaultElecAccount() : elecAccountType;
+            if (elecAccountType == ElecAccountType.Elec118.ToDescription())
+            {
+                return BatchGet118ElecBill(list, BillPrintHelper.Get118ElecAccountEntity(), ref errorList);
+            }
+            if (elecAccountType == ElecAccountType.Elec5882.ToDescription())
+            {
+                return BatchGet5882ElecBill(list, BillPrintHelper.Get5882ElecAccountEntity(), ref errorList);
+            }
+            if (elecAccountType == ElecAccountType.Elec44.ToDescription())
+            {
+                return BatchGet44ElecBill(list, BillPrintHelper.Get44ElecAccountEntity(), ref errorList);
+            }
+            if (elecAccountType == ElecAccountType.Elec77.ToDescription())
+            {
+                return BatchGetKuaiBao77ElecBill(list, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), ref errorList);
+            }
+            if (elecAccountType == ElecAccountType.Elec33.ToDescription())
+            {
+                return BatchGetCaiNiao33ElecBill(list, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), ref errorList);
+            }
+            return BatchGet22ElecBill(list, BillPrintHelper.Get22ElecAccountEntity(), ref errorList);
+        }
+
+        /// <summary>
         /// 把面单交给电子面单服务，按订单号把回来的单号、大头笔填到面单上
         /// </summary>
         private static List<BasePrintBillEntity> BatchGetElecBill(List<BasePrintBillEntity> list, ElecAccountType accountType, string code, string password, ref List<object> errorList)

@@ -29,7 +29,9 @@ namespace MINOVIO.PrintMan.GridReport
         /// <param name="printBillList">面单</param>
         /// <param name="printPreview">是否预览（否则直接打印）</param>
         /// <param name="method">打印成功后执行的方法</param>
-        public BaseResult PrintBillByLocalData(List<BasePrintBillEntity> printBillList, bool printPreview = false, Action method = null)
+        /// <param name="templatePath">模板（空时用默认模板）</param>
+        /// <param name="printerName">打印机（空时用默认打印机）</param>
+        public BaseResult PrintBillByLocalData(List<BasePrintBillEntity> printBillList, bool printPreview = false, Action method = null, string templatePath = null, string printerName = null)
         {
             BaseResult result = BaseResult.Fail("提交打印任务失败");
             if (printBillList.Count == 0)
@@ -39,7 +41,7 @@ namespace MINOVIO.PrintMan.GridReport
                 return result;
             }
 
-            filePath = BillPrintHelper.GetDefaultTemplatePath();
+            filePath = string.IsNullOrEmpty(templatePath) ? BillPrintHelper.GetDefaultTemplatePath() : templatePath;
             GridppReport report = new GridppReport();
             if (!report.LoadFromFile(filePath))
             {
@@ -47,7 +49,7 @@ namespace MINOVIO.PrintMan.GridReport
                 result.StatusMessage = "打印模板不存在：" + filePath;
                 return result;
             }
-            report.Printer.PrinterName = BillPrintHelper.GetDefaultPrinter();
+            report.Printer.PrinterName = string.IsNullOrEmpty(printerName) ? BillPrintHelper.GetDefaultPrinter() : printerName;
             report.FetchRecord += GlobalGridppReport_FetchRecord1;
             report.PrintBegin += GlobalGridppReport_PrintBegin;
             report.PrintPage += GlobalGridppReport_PrintPage;
