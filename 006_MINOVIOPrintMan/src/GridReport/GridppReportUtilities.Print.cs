@@ -142,7 +142,7 @@ namespace MINOVIO.PrintMan.GridReport
         {
             if (report.FieldByName(name) != null)
             {
-                report.FieldByName(name).AsString = value;
+                report.FieldByName(name).AsString = value ?? string.Empty;
             }
         }
     }

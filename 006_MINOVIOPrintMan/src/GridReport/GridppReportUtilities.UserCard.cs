@@ -60,13 +60,5 @@ namespace MINOVIO.PrintMan.GridReport
             result.StatusMessage = string.Format("已提交{0}张工牌", cardList.Count);
             return result;
         }
-
-        private static void SetField(GridppReport report, string name, string value)
-        {
-            if (report.FieldByName(name) != null)
-            {
-                report.FieldByName(name).AsString = value ?? string.Empty;
-            }
-        }
     }
 }
