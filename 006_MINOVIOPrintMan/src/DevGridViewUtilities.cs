@@ -79,6 +79,22 @@ namespace MINOVIO.PrintMan
             gv.SetRowCellValue(gv.FocusedRowHandle, gv.Columns["Check"], false);
         }
 
+        /// <summary>
+        /// 当前行勾选或取消勾选（单击一行时）
+        /// </summary>
+        /// <param name="gv">GridView</param>
+        public static void ToggleSingle(GridView gv)
+        {
+            if (Convert.ToBoolean(gv.GetFocusedRowCellValue("Check")))
+            {
+                UnCheckSingle(gv);
+            }
+            else
+            {
+                CheckSingle(gv);
+            }
+        }
+
 
         /// <summary>
         /// 已选数量

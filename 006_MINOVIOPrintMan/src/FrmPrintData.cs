@@ -143,14 +143,7 @@ namespace MINOVIO.PrintMan
         /// </summary>
         private void gridView_RowClick(object sender, RowClickEventArgs e)
         {
-            if (Convert.ToBoolean(gridView.GetFocusedRowCellValue("Check")))
-            {
-                DevGridViewUtilities.UnCheckSingle(gridView);
-            }
-            else
-            {
-                DevGridViewUtilities.CheckSingle(gridView);
-            }
+            DevGridViewUtilities.ToggleSingle(gridView);
         }
 
         private void gridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
