@@ -172,9 +172,32 @@ namespace MINOVIO.PrintMan.Tests
                 Application.DoEvents();
                 Assert.False(((Form)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("_popup", flags).GetValue(area)).Visible);
                 leave();
+
+                // 收件、寄件、再收件：在下拉表格上单击（按下、松开）选取，两个下拉共用的区域表不被改动
+                var table = (System.Data.DataTable)area.Properties.DataSource;
+                var rows = table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList();
+                Action<DevExpress.XtraEditors.GridLookUpEdit, string> pick = (box, text) =>
+                {
+                    box.Text = text;
+                    Application.DoEvents();
+                    var grid = (DataGridView)typeof(DevExpress.XtraEditors.GridLookUpEdit).GetField("_grid", flags).GetValue(box);
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+                    var mouse = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    {
+                        typeof(DataGridView).GetMethod(name, flags).Invoke(grid, new object[] { mouse });
+                    }
+                    Application.DoEvents();
+                    typeof(Control).GetMethod("OnLeave", flags).Invoke(box, new object[] { EventArgs.Empty });
+                };
+                pick(uc.dgvSendArea, "吴中区");
+                pick(area, "安宁区");
+                pick(uc.dgvSendArea, "吴中区");
+                Assert.Equal(rows, table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToList());
                 Click(uc.btnSave);
             }
             Assert.Equal("安宁区", BillValue("RECEIVE_COUNTY", remark));
+            Assert.Equal("吴中区", BillValue("SEND_COUNTY", remark));
         }
 
 

@@ -167,8 +167,10 @@ namespace DevExpress.XtraEditors
         {
             if (_grid == null)
             {
-                _grid = new GridControl { Size = new Size(Math.Max(Width, 300), 200), ReadOnly = true };
+                _grid = new GridControl { Size = new Size(Math.Max(Width, 300), 200) };
                 var view = Properties.View ?? new GridView();
+                // 下拉里的列表只供选取，不能编辑（视图的选项决定表格是否只读）
+                view.OptionsBehavior.Editable = false;
                 _grid.MainView = view;
                 view.RowClick += (s, e) => SelectFocusedRow();
                 _grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) SelectFocusedRow(); };
