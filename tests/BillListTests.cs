@@ -55,7 +55,7 @@ namespace MINOVIO.PrintMan.Tests
         }
 
         [Fact]
-        public void BillList_PagesLocalBillsAndPrintsCheckedOnes()
+        public void BillList_PagesLocalBillsAndPrintsCheckedOnes_AlsoAfterCloudPrintWasClosed()
         {
             Synchronous.Synchronous.BeforeLogOn();
             string billCode = AddBill("苏州 A12 301", (int)PrintStatusEnum.NotPrint);
@@ -66,9 +66,13 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Equal(string.Format("当前页 1 / {0},总记录{1}", (count + 49) / 50, count), GetField<DataNavigator>(form, "dataNavigator").TextStringFormat);
                 Assert.Equal(1, DevGridViewUtilities.GetCheckedCount(gridView));
 
-                var result = new GridppReportUtilities(false).PrintBillByLocalData(DevGridViewUtilities.GetCheckedRecord(gridView), false);
+                // 云打印打开又关上后，面单列表的“直接打印”照样打印
+                using (var cloudPrint = new FrmCloudPrint())
+                {
+                    cloudPrint.Show();
+                }
+                MessageBoxes.Answer(System.Windows.Forms.DialogResult.OK, GetField<SimpleButton>(form, "btnPrint").PerformClick);
 
-                Assert.True(result.Status, result.StatusMessage);
                 string output = new DirectoryInfo(GridppReport.OutputFolder).GetFiles("*-打印.txt").OrderBy(f => f.LastWriteTime).Last().FullName;
                 string text = File.ReadAllText(output);
                 Assert.Contains("单号：" + billCode, text);

@@ -50,8 +50,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         private void FrmCloudPrint_Load(object sender, EventArgs e)
         {
-            GridppReportUtilities.alertElecUserInfo = alertControl;
-            GridppReportUtilities.currentWindow = this;
             config = BillPrintHelper.GetCloudPrintConfig();
             if (!config.IsOn)
             {
@@ -109,6 +107,8 @@ namespace MINOVIO.PrintMan
         /// </summary>
         private void PrintOrders()
         {
+            // 打印时的提示交给本窗体
+            GridppReportUtilities.SetCurrentWindow(this, alertControl);
             var errorList = new List<object>();
             var list = waitList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
             if (list.Count > 0)

@@ -41,9 +41,6 @@ namespace MINOVIO.PrintMan
 
         private void FrmPrintData_Load(object sender, EventArgs e)
         {
-            // 打印时的提示交给本窗体
-            GridppReportUtilities.alertElecUserInfo = alertControl;
-            GridppReportUtilities.currentWindow = this;
             DevGridViewUtilities.DrawRowIndicator(gridView, 40);
             BindData();
         }
@@ -174,6 +171,8 @@ namespace MINOVIO.PrintMan
                 DevMessageUtilities.ShowWarning("请勾选要打印的面单");
                 return;
             }
+            // 打印时的提示交给本窗体
+            GridppReportUtilities.SetCurrentWindow(this, alertControl);
             try
             {
                 BaseResult result = new GridppReportUtilities(false).PrintBillByLocalData(gridView, printPreview, BindData);

@@ -29,8 +29,6 @@ namespace MINOVIO.PrintMan
 
         private void FrmPrintOrderData_Load(object sender, EventArgs e)
         {
-            GridppReportUtilities.alertElecUserInfo = alertControl;
-            GridppReportUtilities.currentWindow = this;
             DevGridViewUtilities.DrawRowIndicator(gridView, 40);
             foreach (GetOrderType type in Enum.GetValues(typeof(GetOrderType)))
             {
@@ -136,6 +134,8 @@ namespace MINOVIO.PrintMan
                 DevMessageUtilities.ShowWarning("请勾选要打印的订单");
                 return;
             }
+            // 打印时的提示交给本窗体
+            GridppReportUtilities.SetCurrentWindow(this, alertControl);
             try
             {
                 var manager = new BasePrintBillManager(BillPrintHelper.DbHelper);

@@ -540,6 +540,18 @@ namespace MINOVIO.PrintMan.GridReport
         /// </summary>
         public static Form currentWindow;
 
+        /// <summary>
+        /// 打印的窗体开始打印时把自己和提示对象交给打印：提示显示在这个窗体上，窗体关闭后不再显示
+        /// </summary>
+        /// <param name="form">开始打印的窗体</param>
+        /// <param name="alert">窗体上的提示对象</param>
+        public static void SetCurrentWindow(Form form, AlertControl alert)
+        {
+            alertElecUserInfo = alert;
+            currentWindow = form;
+            form.Disposed += (s, e) => currentWindow = currentWindow == form ? null : currentWindow;
+        }
+
         public GridppReportUtilities(List<BasePrintBillEntity> billData)
         {
             // The constructor clears the static list first, so data from an earlier job never
