@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// </summary>
     public class RibbonControl : Control, ISupportInitialize
     {
-        private const int ExpandedHeight = 124;
+        private const int ExpandedHeight = 124 + 24;   // 加上横向滚动条的高：组放不下时页面横向滚动
         private const int CollapsedHeight = 26;
         private readonly TabControl _tabs = new TabControl { Dock = DockStyle.Fill };
         private bool _minimized;
@@ -83,7 +83,7 @@ namespace DevExpress.XtraBars.Ribbon
                     continue;
                 }
                 var tabPage = new TabPage(page.Text);
-                var groupsPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+                var groupsPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                 foreach (var group in page.Groups)
                 {
                     if (group.Visible)

@@ -1,4 +1,5 @@
 // 替身：DevExpress.XtraEditors 的窗体与消息框（DevExpress 拿不到）
+using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -10,6 +11,18 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>
+        /// 载入时最大化的顶层窗体放满屏幕的工作区：没有窗口管理器时（xvfb-run）Mono 不改窗体的大小，宽的窗体会超出屏幕
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (WindowState == FormWindowState.Maximized && !IsMdiChild)
+            {
+                Bounds = Screen.FromControl(this).WorkingArea;
+            }
+        }
     }
 
     /// <summary>
