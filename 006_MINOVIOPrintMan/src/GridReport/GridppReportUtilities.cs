@@ -548,8 +548,12 @@ namespace MINOVIO.PrintMan.GridReport
         public static void SetCurrentWindow(Form form, AlertControl alert)
         {
             alertElecUserInfo = alert;
+            if (currentWindow != form)
+            {
+                // 同一窗体接着打印时不再重复登记
+                form.Disposed += (s, e) => currentWindow = currentWindow == form ? null : currentWindow;
+            }
             currentWindow = form;
-            form.Disposed += (s, e) => currentWindow = currentWindow == form ? null : currentWindow;
         }
 
         public GridppReportUtilities(List<BasePrintBillEntity> billData)
