@@ -197,9 +197,9 @@ namespace MINOVIO.PrintMan.Tests
             }
             Assert.Equal("2", mag.LoadTask(bin).CRC32);
 
+            // 读不出的任务列表报错，不当作空列表（否则下次保存覆盖文件）
             File.WriteAllText(list, "<broken");
-            loaded.LoadTaskList(list);
-            Assert.Empty(loaded.TaskList);
+            Assert.ThrowsAny<InvalidOperationException>(() => loaded.LoadTaskList(list));
         }
 
         [Fact]

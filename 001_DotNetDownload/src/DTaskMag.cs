@@ -172,6 +172,8 @@ namespace DotNet.Download
                 catch (Exception ex)
                 {
                     LogUtilities.WriteException(ex);
+                    // 读不出的任务列表不当作空列表，否则下次保存会覆盖文件里的任务
+                    throw;
                 }
                 
             }
