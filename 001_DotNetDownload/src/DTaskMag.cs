@@ -140,6 +140,8 @@ namespace DotNet.Download
             catch (Exception ex)
             {
                 LogUtilities.WriteException(ex);
+                // 没有存下时告诉调用者，免得以为任务已保存
+                throw;
             }
         }
 
@@ -188,9 +190,11 @@ namespace DotNet.Download
         {
             DTask task;
             BinaryFormatter bin = new BinaryFormatter();
-            Stream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-            task = (DTask)bin.Deserialize(fs);
-            fs.Close();
+            using (Stream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                task = (DTask)bin.Deserialize(fs);
+                fs.Close();
+            }
             return task;
         }
         #endregion
