@@ -224,8 +224,7 @@ namespace DotNet.Download
                             this.WaittingTasks.Remove(e);
                             break;
                         // Any state other than Start, Waiting, Failed or Completed lands in the
-                        // retry list. CompletedTasks is not cleared here, so a task can sit in
-                        // both lists at once.
+                        // retry list, and only there.
                         default:
                             if (!this.RetryTasks.Contains(e))
                             {
@@ -234,6 +233,7 @@ namespace DotNet.Download
                             this.WaittingTasks.Remove(e);
                             this.RunningTasks.Remove(e);
                             this.FailedTasks.Remove(e);
+                            this.CompletedTasks.Remove(e);
                             break;
                     }
                 }
@@ -562,7 +562,16 @@ namespace DotNet.Download
             // in the list.
             while (this.RetryTasks.Count > 0)
             {
-                DTask dTask = this.RetryTasks[0];
+                DTask dTask;
+                // The head is read under PlaceTask's lock, since other threads change the list.
+                lock (this.RunningTasks)
+                {
+                    if (this.RetryTasks.Count == 0)
+                    {
+                        break;
+                    }
+                    dTask = this.RetryTasks[0];
+                }
                 if (dTask.TaskState == default(DTaskState) || dTask.TaskState == DTaskState.Failed || dTask.TaskState == DTaskState.Aborted)
                 {
                     this.RetryTask(dTask);
