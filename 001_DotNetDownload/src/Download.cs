@@ -134,7 +134,7 @@ namespace DotNet.Download
         /// </summary>
         private bool _isRun = false;
 
-        private bool _isLoging = false;
+        private int _isLoging = 0;
 
         private string _DownloadRoot;
         /// <summary>
@@ -189,15 +189,15 @@ namespace DotNet.Download
                 }
                 // Callbacks of System.Threading.Timer run on pool threads and can overlap when one
                 // takes longer than 10 ms. The part above still runs on every tick, but the
-                // scheduling below is skipped while an earlier tick is inside it.
-                if (this._isLoging)
+                // scheduling below is skipped while an earlier tick is inside it; the flag is
+                // tested and set in one step, so two ticks can't both enter.
+                if (Interlocked.CompareExchange(ref this._isLoging, 1, 0) != 0)
                 {
                     Thread.Sleep(10);
                     return;
                 }
                 try
                 {
-                    this._isLoging = true;
                     // Buffered data is flushed to disk once MemoryCount passes 1,000,000.
                     // LastCheckTime is reset as well, so the stall check further down waits
                     // another 5 seconds after a flush.
@@ -397,7 +397,7 @@ namespace DotNet.Download
                 finally
                 {
                     // Reset in finally so an exception cannot leave scheduling blocked forever.
-                    this._isLoging = false;
+                    this._isLoging = 0;
                 }
             }, null, 0, 10);
             this._isRun = true;
@@ -413,6 +413,8 @@ namespace DotNet.Download
             }
         }
 
+        // Overlapping ticks and Stop take their samples one at a time.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private void StatSpeek()
         {
             // Every sample is booked as 10 ms, the timer period, not the time that really elapsed.
