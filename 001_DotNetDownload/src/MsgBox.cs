@@ -130,8 +130,9 @@ namespace DotNet.Download
                 // 是/否（0是，1否 ）
                 case MsgBoxButtons.YESNO:
                     this.DialogResult = DialogResult.No;
+                    this.AcceptButton = btn_yes;
+                    this.CancelButton = btn_no;
                     pan_yesno.Show();
-                    // In this overload the Yes/No case sets no AcceptButton or CancelButton.
                     result = defResult ? DialogResult.Yes : DialogResult.No;
                     s = defResult ? "确认" : "取消";
                     break;
