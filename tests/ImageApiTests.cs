@@ -28,21 +28,24 @@ namespace MINOVIO.PrintMan.Tests
 
         private class PostedFile : HttpPostedFileBase
         {
-            private readonly Stream stream = new MemoryStream(Png);
+            private readonly Stream stream;
+            public PostedFile(byte[] bytes) { stream = new MemoryStream(bytes); }
             public override Stream InputStream { get { return stream; } }
             public override string ContentType { get { return "image/png"; } }
         }
 
         private class PostedFiles : HttpFileCollectionBase
         {
-            private readonly PostedFile[] files = { new PostedFile(), new PostedFile() };
+            private readonly PostedFile[] files;
+            public PostedFiles(byte[][] contents) { files = Array.ConvertAll(contents, c => new PostedFile(c)); }
             public override int Count { get { return files.Length; } }
             public override HttpPostedFileBase Get(int index) { return files[index]; }
         }
 
         private class PostedRequest : HttpRequestBase
         {
-            private readonly PostedFiles files = new PostedFiles();
+            private readonly PostedFiles files;
+            public PostedRequest(params byte[][] contents) { files = new PostedFiles(contents); }
             public override HttpFileCollectionBase Files { get { return files; } }
         }
         #endregion
@@ -68,12 +71,14 @@ namespace MINOVIO.PrintMan.Tests
 
                 Assert.True(ImageUtilities.UploadBillImage(objectId, new MemoryStream(Png), "PrintMan", "Bill", 7).Status);
                 Assert.True(ImageUtilities.GetBillImage(objectId, "PrintMan", "Bill", 7).Status);
-                Assert.True(ImageUtilities.UploadBillImage(objectId, new PostedRequest(), "PrintMan", "Posted").Status);
-                Assert.True(ImageUtilities.GetBillImage(objectId, "PrintMan", "Posted", 1).Status);
-                Assert.False(ImageUtilities.GetBillImage(objectId, "PrintMan", "Posted", 2).Status);
+                // 多个文件从给的序号起依次编号；有一个上传失败（不是图片）时返回失败
+                Assert.True(ImageUtilities.UploadBillImage(objectId, new PostedRequest(Png, Png), "PrintMan", "Posted", 3).Status);
+                Assert.True(ImageUtilities.GetBillImage(objectId, "PrintMan", "Posted", 4).Status);
+                Assert.False(ImageUtilities.GetBillImage(objectId, "PrintMan", "Posted", 5).Status);
+                Assert.False(ImageUtilities.UploadBillImage(objectId, new PostedRequest(new byte[] { 1, 2, 3 }, Png), "PrintMan", "Mixed").Status);
             }
             Assert.Equal(new[] { "data:image/png;base64," + Convert.ToBase64String(Png), "data:image/png;base64," + Convert.ToBase64String(Png) },
-                ImageUtilities.GetBase64HtmlString(new PostedRequest()));
+                ImageUtilities.GetBase64HtmlString(new PostedRequest(Png, Png)));
         }
 
         [Fact]

@@ -168,9 +168,8 @@ namespace MINOVIO.ImageApiSDK
             var Files = request.Files;
             if (Files != null && Files.Count > 0)
             {
-                // Each file is sent with its loop index as sortCode, so the sortCode argument is
-                // ignored; only the last upload's result is returned, and earlier failures are
-                // lost.
+                // Each file is sent with sortCode plus its loop index. The first failed upload
+                // ends the loop and its result is returned; otherwise the last upload's result.
                 for (int i = 0; i < Files.Count; i++)//依次循环上传的文件集合   
                 {
                     HttpPostedFileBase file = Files.Get(i); //HttpPostedFileBase类型            
@@ -189,7 +188,11 @@ namespace MINOVIO.ImageApiSDK
                             // has no effect for callers.
                             file.InputStream.Seek(0, SeekOrigin.Begin);
                             string base64String = Convert.ToBase64String(bytes);
-                            re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, i);
+                            re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, sortCode + i);
+                        }
+                        if (!re.Status)
+                        {
+                            break;
                         }
                     }
                 }
