@@ -133,8 +133,8 @@ namespace MINOVIO.ImageApiSDK
                     }
                     else
                     {
-                        // For an empty reply, Status keeps the JsonResult default value; only
-                        // StatusCode and the message are set.
+                        // An empty reply is a failure.
+                        re.Status = false;
                         re.StatusCode = Status.Failed.ToString();
                         re.StatusMessage = "返回为空";
                     }
@@ -180,10 +180,9 @@ namespace MINOVIO.ImageApiSDK
                         using (file.InputStream)
                         {
                             // The buffer is sized from the stream length, so the stream must be
-                            // seekable; a single Read may return fewer bytes than asked, and the
-                            // return value is not checked.
+                            // seekable; Read is called until the buffer is full or the stream ends.
                             byte[] bytes = new byte[file.InputStream.Length];
-                            file.InputStream.Read(bytes, 0, bytes.Length);
+                            for (int read = 0, count; read < bytes.Length && (count = file.InputStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
                             // Rewinding happens before the using block disposes the stream, so it
                             // has no effect for callers.
                             file.InputStream.Seek(0, SeekOrigin.Begin);
@@ -220,7 +219,7 @@ namespace MINOVIO.ImageApiSDK
                 using (stream)
                 {
                     byte[] bytes = new byte[stream.Length];
-                    stream.Read(bytes, 0, bytes.Length);
+                    for (int read = 0, count; read < bytes.Length && (count = stream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
                     stream.Seek(0, SeekOrigin.Begin);
                     string base64String = Convert.ToBase64String(bytes);
                     re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, sortCode);
@@ -266,6 +265,7 @@ namespace MINOVIO.ImageApiSDK
                     }
                     else
                     {
+                        re.Status = false;
                         re.StatusCode = Status.Failed.ToString();
                         re.StatusMessage = "返回为空";
                     }
@@ -320,6 +320,7 @@ namespace MINOVIO.ImageApiSDK
                         }
                         else
                         {
+                            re.Status = false;
                             re.StatusCode = Status.Failed.ToString();
                             re.StatusMessage = "返回为空";
                         }
@@ -382,7 +383,7 @@ namespace MINOVIO.ImageApiSDK
             using (FileStream fileStream = new FileStream((string)objPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     byte[] bytes = new byte[fileStream.Length];
-                    fileStream.Read(bytes, 0, bytes.Length);
+                    for (int read = 0, count; read < bytes.Length && (count = fileStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     result = Convert.ToBase64String(bytes);
                 }
@@ -409,7 +410,7 @@ namespace MINOVIO.ImageApiSDK
                         using (file.InputStream)
                         {
                             byte[] bytes = new byte[file.InputStream.Length];
-                            file.InputStream.Read(bytes, 0, bytes.Length);
+                            for (int read = 0, count; read < bytes.Length && (count = file.InputStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
                             file.InputStream.Seek(0, SeekOrigin.Begin);
                             string base64String = Convert.ToBase64String(bytes);
                             // Produces a data URI, e.g. "data:image/png;base64,iVBOR...", unlike
