@@ -67,18 +67,26 @@ namespace MINOVIO.PrintMan.Tests
             isr.StopRecoding();
             Assert.Equal(Expected, string.Concat(results));
             Assert.Equal(1, ended);
+            // 同一个对象再录一次：上次结束了会话，这次开始新的会话
+            isr.StartRecoding();
+            isr.StopRecoding();
+            Assert.Equal(Expected + Expected, string.Concat(results));
             File.Delete(wav);
         }
 
         [Fact]
-        public void Audio2Txt_WithoutSubscribersWritesOutFile()
+        public void Audio2Txt_WithoutSubscribersWritesOutFile_TwiceOnOneInstance()
         {
             var wav = MakeWav();
             var txt = Path.ChangeExtension(wav, ".txt");
-            new iFlyISR(Config, Argument).Audio2Txt(wav, txt);
-            Assert.Equal(Expected, File.ReadAllText(txt));
+            var isr = new iFlyISR(Config, Argument);
+            for (int i = 0; i < 2; i++)
+            {
+                isr.Audio2Txt(wav, txt);
+                Assert.Equal(Expected, File.ReadAllText(txt));
+                File.Delete(txt);
+            }
             File.Delete(wav);
-            File.Delete(txt);
         }
 
         [Fact]

@@ -136,9 +136,15 @@ namespace DotNet.TTS
         private const int waitTime = 1000;                      //每次向底层转写数据包的等待时间的等待时间
         
         /// <summary>
-        /// Set once in the constructor. Every later engine call passes this same session id.
+        /// Begun in the constructor. A recognition that ends the session sets it to null, and the
+        /// next Audio2Txt or StartRecoding begins a new one (BeginSession).
         /// </summary>
         private string sess_id = null;
+
+        /// <summary>
+        /// 初始化引擎的配置与会话参数，重新开始会话时再用
+        /// </summary>
+        private string config, argument;
 
         #endregion
 
@@ -177,6 +183,8 @@ namespace DotNet.TTS
             wis.DataAvailable += new EventHandler<WaveInEventArgs>(wis_DataAvailable);
 
             int errCode = 0;
+            this.config = config;
+            this.argument = argument;
             //初始化讯飞语音识别
             errCode=ASRDll.QISRInit(config);
             if(errCode!=0){
@@ -227,6 +235,7 @@ namespace DotNet.TTS
             string ptrstring = "";
             try
             {
+                BeginSession();
                 if (!File.Exists(inFile))
                 {
                     throw new Exception("文件" + inFile + "不存在！");
@@ -397,6 +406,7 @@ namespace DotNet.TTS
 
                 //释放语音识别的会话连接
                 errCode = ASRDll.QISRSessionEnd(sess_id, string.Empty);
+                sess_id = null;
                 //释放语音识别的引擎的资源
                 errCode = ASRDll.QISRFini();
                 // ISREnd is raised whether recognition finished or failed.
@@ -410,6 +420,7 @@ namespace DotNet.TTS
         /// </summary>
         public void StartRecoding()
         {
+            BeginSession();
 
             //开始进行语音识别
             wis.StartRecording();
@@ -463,11 +474,33 @@ namespace DotNet.TTS
 
             //释放语音识别的会话连接
             errCode = ASRDll.QISRSessionEnd(sess_id, string.Empty);
+            sess_id = null;
             //释放语音识别的引擎的资源
             errCode = ASRDll.QISRFini();
             // Raised only when the loop reached SPEECH_COMPLETE. Any exception above leaves the
             // session open and skips this event.
             this.ISREnd?.Invoke(this, new EventArgs());
+        }
+
+        /// <summary>
+        /// 上一次识别结束了会话、释放了引擎时，重新初始化引擎并开始新的会话
+        /// </summary>
+        private void BeginSession()
+        {
+            if (sess_id != null)
+            {
+                return;
+            }
+            int errCode = ASRDll.QISRInit(config);
+            if (errCode != 0)
+            {
+                throw new Exception("QISP初始化失败，错误代码:" + ((ErrorCode)errCode).ToString("G"));
+            }
+            sess_id = iFlyTTS.Ptr2Str(ASRDll.QISRSessionBegin(string.Empty, argument, ref errCode));
+            if (errCode != 0)
+            {
+                throw new Exception("QISRSessionBegin失败，错误代码:" + ((ErrorCode)errCode).ToString("G"));
+            }
         }
         #endregion
 
