@@ -233,6 +233,8 @@ namespace DotNet.TTS
         {       //目前做到的语音识别的范围。
             int errCode = 0;
             string ptrstring = "";
+            FileStream stream = null;
+            IntPtr ptr = IntPtr.Zero;
             try
             {
                 BeginSession();
@@ -248,7 +250,7 @@ namespace DotNet.TTS
                     throw new Exception("音频文件格式不对！");
                 }
                 //打开一下音频文件
-                FileStream stream = new FileStream(inFile, FileMode.Open);
+                stream = new FileStream(inFile, FileMode.Open);
                 //如果是wav格式的音频文件则跳过文件头
                 if (inFile.Substring(inFile.Length - 3, 3).ToUpper() == "WAV")
                 {
@@ -261,7 +263,7 @@ namespace DotNet.TTS
 
 
                 //以病没有识别的文件信息准备传入的语音的文件信息
-                IntPtr ptr = Marshal.AllocHGlobal(BUFFER_NUM);
+                ptr = Marshal.AllocHGlobal(BUFFER_NUM);
 
                 int readCount = 0;//每次从文件中读取的数据量
 
@@ -336,9 +338,6 @@ namespace DotNet.TTS
                 {
                     throw new Exception("QISRAudioWrite write last audio err,errCode=" + ((ErrorCode)errCode).ToString("G"));
                 }
-                
-                //释放开辟的内存中的数据
-                Marshal.FreeHGlobal(ptr);
                 #endregion
 
                 //30次机会获取识别后的结果
@@ -403,6 +402,12 @@ namespace DotNet.TTS
             }
             finally
             { 
+                // 出错时也关闭文件、释放开辟的内存中的数据
+                if (stream != null)
+                {
+                    stream.Close();
+                }
+                Marshal.FreeHGlobal(ptr);
 
                 //释放语音识别的会话连接
                 errCode = ASRDll.QISRSessionEnd(sess_id, string.Empty);
@@ -551,6 +556,8 @@ namespace DotNet.TTS
             // Only BytesRecorded bytes are passed. e.Buffer may be longer than the data actually
             // captured.
             errCode = ASRDll.QISRAudioWrite(sess_id, ptr, (uint)e.BytesRecorded, audioStatus, ref epStatus, ref recogStatus);
+            //释放缓冲区（写入出错时也释放）
+            Marshal.FreeHGlobal(ptr);
             //判断是否返回错误信息
             if (errCode != 0)
             {
@@ -574,8 +581,6 @@ namespace DotNet.TTS
                     Console.WriteLine("服务器返回部分结果！-->" + resultStr);
                 }
             }
-            //释放缓冲区
-            Marshal.FreeHGlobal(ptr);
         }
         #endregion
     }
