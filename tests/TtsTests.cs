@@ -101,6 +101,11 @@ namespace MINOVIO.PrintMan.Tests
             Assert.Equal(0, arrived);
             Assert.Equal(1, ended);
             Assert.False(File.Exists(txt));
+            // 比 wav 文件头还短的文件（如空文件）也读完就结束
+            File.WriteAllBytes(txt + ".wav", new byte[0]);
+            isr.Audio2TxtAsync(txt + ".wav");
+            Assert.True(SpinWait.SpinUntil(() => ended == 2, 10000));
+            File.Delete(txt + ".wav");
         }
 
         [Fact]

@@ -276,7 +276,7 @@ namespace DotNet.TTS
 
                 // Reads up to BUFFER_NUM bytes per pass. For example, 50000 data bytes go out as
                 // 20480, 20480 and 9040.
-                while (stream.Position != stream.Length)
+                while (stream.Position < stream.Length)
                 {
                     #region 读取音频文件并传给底层引擎
 
