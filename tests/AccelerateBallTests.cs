@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using AutoStart;
@@ -8,7 +9,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 悬浮球（007）：悬浮球窗体登记开机启动、按住左键拖动；开机启动项的删除
+    /// 悬浮球（007）：悬浮球窗体登记开机启动、按住左键拖动；球的绘制；开机启动项的删除
     /// </summary>
     public class AccelerateBallTests
     {
@@ -63,6 +64,22 @@ namespace MINOVIO.PrintMan.Tests
             finally
             {
                 StartupRegistry.RemoveFromStartup(MiniForm.StartupName);
+            }
+        }
+
+        [Fact]
+        public void MainBallControl_PaintsTheBallAndLeavesThePaintGraphicsOpen()
+        {
+            using (var ball = new MainBallControl())
+            using (var bitmap = new Bitmap(ball.Width, ball.Height))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ball, new object[] { new PaintEventArgs(graphics, ball.ClientRectangle) });
+                // 绘制事件的 Graphics 属于调用方，画完球它还要接着用
+                graphics.FillRectangle(Brushes.Red, 0, 45, 1, 1);
+
+                Assert.Equal(Color.GreenYellow.ToArgb(), bitmap.GetPixel(19, 19).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(0, 45).ToArgb());
             }
         }
 

@@ -24,14 +24,21 @@ namespace MINOVIO.PrintMan.AccelerateBall
       graphics.SmoothingMode = SmoothingMode.AntiAlias;
       // A radius of 19 is half the 38-pixel height, so the corner arcs meet and both ends come out
       // as full semicircles.
-      GraphicsPath roundedRectanglePath = MainBallControl.CreateRoundedRectanglePath(new Rectangle(0, 0, 95, 38), 19);
-      graphics.FillPath((Brush) new SolidBrush(Color.FromArgb(78, 78, 78)), roundedRectanglePath);
-      graphics.FillPath((Brush) new SolidBrush(Color.WhiteSmoke), roundedRectanglePath);
-      // The 34-pixel disc inset by 2 and the 30-pixel disc inset by 4 share a centre at (19, 19),
-      // leaving a 2-pixel darker green ring; 2 + 34 = 36 stays inside the 38-pixel height.
-      graphics.FillEllipse((Brush) new SolidBrush(Color.FromArgb(51, 154, 56)), 2, 2, 34, 34);
-      graphics.FillEllipse((Brush) new SolidBrush(Color.GreenYellow), 4, 4, 30, 30);
-      graphics.Dispose();
+      // The path and brushes are this paint's own and are disposed here; the Graphics belongs to
+      // the paint event and stays open for its caller.
+      using (GraphicsPath roundedRectanglePath = MainBallControl.CreateRoundedRectanglePath(new Rectangle(0, 0, 95, 38), 19))
+      using (Brush shadowBrush = new SolidBrush(Color.FromArgb(78, 78, 78)))
+      using (Brush barBrush = new SolidBrush(Color.WhiteSmoke))
+      using (Brush ringBrush = new SolidBrush(Color.FromArgb(51, 154, 56)))
+      using (Brush ballBrush = new SolidBrush(Color.GreenYellow))
+      {
+        graphics.FillPath(shadowBrush, roundedRectanglePath);
+        graphics.FillPath(barBrush, roundedRectanglePath);
+        // The 34-pixel disc inset by 2 and the 30-pixel disc inset by 4 share a centre at (19, 19),
+        // leaving a 2-pixel darker green ring; 2 + 34 = 36 stays inside the 38-pixel height.
+        graphics.FillEllipse(ringBrush, 2, 2, 34, 34);
+        graphics.FillEllipse(ballBrush, 4, 4, 30, 30);
+      }
     }
 
     public static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int cornerRadius)
