@@ -21,6 +21,14 @@ namespace AutoStart
 			{
 				MessageBox.Show(ex.Message);
 			}
+			finally
+			{
+				// The key's handle is closed once the value is written or removed.
+				if (registryKey != null)
+				{
+					registryKey.Close();
+				}
+			}
 		}
 
 		public static void RemoveFromStartup(object name)
@@ -37,6 +45,14 @@ namespace AutoStart
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+			}
+			finally
+			{
+				// The key's handle is closed once the value is written or removed.
+				if (registryKey != null)
+				{
+					registryKey.Close();
+				}
 			}
 		}
 	}
