@@ -1120,9 +1120,9 @@ namespace PriraDor
                         if (containerNo.Length == 13 || containerNo.Length == 23)
                         {
                             // The first 11 digits produce the sign code, which must equal the
-                            // number formed by the first 13 digits. For example,
-                            // "1234567890123XYZ" is cut to "1234567890123" before the comparison
-                            // and before saving.
+                            // number formed by the first 13 digits. For example, the 23-character
+                            // "12345678901860000000000" is cut to "1234567890186" before the
+                            // comparison and before saving.
                             long signCode = EPackHelper.GetSignCodeBySplit(BaseBusinessLogic.ConvertToLong(containerNo.Substring(0, 11)));
                             containerNo = containerNo.Substring(0, 13);
                             if (BaseBusinessLogic.ConvertToLong(containerNo) == signCode)
@@ -1450,9 +1450,14 @@ namespace PriraDor
                 int printCode = 0;
                 if (!string.IsNullOrEmpty(e.Arguments[1].StringValue))
                 {
-                    // A non-empty print code must be an integer. int.Parse throws on other text,
-                    // and this handler has no catch around it.
-                    printCode = int.Parse(e.Arguments[1].StringValue);
+                    // A non-empty print code must be an integer. Other text is refused with a
+                    // message, and nothing is saved.
+                    if (!int.TryParse(e.Arguments[1].StringValue, out printCode))
+                    {
+                        cvScan = CfrV8Value.CreateString("打印码必须是数字!");
+                        e.SetReturnValue(cvScan);
+                        return;
+                    }
                 }
                 if (scanBLL.SaveData(e.Arguments[0].StringValue, printCode, out errorMsg, out strContent, out curTime, out scantype, out isUploaded))
                 {
