@@ -2626,13 +2626,14 @@ namespace PriraDor
         }
 
         /// <summary>
-        /// Exceptions are matched by message text, so these checks depend on the exact Chinese text
-        /// and the SQLite message. A local clock error offers to set the system time to the server
-        /// time after the user confirms. A malformed database is reported by mail and the main form
-        /// closes.
+        /// Every exception is logged first. They are then matched by message text, so these checks
+        /// depend on the exact Chinese text and the SQLite message. A local clock error offers to
+        /// set the system time to the server time after the user confirms. A malformed database is
+        /// reported by mail and the main form closes.
         /// </summary>
         void CacheProcess(Exception exp) 
         {
+            NLogHelper.Error(exp);
             if (exp.Message.Contains("本地时间异常"))
             {
                 #region 本地时间异常,修改处理
