@@ -261,5 +261,35 @@ namespace MINOVIO.PrintMan.Tests
             Assert.False(empty.Status);
             Assert.Equal(Status.ArgumentError.ToString(), empty.StatusCode);
         }
+
+        [Fact]
+        public void SenderLineWithoutDistrictIsParsed_SaveWithClearedCopyCountStoresOneBill()
+        {
+            string remark = "N" + DateTime.Now.Ticks;
+            int port = TestPorts.FreePort();
+            using (Stubs.StubServer.Start(port))
+            using (var form = new FrmAddBillByCustomer())
+            {
+                Config.BaiduMapApiUrl = "http://127.0.0.1:" + port;
+                var uc = Open(form);
+                // 地图接口只给出省、市：区县为空
+                uc.txtSendAllInfo.Text = "张三，13111111111，江苏省苏州市示例镇1号，215100";
+                Click(uc.btnSendAllInfo);
+                Assert.Equal(new[] { "张三", "江苏省-苏州市-", "示例镇1号" }, new[] { uc.txtSendMan.Text, uc.dgvSendArea.Text, uc.txtSendAddress.Text });
+
+                uc.txtIdCard.Text = IdCard;
+                uc.dgvSendArea.Text = "江苏省-苏州市-吴中区";
+                uc.txtReceiveMan.Text = "李四";
+                uc.txtReceivePhone.Text = "13111111111";
+                uc.dgvReceiveArea.Text = "甘肃省-兰州市-安宁区";
+                uc.txtReceiveAddress.Text = "示例小区";
+                uc.txtBigPen.Text = "兰州";
+                uc.txtJiBao.Text = "兰州转运中心";
+                uc.txtRemark.Text = remark;
+                uc.cmbPrintNumber.Text = "";                 // 份数清空：存一份
+                Click(uc.btnSave);
+            }
+            Assert.Equal(1L, BillPrintHelper.DbHelper.ExecuteScalar("SELECT COUNT(*) FROM BasePrintBill WHERE REMARK = @Remark", new[] { BillPrintHelper.DbHelper.MakeParameter("Remark", remark) }));
+        }
     }
 }

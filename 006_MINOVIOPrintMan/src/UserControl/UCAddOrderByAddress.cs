@@ -226,8 +226,8 @@ namespace MINOVIO.PrintMan.UserControl
                 }
                 //如果订单已经存在，更新，不存在保持新增
                 _list.Clear();
-                // int.Parse needs plain digits. The spin editor's mask only allows digits.
-                int count = int.Parse(this.cmbPrintNumber.Text);
+                // A cleared spin editor reads as 0.
+                int count = DotNet.Utilities.BaseBusinessLogic.ConvertToInt(this.cmbPrintNumber.Text);
                 // A count of 0 is treated as one copy, and the editor is reset so the message
                 // below reports 1.
                 if (count == 0)
@@ -470,7 +470,11 @@ namespace MINOVIO.PrintMan.UserControl
                 // BindPrintMark and BuildPrintEntity require.
                 this.dgvSendArea.Text = string.Format("{0}-{1}-{2}", province, city, district).Replace(" ", "");
                 // Removes the area names from the address. Example: "江苏省苏州市吴中区示例镇" becomes "示例镇".
-                string jiedao = this.txtSendAddress.Text.Replace(province, "").Replace(city, "").Replace(district, "");
+                // A name the lookup left empty is skipped, as Replace refuses an empty old value.
+                string jiedao = this.txtSendAddress.Text;
+                if (!string.IsNullOrEmpty(province)) jiedao = jiedao.Replace(province, "");
+                if (!string.IsNullOrEmpty(city)) jiedao = jiedao.Replace(city, "");
+                if (!string.IsNullOrEmpty(district)) jiedao = jiedao.Replace(district, "");
                 // The stripped address is written back only when a postcode was found. Otherwise
                 // the address field keeps the extracted text, area names included.
                 if (!string.IsNullOrEmpty(postcode))
