@@ -258,11 +258,10 @@ namespace MINOVIO.PrintMan.UserControl
                     printBill.OrderId = BasePrintBillManager.CreateOrderId();
                     BasePrintBillManager.Add(printBill);
                     _list.Add(printBill);
-                    // The sender and receiver are saved to the local address book once per
-                    // generated copy, according to the two "save" checkboxes. The typed-number
-                    // record above does not save addresses.
-                    userAddressBLL.AddObject(printBill, this.ckSaveSendMan.Checked, this.ckSaveRecMan.Checked);
                 }
+                // The sender and receiver are saved to the local address book once per save,
+                // according to the two "save" checkboxes.
+                userAddressBLL.AddObject(printBill, this.ckSaveSendMan.Checked, this.ckSaveRecMan.Checked);
                 // The count shown is the spin editor text, so it includes the typed-number record.
                 DevMessageUtilities.ShowTips("新增成功" + this.cmbPrintNumber.Text + "条记录，收发件人已保存到本地");
                 // The mark and JiBao are cleared after saving, so the next order must fetch its
@@ -580,9 +579,9 @@ namespace MINOVIO.PrintMan.UserControl
         {
             try
             {
-                // The text is compared with the editor's NullValuePrompt, so the popup opens only
-                // while the box shows the format hint.
-                if (this.dgvReceiveArea.Text == "格式：江苏省-苏州市-吴中区")
+                // An empty box shows the editor's NullValuePrompt (the format hint) while its
+                // text stays empty, so the popup opens only while the box is empty.
+                if (string.IsNullOrEmpty(this.dgvReceiveArea.Text))
                 {
                     this.dgvReceiveArea.ShowPopup();
                 }
@@ -602,7 +601,7 @@ namespace MINOVIO.PrintMan.UserControl
         {
             try
             {
-                if (this.dgvSendArea.Text == "格式：江苏省-苏州市-吴中区")
+                if (string.IsNullOrEmpty(this.dgvSendArea.Text))
                 {
                     this.dgvSendArea.ShowPopup();
                 }
@@ -2337,7 +2336,7 @@ namespace MINOVIO.PrintMan.UserControl
             this.txtGoodsWeight.Location = new System.Drawing.Point(268, 315);
             this.txtGoodsWeight.Name = "txtGoodsWeight";
             this.txtGoodsWeight.Properties.Mask.BeepOnError = true;
-            this.txtGoodsWeight.Properties.Mask.EditMask = "[0-9]+(.[0-9]{1,2})?";
+            this.txtGoodsWeight.Properties.Mask.EditMask = "[0-9]+(\\.[0-9]{1,2})?";
             this.txtGoodsWeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtGoodsWeight.Properties.MaxLength = 5;
             this.txtGoodsWeight.Size = new System.Drawing.Size(48, 20);
