@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
@@ -37,6 +38,35 @@ namespace MINOVIO.PrintMan.Tests
         private static BasePrintBillEntity Bill(string receiveCity)
         {
             return new BasePrintBillEntity { OrderId = Guid.NewGuid().ToString("N"), ReceiveMan = "李四", ReceiveProvince = "浙江省", ReceiveCity = receiveCity, ReceiveCounty = "西湖区" };
+        }
+
+        /// <summary>
+        /// 做 action，其间（任何线程上）弹出的“获取单号失败的面单”窗口都关掉；返回各窗口列出的原因
+        /// </summary>
+        private static List<string> CloseErrorForms(Action action)
+        {
+            var remarks = new List<string>();
+            var closed = new HashSet<Form>();
+            System.Threading.TimerCallback close = state =>
+            {
+                try
+                {
+                    foreach (var form in Application.OpenForms.OfType<FrmImportError>().Where(f => f.IsHandleCreated && closed.Add(f)).ToList())
+                    {
+                        remarks.AddRange(form.ErrorList.OfType<CustomerErrorEntity>().Select(e => e.Remark));
+                        form.BeginInvoke(new Action(form.Close));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // 别的线程正在打开窗体：下一次再看
+                }
+            };
+            using (new System.Threading.Timer(close, null, 100, 100))
+            {
+                action();
+            }
+            return remarks;
         }
         #endregion
 
@@ -116,6 +146,52 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Null(BasePrintBillManager.BatchGet22ElecBill(bills, null, ref errors));
                 Assert.Null(BasePrintBillManager.BatchGetKuaiBao77ElecBill(bills, new KuaiBaoElecUserInfoEntity { UserCode = code, UserMobile = "错" }, ref errors));
                 Assert.Equal(new[] { "没有配置22电子面单账号", "客户编码或密码错误" }, errors.Cast<CustomerErrorEntity>().Select(e => e.Remark));
+            }
+        }
+
+        [Fact]
+        public void BindElecBill_FailedBatchOfTenDoesNotStopTheNextOneAndItsErrorsAreShown()
+        {
+            int port = TestPorts.FreePort();
+            using (Stubs.StubServer.Start(port))
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                Synchronous.Synchronous.BeforeLogOn();
+                string code = AddRange(2200000000400, 2200000000499);
+                // 第二批十张没有收件城市：整批没有单号，第三批照样取
+                var bills = Enumerable.Range(0, 21).Select(i => Bill(i >= 10 && i < 20 ? "" : "宁波市")).ToList();
+                List<BasePrintBillEntity> result = null;
+
+                var remarks = CloseErrorForms(() => result = MinovioElecBillHelper.BindElecBillByCustomerId(bills, new ElecUserAccount22Entity { CustomerCode = code, CustomerPassword = "pwd" }));
+
+                Assert.Equal(bills.Take(10).Concat(bills.Skip(20)).Select(b => b.OrderId), result.Select(b => b.OrderId));
+                Assert.Equal(new[] { "订单号或收件城市为空的面单没有单号" }, remarks);
+            }
+        }
+
+        [Fact]
+        public void GetBillByMultiThread_BadAccountSaysNoNumberInsteadOfCrashing()
+        {
+            int port = TestPorts.FreePort();
+            using (Stubs.StubServer.Start(port))
+            using (var progressBar = new ProgressBar())
+            {
+                BasePrintBillManager.ElecBillUrl = "http://127.0.0.1:" + port + "/api/ElecBill/GetWaybillNo";
+                Synchronous.Synchronous.BeforeLogOn();
+                var account = new ElecUserAccount22Entity { CustomerCode = AddRange(2200000000500, 2200000000599), CustomerPassword = "错" };
+                // 一批（2 张）与两批（11 张）：每批都被拒绝
+                foreach (int count in new[] { 2, 11 })
+                {
+                    var bills = Enumerable.Range(0, count).Select(i => Bill("宁波市")).ToList();
+                    List<BasePrintBillEntity> result = null;
+                    List<string> messages = null;
+
+                    var remarks = CloseErrorForms(() => messages = MessageBoxes.Answer(DialogResult.OK, () => result = ElecBillHelper.GetBillByMultiThread(bills, account, null, progressBar)));
+
+                    Assert.Empty(result);
+                    Assert.Equal(new[] { "当前没有获取到运单号,请联系示例物流调度！" }, messages);
+                    Assert.Equal(Enumerable.Repeat("客户编码或密码错误", (count + 9) / 10), remarks);
+                }
             }
         }
     }

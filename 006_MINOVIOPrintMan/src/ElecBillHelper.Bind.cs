@@ -281,8 +281,9 @@ namespace MINOVIO.PrintMan
 
                         var printpdflist = MinovioElecBillHelper.BindElecBillByCustomerId(t, elecUserAccountEntity);
                         // The shared list is appended to inside the task. Each batch is waited on
-                        // before the next starts, so the appends do not overlap.
-                        printlist.AddRange(printpdflist);
+                        // before the next starts, so the appends do not overlap. A failed batch
+                        // (null) adds nothing.
+                        printlist.AddRange(printpdflist ?? new List<BasePrintBillEntity>());
                         tk.SetResult(printpdflist);
                         return tk.Task;
                     });
@@ -309,7 +310,7 @@ namespace MINOVIO.PrintMan
                     var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var printpdflist = MinovioElecBillHelper.BindElecBillByCustomerId(printBillEntities, elecUserAccountEntity);
-                    printlist.AddRange(printpdflist);
+                    printlist.AddRange(printpdflist ?? new List<BasePrintBillEntity>());
                     tk.SetResult(printpdflist);
                     return tk.Task;
                 });

@@ -51,7 +51,7 @@ namespace MINOVIO.PrintMan
         }
         /// <summary>
         /// Labels are sent in batches of 10. Returns the combined list of labels from the batches
-        /// that succeeded, or null if the first batch fails.
+        /// that succeeded, or null if a single batch (10 or fewer labels) fails.
         /// </summary>
         public static List<BasePrintBillEntity> BindElecBillByCustomerId(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount22Entity elecUserInfoEntity)
         {
@@ -92,16 +92,12 @@ namespace MINOVIO.PrintMan
                     // Skip and Take keep the original order. errorList is passed by ref, so errors
                     // from every batch go into one list.
                     var minovioPrintBillList = BasePrintBillManager.BatchGet22ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
-                    // A null result stops all later batches. Labels from batches that already
-                    // succeeded are still returned. On this path the error dialog is not shown.
+                    // A null result (the whole batch failed, its errors are in errorList) skips
+                    // only that batch: later batches are still sent, and the errors are shown
+                    // below.
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
@@ -110,8 +106,10 @@ namespace MINOVIO.PrintMan
                 // waits until the user closes it.
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -122,8 +120,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGet22ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
@@ -160,24 +160,20 @@ namespace MINOVIO.PrintMan
                 for (var i = 0; i < dimension; i++)
                 {
                     var minovioPrintBillList = BasePrintBillManager.BatchGet118ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
-                    // A null batch result ends the run. Labels already collected are returned, and
-                    // later batches are never sent.
+                    // A null batch result skips only that batch; its errors are shown below.
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
                 }
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -187,8 +183,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGet118ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
@@ -225,24 +223,20 @@ namespace MINOVIO.PrintMan
                 for (var i = 0; i < dimension; i++)
                 {
                     var minovioPrintBillList = BasePrintBillManager.BatchGet5882ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
-                    // A null batch result ends the run. Labels already collected are returned, and
-                    // later batches are never sent.
+                    // A null batch result skips only that batch; its errors are shown below.
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
                 }
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -251,8 +245,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGet5882ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
@@ -296,20 +292,17 @@ namespace MINOVIO.PrintMan
                     var minovioPrintBillList = BasePrintBillManager.BatchGetKuaiBao77ElecBill(minovioPrintBillEntities.Skip(5 * i).Take(5).ToList(), elecUserInfoEntity, ref errorList);
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
                 }
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -319,8 +312,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGetKuaiBao77ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
@@ -356,24 +351,20 @@ namespace MINOVIO.PrintMan
                 for (var i = 0; i < dimension; i++)
                 {
                     var minovioPrintBillList = BasePrintBillManager.BatchGetCaiNiao33ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
-                    // A null batch result ends the run. Labels already collected are returned, and
-                    // later batches are never sent.
+                    // A null batch result skips only that batch; its errors are shown below.
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
                 }
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -382,8 +373,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGetCaiNiao33ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
@@ -419,24 +412,20 @@ namespace MINOVIO.PrintMan
                 for (var i = 0; i < dimension; i++)
                 {
                     var minovioPrintBillList = BasePrintBillManager.BatchGet44ElecBill(minovioPrintBillEntities.Skip(10 * i).Take(10).ToList(), elecUserInfoEntity, ref errorList);
-                    // A null batch result ends the run. Labels already collected are returned, and
-                    // later batches are never sent.
+                    // A null batch result skips only that batch; its errors are shown below.
                     if (minovioPrintBillList == null)
                     {
-                        if (totalPrintBillList.Any())
-                        {
-                            return totalPrintBillList;
-                        }
-
-                        return null;
+                        continue;
                     }
 
                     totalPrintBillList.AddRange(minovioPrintBillList);
                 }
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return totalPrintBillList;
             }
@@ -445,8 +434,10 @@ namespace MINOVIO.PrintMan
                 var minovioList = BasePrintBillManager.BatchGet44ElecBill(minovioPrintBillEntities, elecUserInfoEntity, ref errorList);
                 if (errorList.Any())
                 {
-                    var errorForm = new FrmImportError() { ErrorList = errorList };
-                    errorForm.ShowDialog();
+                    using (var errorForm = new FrmImportError() { ErrorList = errorList })
+                    {
+                        errorForm.ShowDialog();
+                    }
                 }
                 return minovioList;
             }
