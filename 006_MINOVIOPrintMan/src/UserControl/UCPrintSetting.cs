@@ -125,12 +125,11 @@ namespace MINOVIO.PrintMan.UserControl
                       JsonSplitHelper.IsJson(configStr))
                 {
 
-                    // The raw server string is stored locally before it is parsed, so the local
-                    // copy always matches the server text even if binding it to the switches then
-                    // throws.
+                    // The server string is parsed before it is stored locally, so text that
+                    // cannot be parsed leaves the local copy and the switches unchanged.
+                    BasePrintSettingConfigEntity entityNew = JsonUtilities.FastFromJson<BasePrintSettingConfigEntity>(configStr);
                     BillPrintHelper.SetPrintSetting(configStr);
 
-                    BasePrintSettingConfigEntity entityNew = JsonUtilities.FastFromJson<BasePrintSettingConfigEntity>(configStr);
                     this.BindData(entityNew);
 
                     DevMessageUtilities.ShowTips("同步成功");
@@ -145,9 +144,10 @@ namespace MINOVIO.PrintMan.UserControl
 
             catch (Exception ex)
             {
-                // A failed server read or parse is only logged, with no message to the operator,
-                // so the switches keep their previous state.
+                // A failed server read or parse is logged and shown to the operator; the switches
+                // keep their previous state.
                 LogUtilities.WriteException(ex);
+                DevMessageUtilities.ShowError("同步失败：" + ex.Message);
             }
         }
 

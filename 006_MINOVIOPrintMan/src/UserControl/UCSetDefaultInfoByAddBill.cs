@@ -84,8 +84,8 @@ namespace MINOVIO.PrintMan.UserControl
             try
             {
                 // Runs whether or not the local save succeeded, so the server copy can be updated
-                // even when the dialog stays open. Any exception from the server call is only
-                // logged, and the tip then shows the local result alone.
+                // even when the dialog stays open. An exception from the server call is logged
+                // and reported in the tip as a failed server save.
                 if (OrderUtilities.AddCreateOrderDefaultInfo(entity).Status)
                 {
                     strMsg += ",信息已同步保存服务器";
@@ -98,6 +98,7 @@ namespace MINOVIO.PrintMan.UserControl
             catch (Exception ex)
             {
                 LogUtilities.WriteException(ex);
+                strMsg += ",信息同步保存服务器失败";
             }
 
             DevMessageUtilities.ShowTips(strMsg);
@@ -163,9 +164,7 @@ namespace MINOVIO.PrintMan.UserControl
                     }
                     else
                     {
-                        // This message comes from the server response, which reported success, so
-                        // it does not describe the local save failure.
-                        DevMessageUtilities.ShowTips(json.StatusMessage);
+                        DevMessageUtilities.ShowError("保存本地创建订单默认值信息失败");
                     }
                 }
                 else
