@@ -53,9 +53,9 @@ namespace MINOVIO.PrintMan.Business
                 }
                 else
                 {
-                    // With one value the whole query string is used as the order number, and the
-                    // result is copied over whether or not the lookup succeeded.
-                    JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByOrderId(queryContent);
+                    // With one value (empty pieces such as a trailing comma dropped) it is the order
+                    // number, and the result is copied over whether or not the lookup succeeded.
+                    JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByOrderId(string.Join(",", queryStrList));
                     jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
                     jsonResult.Status = jsonResult_tmp.Status;
                     jsonResult.StatusCode = jsonResult_tmp.StatusCode;
@@ -88,7 +88,7 @@ namespace MINOVIO.PrintMan.Business
                 }
                 else
                 {
-                    jsonResult = OrderUtilities.GetOrderListByCompany(BaseSystemInfo.UserInfo, queryContent);
+                    jsonResult = OrderUtilities.GetOrderListByCompany(BaseSystemInfo.UserInfo, string.Join(",", queryStrList));
                 }
             }
             else if (type == "UserCode")
@@ -97,9 +97,9 @@ namespace MINOVIO.PrintMan.Business
             }
             else if (type == "BillCode")
             {
-                // Waybill lookup always takes the whole query string as a single code and does not
-                // split it.
-                JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByBillCode(queryContent);
+                // Waybill lookup takes the whole query string as a single code and does not split
+                // it; only empty pieces such as a trailing comma are dropped.
+                JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByBillCode(string.Join(",", queryStrList));
                 jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
                 jsonResult.Status = jsonResult_tmp.Status;
                 jsonResult.StatusCode = jsonResult_tmp.StatusCode;
