@@ -548,20 +548,22 @@ namespace MINOVIO.PrintMan.Business
             string result = string.Empty;
             try
             {
-                WebClient myWebClient = new WebClient();
-                System.Collections.Specialized.NameValueCollection postValues = new System.Collections.Specialized.NameValueCollection();
-                postValues.Add("systemCode", BaseSystemInfo.SystemCode);
-                postValues.Add("tableName", tableName);
-                postValues.Add("userInfo", BaseSystemInfo.UserInfo.Serialize());
-                // Asks for at most 1000 users changed since the fixed date, so a branch with more
-                // users than that gets a partial card table after the full sync deletes the rest.
-                postValues.Add("topLimit", "1000");
-                postValues.Add("modifiedOn", "2017-01-01 00:00:00");
-                postValues.Add("AppKey", BaseSystemInfo.AppKey);
-                postValues.Add("AppSecret", BaseSystemInfo.AppSecret);
-                string host = BaseSystemInfo.UserCenterHost + "/webapiv46/api/Synchronous/GetTopLimitTable";
-                byte[] responseArray = myWebClient.UploadValues(host, postValues);
-                result = System.Text.Encoding.UTF8.GetString(responseArray);
+                using (WebClient myWebClient = new WebClient())
+                {
+                    System.Collections.Specialized.NameValueCollection postValues = new System.Collections.Specialized.NameValueCollection();
+                    postValues.Add("systemCode", BaseSystemInfo.SystemCode);
+                    postValues.Add("tableName", tableName);
+                    postValues.Add("userInfo", BaseSystemInfo.UserInfo.Serialize());
+                    // Asks for at most 1000 users changed since the fixed date, so a branch with more
+                    // users than that gets a partial card table after the full sync deletes the rest.
+                    postValues.Add("topLimit", "1000");
+                    postValues.Add("modifiedOn", "2017-01-01 00:00:00");
+                    postValues.Add("AppKey", BaseSystemInfo.AppKey);
+                    postValues.Add("AppSecret", BaseSystemInfo.AppSecret);
+                    string host = BaseSystemInfo.UserCenterHost + "/webapiv46/api/Synchronous/GetTopLimitTable";
+                    byte[] responseArray = myWebClient.UploadValues(host, postValues);
+                    result = System.Text.Encoding.UTF8.GetString(responseArray);
+                }
             }
             catch (Exception oException)
             {

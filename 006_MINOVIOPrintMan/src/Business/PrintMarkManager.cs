@@ -9,6 +9,7 @@ namespace MINOVIO.PrintMan.Business
     using MINOVIO.PrintMan.Utilities.Common;
     using System;
     using System.Linq;
+    using System.Net;
     using System.Text;
     using System.Xml.Linq;
 
@@ -28,15 +29,15 @@ namespace MINOVIO.PrintMan.Business
             {
                 //获取打印符号
                 StringBuilder sbParams = new StringBuilder();
-                // Values are concatenated without URL encoding, so an address with an ampersand or
-                // equals sign would split into extra parameters.
-                sbParams.Append("receiveProvince=" + recProvince);
-                sbParams.Append("&receiveCity=" + recCity);
-                sbParams.Append("&receiveDistrict=" + recDistrict);
-                sbParams.Append("&receiveAddress=" + recAddress);
-                sbParams.Append("&sendProvince=" + fromprovince);
-                sbParams.Append("&sendCity=" + fromcity);
-                sbParams.Append("&sendDistrict=" + fromdistrict);
+                // Values are URL-encoded, so an address with an ampersand, equals sign, plus sign
+                // or Chinese text reaches the service as it is.
+                sbParams.Append("receiveProvince=" + WebUtility.UrlEncode(recProvince));
+                sbParams.Append("&receiveCity=" + WebUtility.UrlEncode(recCity));
+                sbParams.Append("&receiveDistrict=" + WebUtility.UrlEncode(recDistrict));
+                sbParams.Append("&receiveAddress=" + WebUtility.UrlEncode(recAddress));
+                sbParams.Append("&sendProvince=" + WebUtility.UrlEncode(fromprovince));
+                sbParams.Append("&sendCity=" + WebUtility.UrlEncode(fromcity));
+                sbParams.Append("&sendDistrict=" + WebUtility.UrlEncode(fromdistrict));
                 sbParams.Append("&systemCode=Base");
                 sbParams.Append("&appkey=" + "YOUR_APP_KEY");
                 sbParams.Append("&appSecret=" + "YOUR_APP_SECRET");

@@ -176,10 +176,13 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     // isBack false sends "zm" for the front side of the card, and true sends "fm"
                     // for the back side.
                     postValues.Add("imgType", isBack ? "fm" : "zm");
-                    // These app credentials from BaseSystemInfo are sent on every call, whether or
-                    // not userInfo was given.
-                    postValues.Add("appKey", BaseSystemInfo.AppKey);
-                    postValues.Add("appSecret", BaseSystemInfo.AppSecret);
+                    // These app credentials from BaseSystemInfo go with userInfo; without userInfo
+                    // the ones from the configuration above are sent, each key once.
+                    if (userInfo != null)
+                    {
+                        postValues.Add("appKey", BaseSystemInfo.AppKey);
+                        postValues.Add("appSecret", BaseSystemInfo.AppSecret);
+                    }
                     bytes = mywebclient.UploadValues(errUrl, postValues);
                 }
                 // This is named resultContent because content already holds the image.
@@ -449,7 +452,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             // empty Data list, is returned only for an empty or "null" reply.
             JsonResult<List<BaseUserMonthCustomerEntity>> jsonEntity = new JsonResult<List<BaseUserMonthCustomerEntity>>();
             jsonEntity.Status = false;
-            jsonEntity.StatusCode = DotNet.Utilities.Status.KeyExists.ToString();
+            jsonEntity.StatusCode = DotNet.Utilities.Status.ExecuteFail.ToString();
             jsonEntity.StatusMessage = "获取失败";
             jsonEntity.Data = new List<BaseUserMonthCustomerEntity>();
             string errUrl = BaseSystemInfo.UserCenterHost + "/api/User/GetUnAuditList";

@@ -134,12 +134,11 @@ namespace MINOVIO.PrintMan.Utilities
             request.ContentType = "JSON";
             // GetResponse throws WebException on a non-success HTTP status, so no body is read
             // then.
-            var s = request.GetResponse().GetResponseStream();
-            var input = new System.IO.StreamReader(s, Encoding.UTF8);
-            string retString = input.ReadToEnd();
-            input.Close();
-            s.Close();
-            return retString;
+            using (var response = request.GetResponse())
+            using (var input = new System.IO.StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return input.ReadToEnd();
+            }
         }
         #endregion
     }
