@@ -226,8 +226,8 @@ namespace MINOVIO.PrintMan.UserControl
                 }
                 //如果订单已经存在，更新，不存在保持新增
                 _list.Clear();
-                // int.Parse needs plain digits. The spin editor's mask only allows digits.
-                int count = int.Parse(this.cmbPrintNumber.Text);
+                // A cleared spin editor reads as 0.
+                int count = DotNet.Utilities.BaseBusinessLogic.ConvertToInt(this.cmbPrintNumber.Text);
                 // A count of 0 is treated as one copy, and the editor is reset so the message
                 // below reports 1.
                 if (count == 0)
@@ -258,11 +258,10 @@ namespace MINOVIO.PrintMan.UserControl
                     printBill.OrderId = BasePrintBillManager.CreateOrderId();
                     BasePrintBillManager.Add(printBill);
                     _list.Add(printBill);
-                    // The sender and receiver are saved to the local address book once per
-                    // generated copy, according to the two "save" checkboxes. The typed-number
-                    // record above does not save addresses.
-                    userAddressBLL.AddObject(printBill, this.ckSaveSendMan.Checked, this.ckSaveRecMan.Checked);
                 }
+                // The sender and receiver are saved to the local address book once per save,
+                // according to the two "save" checkboxes.
+                userAddressBLL.AddObject(printBill, this.ckSaveSendMan.Checked, this.ckSaveRecMan.Checked);
                 // The count shown is the spin editor text, so it includes the typed-number record.
                 DevMessageUtilities.ShowTips("新增成功" + this.cmbPrintNumber.Text + "条记录，收发件人已保存到本地");
                 // The mark and JiBao are cleared after saving, so the next order must fetch its
@@ -470,7 +469,11 @@ namespace MINOVIO.PrintMan.UserControl
                 // BindPrintMark and BuildPrintEntity require.
                 this.dgvSendArea.Text = string.Format("{0}-{1}-{2}", province, city, district).Replace(" ", "");
                 // Removes the area names from the address. Example: "江苏省苏州市吴中区示例镇" becomes "示例镇".
-                string jiedao = this.txtSendAddress.Text.Replace(province, "").Replace(city, "").Replace(district, "");
+                // A name the lookup left empty is skipped, as Replace refuses an empty old value.
+                string jiedao = this.txtSendAddress.Text;
+                if (!string.IsNullOrEmpty(province)) jiedao = jiedao.Replace(province, "");
+                if (!string.IsNullOrEmpty(city)) jiedao = jiedao.Replace(city, "");
+                if (!string.IsNullOrEmpty(district)) jiedao = jiedao.Replace(district, "");
                 // The stripped address is written back only when a postcode was found. Otherwise
                 // the address field keeps the extracted text, area names included.
                 if (!string.IsNullOrEmpty(postcode))
@@ -576,9 +579,9 @@ namespace MINOVIO.PrintMan.UserControl
         {
             try
             {
-                // The text is compared with the editor's NullValuePrompt, so the popup opens only
-                // while the box shows the format hint.
-                if (this.dgvReceiveArea.Text == "格式：江苏省-苏州市-吴中区")
+                // An empty box shows the editor's NullValuePrompt (the format hint) while its
+                // text stays empty, so the popup opens only while the box is empty.
+                if (string.IsNullOrEmpty(this.dgvReceiveArea.Text))
                 {
                     this.dgvReceiveArea.ShowPopup();
                 }
@@ -598,7 +601,7 @@ namespace MINOVIO.PrintMan.UserControl
         {
             try
             {
-                if (this.dgvSendArea.Text == "格式：江苏省-苏州市-吴中区")
+                if (string.IsNullOrEmpty(this.dgvSendArea.Text))
                 {
                     this.dgvSendArea.ShowPopup();
                 }
@@ -2333,7 +2336,7 @@ namespace MINOVIO.PrintMan.UserControl
             this.txtGoodsWeight.Location = new System.Drawing.Point(268, 315);
             this.txtGoodsWeight.Name = "txtGoodsWeight";
             this.txtGoodsWeight.Properties.Mask.BeepOnError = true;
-            this.txtGoodsWeight.Properties.Mask.EditMask = "[0-9]+(.[0-9]{1,2})?";
+            this.txtGoodsWeight.Properties.Mask.EditMask = "[0-9]+(\\.[0-9]{1,2})?";
             this.txtGoodsWeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtGoodsWeight.Properties.MaxLength = 5;
             this.txtGoodsWeight.Size = new System.Drawing.Size(48, 20);
