@@ -46,8 +46,8 @@ namespace MINOVIO.PrintMan
                 printItemList.Add(this.PrintEntity.TranFee);
                 printItemList.Add(this.PrintEntity.PrintMark);
                 printItemList.Add(this.PrintEntity.JiBao);
-                printItemList.Add(this.PrintEntity.ToPayMent.Value.ToString());
-                printItemList.Add(this.PrintEntity.GoodsPayMent.Value.ToString());
+                printItemList.Add(this.PrintEntity.ToPayMent.ToString());
+                printItemList.Add(this.PrintEntity.GoodsPayMent.ToString());
                 printItemList.Add(this.PrintEntity.Remark);
                 // Fields are joined with '|' in a fixed order, so a reader finds each one by
                 // position. A value containing '|' shifts every later field. String.Join writes
