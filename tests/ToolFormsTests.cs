@@ -16,7 +16,7 @@ using static MINOVIO.PrintMan.Tests.AddressBookTests;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 工具与帮助的窗体：打印工牌（用户中心替身同步业务员）、我的寄件码、二维码、条形码、大头笔查询、意见反馈
+    /// 工具与帮助的窗体：打印工牌（用户中心替身同步业务员）、我的寄件码、二维码、条形码、大头笔查询、意见反馈；CPU 曲线控件（UCChart1）
     /// </summary>
     public class ToolFormsTests
     {
@@ -161,6 +161,23 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Equal(new[] { "感谢您的反馈" }, AnswerMessageBoxes(DialogResult.OK, () => Click(form, "btnSubmit_Click")));
                 var kept = Config.DbHelper.Fill("SELECT Content, Contact FROM BaseFeedBack WHERE UserId = @UserId", new[] { Config.DbHelper.MakeParameter("UserId", code) });
                 Assert.Equal("打印预览太慢|13800000001", kept.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1]).Single());
+            }
+        }
+
+        [Fact]
+        public void CpuChart_ShowsTheWholeProcessorTimeOfABusyCpu()
+        {
+            using (var chart = new CursorGet.UCChart1())
+            {
+                chart.SetCPU("0");
+                Click(chart, "timer1_Tick");
+                // 各处理器忙一秒（用户态计算）：曲线与“CPU:”标签的值是处理器的全部使用时间
+                var end = DateTime.Now.AddSeconds(1);
+                var threads = Enumerable.Range(0, Environment.ProcessorCount).Select(i => new System.Threading.Thread(() => { while (DateTime.Now < end) { } })).ToList();
+                threads.ForEach(t => t.Start());
+                threads.ForEach(t => t.Join());
+                Click(chart, "timer1_Tick");
+                Assert.True(float.Parse(chart.Cpu) > 50, chart.Cpu);
             }
         }
     }

@@ -42,7 +42,7 @@ namespace CursorGet
             // performanceCounter1
             // 
             this.performanceCounter1.CategoryName = "Processor";
-            this.performanceCounter1.CounterName = "% Privileged Time";
+            this.performanceCounter1.CounterName = "% Processor Time";
             this.performanceCounter1.InstanceName = "1";
             // 
             // Chart
