@@ -558,7 +558,7 @@ namespace MINOVIO.PrintMan
             gv.Columns["打印次数"].Fixed = FixedStyle.Right;
             gv.Columns["打印次数"].AppearanceCell.Font = new Font("宋体", 9, FontStyle.Bold);
             // 时间格式显示样式设置
-            gv.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gv.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gv.Columns["到付款"].Width = 60;
             gv.Columns["到付款"].SummaryItem.SummaryType = SummaryItemType.Sum;
             gv.Columns["到付款"].SummaryItem.DisplayFormat = Resources.FrmPrintData_GridDataBind__0_;
@@ -750,6 +750,11 @@ namespace MINOVIO.PrintMan
         }
 
         /// <summary>
+        /// 当前行与勾选行的字体（每个单元格重绘时共用这一个）
+        /// </summary>
+        private static readonly Font HighlightFont = new Font("宋体", 9, FontStyle.Bold);
+
+        /// <summary>
         /// 初始化样式
         /// </summary>
         /// <param name="gv"></param>
@@ -768,14 +773,14 @@ namespace MINOVIO.PrintMan
             // checked first.
             if (e.RowHandle == gv.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = HighlightFont;
 
                 e.Appearance.ForeColor = Color.FromArgb(237, 150, 0);
                 e.Appearance.BackColor = Color.FromArgb(235, 235, 242);
             }
             else if (gv.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = HighlightFont;
 
                 e.Appearance.ForeColor = Color.FromArgb(237, 150, 0);
                 e.Appearance.BackColor = Color.FromArgb(235, 235, 242);
