@@ -165,8 +165,8 @@ namespace MINOVIO.PrintMan
                 {
                     if (frmExit.IsExit)
                     {
-                        // The offline report runs on a background task and the close does not wait
-                        // for it. Failures are only logged.
+                        // The offline report runs on a background task and the close waits for it,
+                        // so the exit below does not cut it off. Failures are only logged.
                         System.Threading.Tasks.Task.Factory.StartNew(() =>
                         {
                             try
@@ -177,7 +177,7 @@ namespace MINOVIO.PrintMan
                             {
                                 DotNet.Utilities.LogUtilities.WriteException(ex);
                             }
-                        });
+                        }).Wait();
                         e.Cancel = false;
                     }
                     else
@@ -241,7 +241,7 @@ namespace MINOVIO.PrintMan
         private void FrmRibbonMainActivated(object sender, EventArgs e)
         {
             // Activated fires each time the form gains focus. Id 102 must match the case in
-            // WndProc and the id passed to UnregisterHotKey in the Leave handler.
+            // WndProc and the id passed to UnregisterHotKey when the form is deactivated.
             HotKey.RegisterHotKey(Handle, 102, HotKey.KeyModifiers.Alt, Keys.Q);
         }
 
@@ -273,6 +273,7 @@ namespace MINOVIO.PrintMan
                             {
                                 ToolHelper.Clip(frmCaptureImage.Image);
                             }
+                            frmCaptureImage.Dispose();
                             break;
                     }
                     break;
@@ -289,6 +290,7 @@ namespace MINOVIO.PrintMan
             {
                 ToolHelper.Clip(frmCaptureImage.Image);
             }
+            frmCaptureImage.Dispose();
         }
 
         private void BtnWeatherItemClick(object sender, ItemClickEventArgs e)
@@ -562,10 +564,15 @@ namespace MINOVIO.PrintMan
         {
         }
 
+        /// <summary>
+        /// 上一次 Resize 时的窗体状态
+        /// </summary>
+        private FormWindowState lastWindowState;
+
         private void FrmRibbonMain_Resize(object sender, EventArgs e)
         {
-            // The balloon shows both when minimising and when returning to Normal. Maximising
-            // shows none.
+            // The balloon shows both when minimising and when returning from minimised to Normal.
+            // Maximising, and resizing a Normal window, show none.
             if (this.WindowState == FormWindowState.Minimized)
             {
                 notifyIcon.ShowBalloonTip(5000, "信息提示", "亲，打开打印专家主界面在这里哦", ToolTipIcon.Info);
@@ -573,11 +580,15 @@ namespace MINOVIO.PrintMan
             switch (WindowState) //判断窗体当前状态 
             {
                 case FormWindowState.Normal:
-                    notifyIcon.ShowBalloonTip(5000, "信息提示", "亲，打开打印专家主界面在这里哦", ToolTipIcon.Info);
+                    if (lastWindowState == FormWindowState.Minimized)
+                    {
+                        notifyIcon.ShowBalloonTip(5000, "信息提示", "亲，打开打印专家主界面在这里哦", ToolTipIcon.Info);
+                    }
                     break;
                 default:
                     break;
             }
+            lastWindowState = WindowState;
         }
 
         private void notifyIcon_DoubleClick(object sender, EventArgs e)

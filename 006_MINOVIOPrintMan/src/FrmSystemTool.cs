@@ -29,6 +29,7 @@ namespace MINOVIO.PrintMan
             {
                 ToolHelper.Clip(frmCaptureImage.Image);
             }
+            frmCaptureImage.Dispose();
         }
 
         #region 设计器代码

@@ -45,6 +45,8 @@ namespace DotNet.ScreenShot
             DoubleBuffered = true;
             Cursor = Cursors.Cross;
             BackgroundImage = screen;
+            // 窗体释放时屏幕的画面一起释放
+            Disposed += (s, e) => screen.Dispose();
             KeyPreview = true;
         }
 
