@@ -613,9 +613,13 @@ namespace MINOVIO.PrintMan
             if (ywbstate != "true" || ywbpsstate != "true")
             {
                 lblStatus.Text = "物流宝服务或打印服务配置有误！";
+                lblStatus.ForeColor = System.Drawing.Color.Red;
             }
-            lblStatus.Text = "单号获取成功！";
-            lblStatus.ForeColor = System.Drawing.Color.Green;
+            else
+            {
+                lblStatus.Text = "单号获取成功！";
+                lblStatus.ForeColor = System.Drawing.Color.Green;
+            }
 
         }
 

@@ -267,14 +267,14 @@ namespace MINOVIO.PrintMan
             PictureFileField2 = _report.FieldByName("PictureFileField2");
             PictureFileField3 = _report.FieldByName("PictureFileField3");
 
-            if (_report.ControlByName("PictureFileField") != null)
+            if (_report.ControlByName("pictureBox") != null)
             {
                 pictureBox = _report.ControlByName("pictureBox").AsPictureBox;
             }
 
-            if (_report.ControlByName("pictureBox") != null)
+            if (_report.ControlByName("pictureBox2") != null)
             {
-                pictureBox2 = _report.ControlByName("pictureBox").AsPictureBox;
+                pictureBox2 = _report.ControlByName("pictureBox2").AsPictureBox;
             }
 
             if (_report.ControlByName("pictureBox3") != null)
@@ -528,10 +528,13 @@ namespace MINOVIO.PrintMan
             if (prtServerState != "0" || srvPrinterState != "0")
             {
                 lblStatus.Text = ("本机鸥柏条码打印服务运行不正常，请检查服务");
+                lblStatus.ForeColor = Color.Red;
             }
-
-            lblStatus.Text = "打印机工作中,请等待打印结果...";
-            lblStatus.ForeColor = Color.Green;
+            else
+            {
+                lblStatus.Text = "打印机工作中,请等待打印结果...";
+                lblStatus.ForeColor = Color.Green;
+            }
         }
 
         private void ReportPrintEnd()
