@@ -49,9 +49,12 @@ namespace MINOVIO.PrintMan
                 Brush b = new SolidBrush(Color.Black);  
                 Point p = PrintXy; 
                 Font f = PrintFont; 
+                StringFormat format = new StringFormat();
                 // The whole receipt is drawn as one string on one page, so text longer than the
                 // page is not carried to a second page.
-                e.Graphics.DrawString(PrintTextOut().ToString(), f, b, p, new StringFormat()); 
+                e.Graphics.DrawString(PrintTextOut().ToString(), f, b, p, format); 
+                format.Dispose();
+                b.Dispose();
             };
             // StandardPrintController prints without showing the progress dialog.
             PrintController pcontroller = new StandardPrintController();
@@ -137,6 +140,8 @@ namespace MINOVIO.PrintMan
         {
             // The zs argument only picks the paper width; it is replaced by the characters per
             // line for the current FontSize, and an unlisted FontSize leaves zs as the raw width.
+            // The paper width is kept for the lines after the first.
+            int paperWidth = zs;
             if (zs == 76)
             {
                 if (FontSize == 10)
@@ -183,7 +188,7 @@ namespace MINOVIO.PrintMan
                 // Longer titles are split every zs characters and each piece is centred on its own
                 // line; the first piece fills a full line.
                 string t = titles.Substring(0, zs);
-                string l = titlecenter(titles.Substring(zs), zs);
+                string l = titlecenter(titles.Substring(zs), paperWidth);
                 ls = t + "\n" + l;
             }
             return ls + "\n";
@@ -339,7 +344,7 @@ namespace MINOVIO.PrintMan
                         string stq = strformatN(dir1, i, true, c);
                         if (stq.IndexOf("\n") > 0)
                         {
-                            ls = stq.Insert(stq.IndexOf("\n"), "  " + strformatN(dir2, 2, true, c) + strformatN(dir3, 4, false, c));
+                            ls = stq.Insert(stq.IndexOf("\n"), "  " + strformatN(dir2, 7, true, c) + strformatN(dir3, 4, false, c));
                         }
                         else
                         {
