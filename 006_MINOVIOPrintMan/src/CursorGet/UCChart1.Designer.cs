@@ -16,6 +16,7 @@ namespace CursorGet
             if (disposing && (components != null))
             {
                 components.Dispose();
+                performanceCounter1.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -57,6 +57,7 @@ namespace CursorGet
             System.Drawing.Drawing2D.LinearGradientBrush brushBackground = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle,
                 Color.DarkOliveGreen, Color.YellowGreen, 270f);
             g.FillRectangle(brushBackground, new Rectangle(0, 0, this.Width, this.Height));
+            brushBackground.Dispose();
 
             //控件外框
             g.DrawRectangle(Pens.DarkOliveGreen, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
@@ -113,6 +114,7 @@ namespace CursorGet
             // Integer division puts the guide lower than exactly two thirds. At Height 100 it is
             // 100 / 3 * 2 = 66, which is about the 33% level.
             g.DrawLine(p, 0, this.Height / 3 * 2, this.Width, this.Height / 3 * 2);
+            p.Dispose();
             //画文字
             g.DrawString(chartText.ToString(), this.Font, Brushes.Yellow, new PointF(5, 5));
             g.DrawString("CPU:"+cpu+"%", this.Font, Brushes.Red, new PointF(this.Width-100 , this.Height - 15));
