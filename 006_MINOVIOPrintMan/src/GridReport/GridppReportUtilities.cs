@@ -91,12 +91,11 @@ namespace MINOVIO.PrintMan.GridReport
             if (PrintTest == false)
             {
                 // Image export runs on a separate task so the history write, uploads and count
-                // updates below do not wait for it; it reads the shared static billList, which the
-                // constructor clears and refills, so a new print started before this task finishes
-                // can change what it exports.
+                // updates below do not wait for it; the export form copies the shared static
+                // billList here, before the task, because a new print clears and refills it.
+                var form = new FrmExportBillImage(billList);
                 Task act = new Task(delegate
                 {
-                    var form = new FrmExportBillImage(billList);
                     form.BuildImage();
                 });
                 act.Start();
