@@ -16,6 +16,7 @@ namespace CursorGet
             if (disposing && (components != null))
             {
                 components.Dispose();
+                performanceCounter1.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -42,7 +43,7 @@ namespace CursorGet
             // performanceCounter1
             // 
             this.performanceCounter1.CategoryName = "Processor";
-            this.performanceCounter1.CounterName = "% Privileged Time";
+            this.performanceCounter1.CounterName = "% Processor Time";
             this.performanceCounter1.InstanceName = "1";
             // 
             // Chart
