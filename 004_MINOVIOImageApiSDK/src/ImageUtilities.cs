@@ -182,7 +182,7 @@ namespace MINOVIO.ImageApiSDK
                             // The buffer is sized from the stream length, so the stream must be
                             // seekable; Read is called until the buffer is full or the stream ends.
                             byte[] bytes = new byte[file.InputStream.Length];
-                            for (int read = 0, count; read < bytes.Length && (count = file.InputStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
+                            ImageUtilities.ReadFull(file.InputStream, bytes);
                             // Rewinding happens before the using block disposes the stream, so it
                             // has no effect for callers.
                             file.InputStream.Seek(0, SeekOrigin.Begin);
@@ -219,7 +219,7 @@ namespace MINOVIO.ImageApiSDK
                 using (stream)
                 {
                     byte[] bytes = new byte[stream.Length];
-                    for (int read = 0, count; read < bytes.Length && (count = stream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
+                    ImageUtilities.ReadFull(stream, bytes);
                     stream.Seek(0, SeekOrigin.Begin);
                     string base64String = Convert.ToBase64String(bytes);
                     re = ImageUtilities.UploadBillImage(objectId, base64String, systemCode, categoryCode, sortCode);
@@ -383,7 +383,7 @@ namespace MINOVIO.ImageApiSDK
             using (FileStream fileStream = new FileStream((string)objPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     byte[] bytes = new byte[fileStream.Length];
-                    for (int read = 0, count; read < bytes.Length && (count = fileStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
+                    ImageUtilities.ReadFull(fileStream, bytes);
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     result = Convert.ToBase64String(bytes);
                 }
@@ -410,7 +410,7 @@ namespace MINOVIO.ImageApiSDK
                         using (file.InputStream)
                         {
                             byte[] bytes = new byte[file.InputStream.Length];
-                            for (int read = 0, count; read < bytes.Length && (count = file.InputStream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
+                            ImageUtilities.ReadFull(file.InputStream, bytes);
                             file.InputStream.Seek(0, SeekOrigin.Begin);
                             string base64String = Convert.ToBase64String(bytes);
                             // Produces a data URI, e.g. "data:image/png;base64,iVBOR...", unlike
@@ -450,6 +450,16 @@ namespace MINOVIO.ImageApiSDK
                 ".png",
                 ".gif"
             }, lower) > -1;
+        }
+
+        /// <summary>
+        /// 读满缓冲区（一次 Read 可能读不满），流先结束时余下的保持为 0
+        /// </summary>
+        /// <param name="stream">流</param>
+        /// <param name="bytes">缓冲区</param>
+        private static void ReadFull(Stream stream, byte[] bytes)
+        {
+            for (int read = 0, count; read < bytes.Length && (count = stream.Read(bytes, read, bytes.Length - read)) > 0; read += count) { }
         }
         #endregion
     }
