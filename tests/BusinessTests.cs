@@ -21,11 +21,11 @@ namespace MINOVIO.PrintMan.Tests
         {
             dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + fileName);
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(folder.FullName, "006_MINOVIOPrintMan", "DataBase", "MINOVIO.PrintBill.sql")))
+            while (!File.Exists(Path.Combine(folder.FullName, "MINOVIO.PrintMan", "DataBase", "MINOVIO.PrintBill.sql")))
             {
                 folder = folder.Parent;
             }
-            foreach (var sql in File.ReadAllText(Path.Combine(folder.FullName, "006_MINOVIOPrintMan", "DataBase", "MINOVIO.PrintBill.sql")).Split(';'))
+            foreach (var sql in File.ReadAllText(Path.Combine(folder.FullName, "MINOVIO.PrintMan", "DataBase", "MINOVIO.PrintBill.sql")).Split(';'))
             {
                 if (!string.IsNullOrWhiteSpace(sql))
                 {
