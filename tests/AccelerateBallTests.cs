@@ -9,7 +9,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 悬浮球（007）：悬浮球窗体登记开机启动、按住左键拖动；球的绘制；开机启动项的删除
+    /// 悬浮球：悬浮球窗体登记开机启动、按住左键拖动；球的绘制；开机启动项的删除
     /// </summary>
     public class AccelerateBallTests
     {
