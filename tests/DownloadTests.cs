@@ -15,7 +15,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 001 DotNet.Download：多地址下载、任务列表、压缩、消息框
+    /// DotNet.Download：多地址下载、任务列表、压缩、消息框
     /// </summary>
     public class DownloadTests : IDisposable
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace MINOVIO.PrintMan.Tests
 {
     /// <summary>
-    /// 扫描客户端（008 PriraDor）：FrmMainScan 登记的 JS 函数，按页面的调用方式带值调用（本机替身服务器做扫描服务器与余额接口）
+    /// 扫描客户端（PriraDor）：FrmMainScan 登记的 JS 函数，按页面的调用方式带值调用（本机替身服务器做扫描服务器与余额接口）
     /// </summary>
     public class PriraDorTests
     {
@@ -27,11 +27,11 @@ namespace MINOVIO.PrintMan.Tests
             ScanBase.SiteBalanceApiUrl = "http://127.0.0.1:" + port + "/API/BalanceScan/GetBalanceMoney";
             ScanBase.Start(new BaseUserInfo { Code = "0000000001", UserName = "扫描员", CompanyCode = "215000", CompanyName = "苏州网点" });
             var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(folder.FullName, "008_PriraDor")))
+            while (!File.Exists(Path.Combine(folder.FullName, "PriraDor", "example", "base-data.sql")))
             {
                 folder = folder.Parent;
             }
-            ScanBase.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(folder.FullName, "008_PriraDor", "example", "base-data.sql"))
+            ScanBase.DbHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(folder.FullName, "PriraDor", "example", "base-data.sql"))
                 + string.Concat(Enum.GetNames(typeof(UploadTypeEnum)).Select(t => "DELETE FROM Scan" + t + "; DELETE FROM His" + t + ";")) + "DELETE FROM ReceipientSet;");
             GlobalCache.Instance.Load();
             return new FrmMainScan();

@@ -1,5 +1,5 @@
 /*
- * 替身：Windows 的 user32.dll（窗口消息），只有 001 DotNet.Download 调用的函数：
+ * 替身：Windows 的 user32.dll（窗口消息），只有 DotNet.Download 调用的函数：
  * MessageWindow 的 RegisterWindowMessage、FindWindow、FindWindowEx、SendMessage，MsgBox 拖动窗体的 ReleaseCapture、SendMessage。
  * RegisterWindowMessage 与 Windows 一样给同一个名字（不分大小写）同一个编号，从 0xC000 起；
  * 这里没有 Windows 的窗口：FindWindow/FindWindowEx 找不到窗口（返回 0），SendMessage 没有窗口接收（返回 0）。
