@@ -878,7 +878,7 @@ namespace PriraDor
             }
             catch (Exception ex)
             {
-                CacheProcess(ex);
+                HandleException(ex);
             }
         }
 
@@ -1041,7 +1041,7 @@ namespace PriraDor
             }
             catch (Exception ex)
             {
-                CacheProcess(ex);
+                HandleException(ex);
             }
         }
 
@@ -1179,7 +1179,7 @@ namespace PriraDor
             }
             catch (Exception ex)
             {
-                CacheProcess(ex);
+                HandleException(ex);
             }
         }
 
@@ -1381,7 +1381,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         void SelectReceipientSet(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -1562,7 +1562,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         void DeleteSign(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -1678,7 +1678,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         void VerifyDisPatch(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -1787,7 +1787,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         void DeleteDisPatch(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -1918,7 +1918,7 @@ namespace PriraDor
                 }
             }
             catch(Exception ex) 
-            {CacheProcess(ex);}
+            {HandleException(ex);}
         }
 
         void SelectArrival(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -2038,7 +2038,7 @@ namespace PriraDor
                 }
 
             }
-            catch (Exception ex) {  CacheProcess(ex); }
+            catch (Exception ex) {  HandleException(ex); }
         }
 
         private bool IsNumberic(string oText)
@@ -2170,7 +2170,7 @@ namespace PriraDor
             catch (Exception ex)
             {
 
-                CacheProcess(ex); 
+                HandleException(ex); 
             }
         }
 
@@ -2341,7 +2341,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         void DeletePickUpSale(object sender, CfrV8HandlerExecuteEventArgs e)
@@ -2504,7 +2504,7 @@ namespace PriraDor
 
             }
             catch (Exception ex)
-            {CacheProcess(ex); }
+            {HandleException(ex); }
         }
 
         /// <summary>
@@ -2628,7 +2628,7 @@ namespace PriraDor
         /// set the system time to the server time after the user confirms. A malformed database is
         /// reported by mail and the main form closes.
         /// </summary>
-        void CacheProcess(Exception exp) 
+        void HandleException(Exception exp) 
         {
             NLogHelper.Error(exp);
             if (exp.Message.Contains("本地时间异常"))
