@@ -2676,17 +2676,15 @@ namespace PriraDor
             }
         }
 
-        private void SendEmail(Exception expMessage)
+        private void SendEmail(Exception exception)
         {
             MailMessage mailMessage = new MailMessage();
-
-            System.Reflection.Assembly ay = System.Reflection.Assembly.Load(BaseSystemInfo.MainAssembly);
 
             mailMessage.Subject = "Error " + parentForm.UserInfo.CompanyName + " - " + ScanBase.GetUserName + "(" + parentForm.UserInfo.IPAddress + ")" + parentForm.Text;
 
             mailMessage.Body = "UserId:" + parentForm.UserInfo.Id + "\nUserCode:" + parentForm.UserInfo.Code + "\nUserName:" + parentForm.UserInfo.UserName
                 + "\nNickName:" + parentForm.UserInfo.NickName + "\nCompanyId:" + parentForm.UserInfo.CompanyId + "\nCompanyName:" + parentForm.UserInfo.CompanyName
-                + "\nCompanyCode:" + parentForm.UserInfo.CompanyCode + "\nVersion:" + parentForm.ProductVersion + "\nException:" + expMessage + "\n";
+                + "\nCompanyCode:" + parentForm.UserInfo.CompanyCode + "\nVersion:" + parentForm.ProductVersion + "\nException:" + exception + "\n";
 
             mailMessage.IsBodyHtml = false;
             mailMessage.Priority = MailPriority.High;
