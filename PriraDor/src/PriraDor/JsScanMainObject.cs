@@ -151,7 +151,7 @@ namespace PriraDor
             bool isSuccess;
             // Argument 1 holds comma-separated ids, passed whole to the history delete for the
             // type in argument 0.
-            string[] cols = e.Arguments[1].StringValue.Split(new char[] { ',' });
+            string[] rowIds = e.Arguments[1].StringValue.Split(new char[] { ',' });
 
             // Codes 1 to 13 match the history tables in the same order as UploadData and
             // UploadAgain. Any other code returns false without touching data.
@@ -159,63 +159,63 @@ namespace PriraDor
             {
                 case 1:
                     HisPickupBLL pickupBLL = new HisPickupBLL();
-                    isSuccess = pickupBLL.DeleteHisData(cols);
+                    isSuccess = pickupBLL.DeleteHisData(rowIds);
                     break;
 
                 case 2:
                     HisLoadBLL loadBLL = new HisLoadBLL();
-                    isSuccess = loadBLL.DeleteHisData(cols);
+                    isSuccess = loadBLL.DeleteHisData(rowIds);
                     break;
 
                 case 3:
                     HisUnloadBLL unloadBLL = new HisUnloadBLL();
-                    isSuccess = unloadBLL.DeleteHisData(cols);
+                    isSuccess = unloadBLL.DeleteHisData(rowIds);
                     break;
 
                 case 4:
                     HisAviationUnloadBLL aviationloadBLL = new HisAviationUnloadBLL();
-                    isSuccess = aviationloadBLL.DeleteHisData(cols);
+                    isSuccess = aviationloadBLL.DeleteHisData(rowIds);
                     break;
 
                 case 5:
                     HisDeliveryBLL deliveryBLL = new HisDeliveryBLL();
-                    isSuccess = deliveryBLL.DeleteHisData(cols);
+                    isSuccess = deliveryBLL.DeleteHisData(rowIds);
                     break;
 
                 case 6:
                     HisSignatureBLL signatureBLL = new HisSignatureBLL();
-                    isSuccess = signatureBLL.DeleteHisData(cols);
+                    isSuccess = signatureBLL.DeleteHisData(rowIds);
                     break;
 
                 case 7:
                     HisStayBLL stayBLL = new HisStayBLL();
-                    isSuccess = stayBLL.DeleteHisData(cols);
+                    isSuccess = stayBLL.DeleteHisData(rowIds);
                     break;
 
                 case 8:
                     HisIssueBLL issueBLL = new HisIssueBLL();
-                    isSuccess = issueBLL.DeleteHisData(cols);
+                    isSuccess = issueBLL.DeleteHisData(rowIds);
                     break;
 
                 case 9:
-                    HispickUpSaleBLL spickUpSaleBLL = new HispickUpSaleBLL();
-                    isSuccess = spickUpSaleBLL.DeleteHisData(cols);
+                    HispickUpSaleBLL pickUpSaleBLL = new HispickUpSaleBLL();
+                    isSuccess = pickUpSaleBLL.DeleteHisData(rowIds);
                     break;
                 case 10:
                     HisLoadSendBLL loadsendBLL = new HisLoadSendBLL();
-                    isSuccess = loadsendBLL.DeleteHisData(cols);
+                    isSuccess = loadsendBLL.DeleteHisData(rowIds);
                     break;
                 case 11:
                     HisBagLoadBLL bagsendBLL = new HisBagLoadBLL();
-                    isSuccess = bagsendBLL.DeleteHisData(cols);
+                    isSuccess = bagsendBLL.DeleteHisData(rowIds);
                     break;
                 case 12:
                     HisAirBagLoadBLL airbagsendBLL = new HisAirBagLoadBLL();
-                    isSuccess = airbagsendBLL.DeleteHisData(cols);
+                    isSuccess = airbagsendBLL.DeleteHisData(rowIds);
                     break;
                 case 13:
                     HisStoreBLL storeBLL = new HisStoreBLL();
-                    isSuccess = storeBLL.DeleteHisData(cols);
+                    isSuccess = storeBLL.DeleteHisData(rowIds);
                     break;
                 default:
                     isSuccess = false;
