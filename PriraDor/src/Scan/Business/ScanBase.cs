@@ -131,7 +131,7 @@ namespace Scan.Business
         /// </summary>
         public void GetPageGridData(ScanPageType pageType, out string rows, out string pageCount, bool filtered, string beginTime, string endTime, string waybillNo, int pageIndex, int pageSize)
         {
-            string table = (filtered ? "His" : "Scan") + (UploadTypeEnum)(int)pageType;
+            string table = (filtered ? "His" : "Scan") + (UploadTypeEnum)pageType;
             string where = filtered ? " WHERE SCANTIME >= @BeginTime AND substr(SCANTIME, 1, length(@EndTime)) <= @EndTime AND WAYBILLNO LIKE '%' || @WaybillNo || '%'" : string.Empty;
             Func<System.Data.IDbDataParameter[]> parameters = () => filtered
                 ? new[] { DbHelper.MakeParameter("BeginTime", beginTime ?? string.Empty), DbHelper.MakeParameter("EndTime", endTime ?? string.Empty), DbHelper.MakeParameter("WaybillNo", waybillNo ?? string.Empty) }
