@@ -90,7 +90,7 @@ namespace DotNet.Business
             Identity = identity;
             ReturnId = returnId;
             entity.Id = this.AddObject(entity);
-            return entity.Id.ToString();
+            return entity.Id;
         }
         #endregion
 
@@ -353,7 +353,7 @@ namespace DotNet.Business
         public BaseResult AddRange(List<string> firstCodeArray, int printNumber)
         {
             var result = BaseResult.Fail("保存失败");
-            int j = 0;
+            int savedCount = 0;
             // Bag lookups share this manager's connection for both reading and writing.
             MinovioBaseJiBaoManager minovioBaseJiBaoManager = new MinovioBaseJiBaoManager(DbHelper);
             minovioBaseJiBaoManager.ReadDbHelper = DbHelper;
@@ -361,24 +361,24 @@ namespace DotNet.Business
             {
                 foreach (var item in firstCodeArray)
                 {
-                    var desArr = item.Split(',');
-                    var obj = minovioBaseJiBaoManager.GetObjectByCode(desArr[0], desArr[1]);
-                    if (obj != null)
+                    var codes = item.Split(',');
+                    var jiBao = minovioBaseJiBaoManager.GetObjectByCode(codes[0], codes[1]);
+                    if (jiBao != null)
                     {
                         var entity = PrintDateJiBaoUtilities.GetObjectByJiBaoCodeAndTransferCompanyCode(DbHelper, UserInfo,
-                            obj.JiBaoCode, obj.TransferCompanyCode, false);
+                            jiBao.JiBaoCode, jiBao.TransferCompanyCode, false);
                         if (entity != null)
                         {
-                            int pnum = BaseBusinessLogic.ConvertToInt32(entity.Printnumber);
+                            int storedPrintNumber = BaseBusinessLogic.ConvertToInt32(entity.Printnumber);
                             // A record that already has a bag code is left as it is and counted as
                             // a failure. Only records still waiting for one get more copies.
                             if (string.IsNullOrEmpty(entity.Bagcode))
                             {
                                 // Adds the new copies to the stored count. Stored "3" plus
                                 // printNumber 2 gives "5".
-                                entity.Printnumber = (pnum+printNumber).ToString();
+                                entity.Printnumber = (storedPrintNumber+printNumber).ToString();
                                 PrintDateJiBaoUtilities.Update(DbHelper, UserInfo, entity);
-                                j++;
+                                savedCount++;
                             }
                         }
                         else
@@ -386,26 +386,26 @@ namespace DotNet.Business
                             // A new record starts with print count "0", the requested number of
                             // copies, and the status for "no bag code yet". The creator and
                             // departure fields come from this manager's UserInfo.
-                            var spben = new MinovioPrintdateJiBaoEntity();
-                            spben.Id = Guid.NewGuid().ToString("N");
-                            spben.Departurename = UserInfo.CompanyName;
-                            spben.Departurecode = UserInfo.CompanyCode;
-                            spben.Firstcode = obj.JiBaoCode;
-                            spben.Destinationtransfercentercode = obj.TransferCompanyCode;
-                            spben.Destinationtransfercenter = obj.TransferCompany;
-                            spben.DeletionStateCode = "0";
-                            spben.Printcount = "0";
-                            spben.Printnumber = printNumber.ToString();
-                            spben.Jibao = obj.JiBao;
-                            spben.Jibaocategory = obj.JiBaoCategory;
-                            spben.CreateOn = DateTime.Now;
-                            spben.CreateSite = UserInfo.CompanyName;
-                            spben.CreateSiteId = UserInfo.CompanyId;
-                            spben.CreateUserId = UserInfo.Id;
-                            spben.CreateUserName = UserInfo.RealName;
-                            spben.Printstatus = PrintStatus.UnGetBagCode.ToDescription();
-                            PrintDateJiBaoUtilities.Add(DbHelper, UserInfo, spben);
-                            j++;
+                            var newEntity = new MinovioPrintdateJiBaoEntity();
+                            newEntity.Id = Guid.NewGuid().ToString("N");
+                            newEntity.Departurename = UserInfo.CompanyName;
+                            newEntity.Departurecode = UserInfo.CompanyCode;
+                            newEntity.Firstcode = jiBao.JiBaoCode;
+                            newEntity.Destinationtransfercentercode = jiBao.TransferCompanyCode;
+                            newEntity.Destinationtransfercenter = jiBao.TransferCompany;
+                            newEntity.DeletionStateCode = "0";
+                            newEntity.Printcount = "0";
+                            newEntity.Printnumber = printNumber.ToString();
+                            newEntity.Jibao = jiBao.JiBao;
+                            newEntity.Jibaocategory = jiBao.JiBaoCategory;
+                            newEntity.CreateOn = DateTime.Now;
+                            newEntity.CreateSite = UserInfo.CompanyName;
+                            newEntity.CreateSiteId = UserInfo.CompanyId;
+                            newEntity.CreateUserId = UserInfo.Id;
+                            newEntity.CreateUserName = UserInfo.RealName;
+                            newEntity.Printstatus = PrintStatus.UnGetBagCode.ToDescription();
+                            PrintDateJiBaoUtilities.Add(DbHelper, UserInfo, newEntity);
+                            savedCount++;
                         }
                     }
                 }
@@ -413,11 +413,11 @@ namespace DotNet.Business
             // When nothing was saved, the result stays the initial failure. Otherwise failures are
             // the input count minus successes, e.g. 5 items with 3 saved reports 3 saved and 2
             // failed.
-            if (j > 0)
+            if (savedCount > 0)
             {
                 result.Status = true;
                 if (firstCodeArray != null)
-                    result.StatusMessage = string.Format("保存成功{0}条，失败{1}条。", j, firstCodeArray.Count - j);
+                    result.StatusMessage = string.Format("保存成功{0}条，失败{1}条。", savedCount, firstCodeArray.Count - savedCount);
             }
 
             return result;
