@@ -26,7 +26,7 @@ namespace MINOVIO.PrintMan.AccelerateBall
       // as full semicircles.
       // The path and brushes are this paint's own and are disposed here; the Graphics belongs to
       // the paint event and stays open for its caller.
-      using (GraphicsPath roundedRectanglePath = MainBallControl.CreateRoundedRectanglePath(new Rectangle(0, 0, 95, 38), 19))
+      using (GraphicsPath roundedRectanglePath = CreateRoundedRectanglePath(new Rectangle(0, 0, 95, 38), 19))
       using (Brush shadowBrush = new SolidBrush(Color.FromArgb(78, 78, 78)))
       using (Brush barBrush = new SolidBrush(Color.WhiteSmoke))
       using (Brush ringBrush = new SolidBrush(Color.FromArgb(51, 154, 56)))
@@ -44,17 +44,17 @@ namespace MINOVIO.PrintMan.AccelerateBall
     public static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int cornerRadius)
     {
       // The arc box is the corner diameter; cornerRadius 19 gives a 38 by 38 box.
-      int num = cornerRadius * 2;
-      Rectangle rect1 = new Rectangle(rect.Location, new Size(num, num));
+      int diameter = cornerRadius * 2;
+      Rectangle arcRect = new Rectangle(rect.Location, new Size(diameter, diameter));
       GraphicsPath graphicsPath = new GraphicsPath();
       // Arcs are added clockwise from top-left so CloseFigure joins them into one outline.
-      graphicsPath.AddArc(rect1, 180f, 90f);
-      rect1.X = rect.Right - num;
-      graphicsPath.AddArc(rect1, 270f, 90f);
-      rect1.Y = rect.Bottom - num;
-      graphicsPath.AddArc(rect1, 0.0f, 90f);
-      rect1.X = rect.Left;
-      graphicsPath.AddArc(rect1, 90f, 90f);
+      graphicsPath.AddArc(arcRect, 180f, 90f);
+      arcRect.X = rect.Right - diameter;
+      graphicsPath.AddArc(arcRect, 270f, 90f);
+      arcRect.Y = rect.Bottom - diameter;
+      graphicsPath.AddArc(arcRect, 0.0f, 90f);
+      arcRect.X = rect.Left;
+      graphicsPath.AddArc(arcRect, 90f, 90f);
       graphicsPath.CloseFigure();
       return graphicsPath;
     }
@@ -72,12 +72,12 @@ namespace MINOVIO.PrintMan.AccelerateBall
     {
       this.mainBallPanel = new Panel();
       this.SuspendLayout();
-      this.mainBallPanel.BackColor = Color.FromArgb(128, (int) byte.MaxValue, (int) byte.MaxValue);
+      this.mainBallPanel.BackColor = Color.FromArgb(128, 255, 255);
       this.mainBallPanel.Location = new Point(0, 0);
       this.mainBallPanel.Name = "MainBallPanel";
       this.mainBallPanel.Size = new Size(200, 100);
       this.mainBallPanel.TabIndex = 0;
-      this.BackColor = Color.FromArgb(128, (int) byte.MaxValue, 128);
+      this.BackColor = Color.FromArgb(128, 255, 128);
       this.Size = new Size(100, 50);
       this.ResumeLayout(false);
     }
