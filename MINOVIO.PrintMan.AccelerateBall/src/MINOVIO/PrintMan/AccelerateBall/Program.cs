@@ -10,16 +10,16 @@ namespace MINOVIO.PrintMan.AccelerateBall
 		[STAThread]
 		private static void Main()
 		{
-			System.Windows.Forms.Application.EnableVisualStyles();
+			Application.EnableVisualStyles();
 			// Must run before any window is created, or it throws.
-			System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+			Application.SetCompatibleTextRenderingDefault(false);
 			MINOVIO.Order.SDK.Config.OrderUrl = System.Configuration.ConfigurationManager.AppSettings["OrderUrl"];
 			MINOVIO.Order.SDK.Config.AppKey = "YOUR_APP_KEY";
 			MINOVIO.Order.SDK.Config.AppSecret = "YOUR_APP_SECRET";
 			// Attached before Run so errors from the first form are logged too.
-			System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
-			System.Windows.Forms.Application.Run(new MiniForm());
+			Application.Run(new MiniForm());
 		}
 
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
