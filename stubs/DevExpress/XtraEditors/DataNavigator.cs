@@ -62,10 +62,9 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             foreach (var custom in Buttons.CustomButtons)
             {
-                var navigatorButton = custom;
-                navigatorButton.Button = new Button { Text = custom.Hint, AutoSize = true, Enabled = custom.Enabled };
-                navigatorButton.Button.Click += (s, e) => ButtonClick?.Invoke(this, new NavigatorButtonClickEventArgs(navigatorButton));
-                Controls.Add(navigatorButton.Button);
+                custom.Button = new Button { Text = custom.Hint, AutoSize = true, Enabled = custom.Enabled };
+                custom.Button.Click += (s, e) => ButtonClick?.Invoke(this, new NavigatorButtonClickEventArgs(custom));
+                Controls.Add(custom.Button);
             }
             Controls.Add(_text);
         }
