@@ -50,7 +50,7 @@ namespace MINOVIO.PrintMan.GridReport
                 return result;
             }
             report.Printer.PrinterName = string.IsNullOrEmpty(printerName) ? BillPrintHelper.GetDefaultPrinter() : printerName;
-            report.FetchRecord += GlobalGridppReport_FetchRecord1;
+            report.FetchRecord += GlobalGridppReport_FetchRecord;
             report.PrintBegin += GlobalGridppReport_PrintBegin;
             report.PrintPage += GlobalGridppReport_PrintPage;
             report.PrintAborted += GlobalGridppReport_PrintAborted;

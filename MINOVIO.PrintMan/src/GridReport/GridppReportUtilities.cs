@@ -58,26 +58,26 @@ namespace MINOVIO.PrintMan.GridReport
             SubmitPrintTask = true;
             LogUtilities.WriteLine("开始打印了");
 
-            string msgD = string.Format("{0}正在打印{1}条打印记录，已经提交给打印机，提交时间：{2}", globalGridppReport.Printer.PrinterName, billList.Count, DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat));
+            string submitMessage = string.Format("{0}正在打印{1}条打印记录，已经提交给打印机，提交时间：{2}", globalGridppReport.Printer.PrinterName, billList.Count, DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat));
             if (alertElecUserInfo != null && currentWindow != null)
             {
-                alertElecUserInfo.Show(currentWindow, AppMessage.MSG0000, msgD);
+                alertElecUserInfo.Show(currentWindow, AppMessage.MSG0000, submitMessage);
             }
 
-            string msgA = PrinterHelper.CheckServerState("RpcSs");
-            string msgB = PrinterHelper.CheckServerState("Spooler");
+            string rpcSsState = PrinterHelper.CheckServerState("RpcSs");
+            string spoolerState = PrinterHelper.CheckServerState("Spooler");
             // Both services must report the exact started message text; any other string,
             // including an error text from the check, raises the warning, but printing is not
             // stopped.
-            if (msgA != "服务已经启动" || msgB != "服务已经启动")
+            if (rpcSsState != "服务已经启动" || spoolerState != "服务已经启动")
             {
                 DevMessageUtilities.ShowError("系统RpcSs或则Spooler两个打印服务未启动");
             }
             string errorMsg = Printer.GetPrinterStatus(globalGridppReport.Printer.PrinterName);
             if (alertElecUserInfo != null && currentWindow != null)
             {
-                string msgC = globalGridppReport.Printer.PrinterName + "打印机状态：" + errorMsg;
-                alertElecUserInfo.Show(currentWindow, AppMessage.MSG0000, msgC);
+                string printerStatusMessage = globalGridppReport.Printer.PrinterName + "打印机状态：" + errorMsg;
+                alertElecUserInfo.Show(currentWindow, AppMessage.MSG0000, printerStatusMessage);
             }
             // Opens the printer status window on every print begin, after the status alert, so the
             // user sees the queue of the printer just used.
@@ -94,11 +94,11 @@ namespace MINOVIO.PrintMan.GridReport
                 // updates below do not wait for it; the export form copies the shared static
                 // billList here, before the task, because a new print clears and refills it.
                 var form = new FrmExportBillImage(billList);
-                Task act = new Task(delegate
+                Task exportTask = new Task(delegate
                 {
                     form.BuildImage();
                 });
-                act.Start();
+                exportTask.Start();
 
                 BaseTemplateManager templateManager = new BaseTemplateManager(BillPrintHelper.DbHelper);
                 var templateList = templateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldFilePath, filePath));
@@ -161,7 +161,7 @@ namespace MINOVIO.PrintMan.GridReport
         /// <summary>
         /// 获取数据后创建Recordset集合 字段名key 数据value
         /// </summary>
-        public static void GlobalGridppReport_FetchRecord1()
+        public static void GlobalGridppReport_FetchRecord()
         {
             // Privacy and print settings are read once per fetch, so every record in one job is
             // masked and formatted with the same settings.
@@ -189,11 +189,10 @@ namespace MINOVIO.PrintMan.GridReport
                 }
                 if (!string.IsNullOrEmpty(printBillEntity.SendAddress) && globalGridppReport.FieldByName("寄件人详址") != null)
                 {
-                    var sendAddress = printBillEntity.SendAddress;
                     // Address fields are joined with no separator, e.g. province "广东省" + city
                     // "深圳市" + county "南山区" + detail "科技园1号"; the parts are only added when the
                     // detail address is non-empty.
-                    globalGridppReport.FieldByName("寄件人详址").AsString = printBillEntity.SendProvince + printBillEntity.SendCity + printBillEntity.SendCounty + sendAddress;
+                    globalGridppReport.FieldByName("寄件人详址").AsString = printBillEntity.SendProvince + printBillEntity.SendCity + printBillEntity.SendCounty + printBillEntity.SendAddress;
                 }
                 if (!string.IsNullOrEmpty(printBillEntity.SendCompany) && globalGridppReport.FieldByName("寄件人公司") != null)
                 {
@@ -228,10 +227,9 @@ namespace MINOVIO.PrintMan.GridReport
                 if (!string.IsNullOrEmpty(printBillEntity.ReceiveAddress))
                 {
                     ////收件人详址处理
-                    var address = printBillEntity.ReceiveAddress;
                     if (globalGridppReport.FieldByName("收件人详址") != null)
                     {
-                        globalGridppReport.FieldByName("收件人详址").AsString = printBillEntity.ReceiveProvince + printBillEntity.ReceiveCity + printBillEntity.ReceiveCounty + address;
+                        globalGridppReport.FieldByName("收件人详址").AsString = printBillEntity.ReceiveProvince + printBillEntity.ReceiveCity + printBillEntity.ReceiveCounty + printBillEntity.ReceiveAddress;
                     }
                 }
                 if (!string.IsNullOrEmpty(printBillEntity.ReceiveCompany) && globalGridppReport.FieldByName("收件人公司") != null)
@@ -373,24 +371,24 @@ namespace MINOVIO.PrintMan.GridReport
                 {
                     if (globalGridppReport.FieldByName("realName") != null)
                     {
-                        string ming = "";
+                        string monthCustomerText = "";
                         if (!string.IsNullOrEmpty(printBillEntity.MonthCustomer))
                         {
-                            ming = ",月结编号：" + printBillEntity.MonthCustomer;
+                            monthCustomerText = ",月结编号：" + printBillEntity.MonthCustomer;
                         }
-                        globalGridppReport.FieldByName("realName").AsString = "已实名" + (!string.IsNullOrEmpty(ming) ? ming : "");
+                        globalGridppReport.FieldByName("realName").AsString = "已实名" + (!string.IsNullOrEmpty(monthCustomerText) ? monthCustomerText : "");
                     }
                 }
                 else
                 {
                     if (globalGridppReport.FieldByName("realName") != null)
                     {
-                        string ming = "";
+                        string monthCustomerText = "";
                         if (!string.IsNullOrEmpty(printBillEntity.MonthCustomer))
                         {
-                            ming = "月结编号：" + printBillEntity.MonthCustomer;
+                            monthCustomerText = "月结编号：" + printBillEntity.MonthCustomer;
                         }
-                        globalGridppReport.FieldByName("realName").AsString = !string.IsNullOrEmpty(ming) ? ming : "";
+                        globalGridppReport.FieldByName("realName").AsString = !string.IsNullOrEmpty(monthCustomerText) ? monthCustomerText : "";
                     }
                 }
                 //设置上下标签
@@ -574,27 +572,27 @@ namespace MINOVIO.PrintMan.GridReport
             List<BasePrintBillEntity> printBillList = DevGridViewUtilities.GetCheckedRecord(gridView);
             // Bills without a code or without a print mark stop the whole job before any
             // confirmation, and the status code tells the caller which check failed.
-            int planEmpty = printBillList.Count(p => string.IsNullOrEmpty(p.BillCode));
-            if (planEmpty > 0)
+            int noBillCodeCount = printBillList.Count(p => string.IsNullOrEmpty(p.BillCode));
+            if (noBillCodeCount > 0)
             {
                 result.StatusCode = "NoBillCode";
-                result.StatusMessage = string.Format("有{0}条记录未获取单号，请获取单号后进行打印", planEmpty);
+                result.StatusMessage = string.Format("有{0}条记录未获取单号，请获取单号后进行打印", noBillCodeCount);
                 return result;
             }
-            int pEmpty = printBillList.Count(p => string.IsNullOrEmpty(p.PrintMark));
-            if (pEmpty > 0)
+            int noPrintMarkCount = printBillList.Count(p => string.IsNullOrEmpty(p.PrintMark));
+            if (noPrintMarkCount > 0)
             {
                 result.StatusCode = "NoPrintMark";
-                result.StatusMessage = string.Format("有{0}条记录未获取大头笔，请获取单号后进行打印", pEmpty);
+                result.StatusMessage = string.Format("有{0}条记录未获取大头笔，请获取单号后进行打印", noPrintMarkCount);
                 return result;
             }
 
             // Declining the filter keeps already printed bills in the job; their stored counts are
             // raised again after printing.
-            int countNo = printBillList.Count(p => (p.PrintCount) > 0);
-            if (countNo > 0)
+            int printedCount = printBillList.Count(p => (p.PrintCount) > 0);
+            if (printedCount > 0)
             {
-                if (DevMessageUtilities.ConfirmYesNo(string.Format("已经有{0}个运单号打印过，重复打印发货会带来不必要的麻烦，是否过滤掉重复打印的数据？", countNo)))
+                if (DevMessageUtilities.ConfirmYesNo(string.Format("已经有{0}个运单号打印过，重复打印发货会带来不必要的麻烦，是否过滤掉重复打印的数据？", printedCount)))
                 {
                     // Removes in place by index, so i is stepped back after each RemoveAt; without
                     // the decrement the element that shifts into slot i would be skipped and a
