@@ -57,17 +57,17 @@ namespace MINOVIO.PrintMan
                 {
                     // Each batch is copied into its own list before the lambda captures it, so
                     // later iterations cannot change what an earlier task sends.
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
                         // The service result is wrapped in an already-completed inner task. That
                         // is why callers read Result.Result to reach the list.
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
-                        var result = MinovioElecBillHelper.Bind33ElecBillByUserCodeAndMobile(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.Bind33ElecBillByUserCodeAndMobile(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     // Reading Result blocks this thread until the batch call finishes. Batches
@@ -96,12 +96,12 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var result = MinovioElecBillHelper.Bind33ElecBillByUserCodeAndMobile(printBillEntities, elecUserAccountEntity);
 
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)
@@ -173,15 +173,15 @@ namespace MINOVIO.PrintMan
                 {
                     // The offset and size must both stay 5, or jobs would be skipped or sent
                     // twice.
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(5 * j).Take(5).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(5 * j).Take(5).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
-                        var result = MinovioElecBillHelper.Bind77ElecBillByUserCodeAndMobile(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.Bind77ElecBillByUserCodeAndMobile(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     // A null result drops the batch from both the progress count and the save
@@ -206,12 +206,12 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var result = MinovioElecBillHelper.Bind77ElecBillByUserCodeAndMobile(printBillEntities, elecUserAccountEntity);
 
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)
@@ -273,19 +273,19 @@ namespace MINOVIO.PrintMan
             {
                 for (int j = 0; j < totalTaskCount; j++)
                 {
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
-                        var printpdflist = MinovioElecBillHelper.BindElecBillByCustomerId(t, elecUserAccountEntity);
+                        var printpdflist = MinovioElecBillHelper.BindElecBillByCustomerId(batch, elecUserAccountEntity);
                         // The shared list is appended to inside the task. Each batch is waited on
                         // before the next starts, so the appends do not overlap. A failed batch
                         // (null) adds nothing.
                         printlist.AddRange(printpdflist ?? new List<BasePrintBillEntity>());
-                        tk.SetResult(printpdflist);
-                        return tk.Task;
+                        completionSource.SetResult(printpdflist);
+                        return completionSource.Task;
                     });
 
                     // This method also skips empty results, so a batch that returns no entries
@@ -307,12 +307,12 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var printpdflist = MinovioElecBillHelper.BindElecBillByCustomerId(printBillEntities, elecUserAccountEntity);
                     printlist.AddRange(printpdflist ?? new List<BasePrintBillEntity>());
-                    tk.SetResult(printpdflist);
-                    return tk.Task;
+                    completionSource.SetResult(printpdflist);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null && task.Result.Result.Count > 0)
@@ -371,15 +371,15 @@ namespace MINOVIO.PrintMan
             {
                 for (int j = 0; j < totalTaskCount; j++)
                 {
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
-                        var result = MinovioElecBillHelper.BindElecBillByCustomerId(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.BindElecBillByCustomerId(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     // A null batch result is excluded, so its jobs are neither counted nor saved.
@@ -403,12 +403,12 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var result = MinovioElecBillHelper.BindElecBillByCustomerId(printBillEntities, elecUserAccountEntity);
 
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)
@@ -469,16 +469,16 @@ namespace MINOVIO.PrintMan
             {
                 for (int j = 0; j < totalTaskCount; j++)
                 {
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                         // Each task sends only its own batch copy, through the 118 binding call.
-                        var result = MinovioElecBillHelper.Bind118ElecBillByCustomerId(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.Bind118ElecBillByCustomerId(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     if (task.Result.Result != null)
@@ -501,10 +501,10 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
                     var result = MinovioElecBillHelper.Bind118ElecBillByCustomerId(printBillEntities, elecUserAccountEntity);
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)
@@ -563,16 +563,16 @@ namespace MINOVIO.PrintMan
             {
                 for (int j = 0; j < totalTaskCount; j++)
                 {
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                         // Each task sends only its own batch copy, through the 5882 binding call.
-                        var result = MinovioElecBillHelper.Bind5882ElecBillByCustomerId(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.Bind5882ElecBillByCustomerId(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     if (task.Result.Result != null)
@@ -595,10 +595,10 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
                     var result = MinovioElecBillHelper.Bind5882ElecBillByCustomerId(printBillEntities, elecUserAccountEntity);
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)
@@ -656,16 +656,16 @@ namespace MINOVIO.PrintMan
             {
                 for (int j = 0; j < totalTaskCount; j++)
                 {
-                    List<BasePrintBillEntity> t = printBillEntities.Skip(10 * j).Take(10).ToList();
+                    List<BasePrintBillEntity> batch = printBillEntities.Skip(10 * j).Take(10).ToList();
 
                     var task = Task.Factory.StartNew(() =>
                     {
-                        var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                        var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                         // Each task sends only its own batch copy, through the 44 binding call.
-                        var result = MinovioElecBillHelper.Bind44ElecBillByUserCodeAndMobile(t, elecUserAccountEntity);
-                        tk.SetResult(result);
-                        return tk.Task;
+                        var result = MinovioElecBillHelper.Bind44ElecBillByUserCodeAndMobile(batch, elecUserAccountEntity);
+                        completionSource.SetResult(result);
+                        return completionSource.Task;
                     });
 
                     if (task.Result.Result != null)
@@ -688,12 +688,12 @@ namespace MINOVIO.PrintMan
             {
                 Task<Task<List<BasePrintBillEntity>>> task = Task.Factory.StartNew(() =>
                 {
-                    var tk = new TaskCompletionSource<List<BasePrintBillEntity>>();
+                    var completionSource = new TaskCompletionSource<List<BasePrintBillEntity>>();
 
                     var result = MinovioElecBillHelper.Bind44ElecBillByUserCodeAndMobile(printBillEntities, elecUserAccountEntity);
 
-                    tk.SetResult(result);
-                    return tk.Task;
+                    completionSource.SetResult(result);
+                    return completionSource.Task;
                 });
 
                 if (task.Result.Result != null)

@@ -69,13 +69,13 @@ namespace MINOVIO.PrintMan
                     // The id is set on the object in memory as well as in the database, so the
                     // batches sent below carry the same id that was saved.
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
                     // DateTime.Now is local time, not UTC.
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     // Only the row whose Id matches this label is updated.
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // Number of batches, rounded up. For example, 23 labels give 3 batches of 10, 10 and
@@ -145,11 +145,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // For example, 15 labels give 2 batches, of 10 and 5.
@@ -208,11 +208,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // For example, 21 labels give 3 batches, of 10, 10 and 1.
@@ -270,11 +270,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // The batch size here is 5, and the Skip and Take below must use the same number. For
@@ -337,11 +337,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             var dimension = Math.Ceiling(minovioPrintBillEntities.Count / (10d));
@@ -398,11 +398,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             var dimension = Math.Ceiling(minovioPrintBillEntities.Count / (10d));
