@@ -10,7 +10,6 @@ using DotNet.Model;
 using DotNet.Utilities;
 using MINOVIO.PrintMan.Model;
 using MINOVIO.PrintMan.Utilities;
-using T = System.String;
 
 namespace MINOVIO.PrintMan.Business
 {
@@ -142,10 +141,10 @@ namespace MINOVIO.PrintMan.Business
         {
             // Null or empty text returns null, not an empty entity.
             if (string.IsNullOrEmpty(content)) return null;
-            JsonResult<BaseUserAddressEntity> jsonResult1 = ConvertToUserAddress(BaseSystemInfo.UserInfo, content);
+            JsonResult<BaseUserAddressEntity> userCenterResult = ConvertToUserAddress(BaseSystemInfo.UserInfo, content);
             // A successful web-service result with data always wins. Local parsing runs only as a
             // fallback.
-            if (jsonResult1.Status && jsonResult1.Data != null) return jsonResult1.Data;
+            if (userCenterResult.Status && userCenterResult.Data != null) return userCenterResult.Data;
 
             BaseUserAddressEntity res = new BaseUserAddressEntity();
             // Each extractor scans the whole raw text on its own. Name and address are picked by
@@ -157,7 +156,7 @@ namespace MINOVIO.PrintMan.Business
             res.Address = GetAddress(content);
             // Province, city and district are filled only when an address piece was found and the
             // map lookup returned a result.
-            if (!T.IsNullOrEmpty(res.Address))
+            if (!string.IsNullOrEmpty(res.Address))
             {
                 BaiduAddressEntity model = BaiduMapHelper.GetProvCityDistFromBaiduMap(res.Address);
                 if (model != null)
@@ -168,12 +167,12 @@ namespace MINOVIO.PrintMan.Business
                     // The postcode and the region names are stripped from the address only when a
                     // postcode was found. Without one, the address keeps them. Each Replace
                     // removes every occurrence, not just the first.
-                    if (!T.IsNullOrEmpty(res.PostCode))
+                    if (!string.IsNullOrEmpty(res.PostCode))
                     {
                         res.Address = res.Address.Replace(res.PostCode, "");
-                        if (!T.IsNullOrEmpty(res.Province)) res.Address = res.Address.Replace(res.Province, "");
-                        if (!T.IsNullOrEmpty(res.City)) res.Address = res.Address.Replace(res.City, "");
-                        if (!T.IsNullOrEmpty(res.District)) res.Address = res.Address.Replace(res.District, "");
+                        if (!string.IsNullOrEmpty(res.Province)) res.Address = res.Address.Replace(res.Province, "");
+                        if (!string.IsNullOrEmpty(res.City)) res.Address = res.Address.Replace(res.City, "");
+                        if (!string.IsNullOrEmpty(res.District)) res.Address = res.Address.Replace(res.District, "");
                     }
                 }
             }
@@ -191,7 +190,7 @@ namespace MINOVIO.PrintMan.Business
             {
                 // An empty key gets a new 32-hex-digit GUID without dashes, so every item still
                 // carries a FlagID.
-                inputData.Add(new { FlagID = (T.IsNullOrEmpty(item.Key) ? Guid.NewGuid().ToString("N") : item.Key), Text = item.Value });
+                inputData.Add(new { FlagID = (string.IsNullOrEmpty(item.Key) ? Guid.NewGuid().ToString("N") : item.Key), Text = item.Value });
             }
             // This batch call uses BaseSystemInfo.UserCenterHost, while the single-text calls use
             // Config.WebUserCenterApiUrl.
@@ -270,8 +269,8 @@ namespace MINOVIO.PrintMan.Business
             string postCode = GetPostCode(messageContent);
             // The mobile and postcode are replaced by separators so they cannot be picked as the
             // name.
-            if (!T.IsNullOrEmpty(mobile)) messageContent = messageContent.Replace(mobile, ",");
-            if (!T.IsNullOrEmpty(postCode)) messageContent = messageContent.Replace(postCode, ",");
+            if (!string.IsNullOrEmpty(mobile)) messageContent = messageContent.Replace(mobile, ",");
+            if (!string.IsNullOrEmpty(postCode)) messageContent = messageContent.Replace(postCode, ",");
             // The shortest remaining piece is the name, and ties keep input order. E.g. pieces
             // "AB" and "Some Road No. 1" give "AB". Returns "" when nothing is left.
             List<string> list = messageContent.Split(',').Where(p => !string.IsNullOrEmpty(p)).OrderBy(t => t.Length).ToList<string>();
@@ -332,8 +331,8 @@ namespace MINOVIO.PrintMan.Business
             string address = "";
             string mobile = GetMobile(messageContent);
             string postCode = GetPostCode(messageContent);
-            if (!T.IsNullOrEmpty(mobile)) messageContent = messageContent.Replace(mobile, ",");
-            if (!T.IsNullOrEmpty(postCode)) messageContent = messageContent.Replace(postCode, ",");
+            if (!string.IsNullOrEmpty(mobile)) messageContent = messageContent.Replace(mobile, ",");
+            if (!string.IsNullOrEmpty(postCode)) messageContent = messageContent.Replace(postCode, ",");
             // The longest remaining piece is taken as the address. Returns "" when nothing is
             // left.
             List<string> list = messageContent.Split(',').Where(p => !string.IsNullOrEmpty(p)).OrderByDescending(t => t.Length).ToList<string>();
