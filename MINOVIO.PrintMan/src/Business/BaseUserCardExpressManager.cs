@@ -339,12 +339,12 @@ namespace MINOVIO.PrintMan.Business
             List<BaseUserExpressCardEntity> result = new List<BaseUserExpressCardEntity>();
             // Returns an empty string when the request throws, which ends the sync with an empty
             // list and no rows deleted.
-            string modifiedOnList = GetSyncData(BaseUserEntity.TableName, BaseUserEntity.FieldModifiedOn);
-            if (string.IsNullOrEmpty(modifiedOnList))
+            string syncData = GetSyncData(BaseUserEntity.TableName, BaseUserEntity.FieldModifiedOn);
+            if (string.IsNullOrEmpty(syncData))
             {
                 return result;
             }
-            JsonResult<DataTable> jsonResult = JsonUtilities.FastFromJson<JsonResult<DataTable>>(modifiedOnList);
+            JsonResult<DataTable> jsonResult = JsonUtilities.FastFromJson<JsonResult<DataTable>>(syncData);
             BaseOrganizeEntity masterCompanyEntity = OrganizeUtilities.GetObject(BaseSystemInfo.UserInfo, BaseSystemInfo.UserInfo.CompanyId);
             // Only a successful response with data replaces the table; a status-false reply also
             // leaves stored rows as they were.
@@ -667,8 +667,8 @@ namespace MINOVIO.PrintMan.Business
                 {
                     // Downloads straight from the mini-program endpoint with the signed-in user's
                     // OpenId, with no separate status check first.
-                    var qrCodeResult = string.Format("https://wxapp.courier.example/api/Emp/GetWxUnLimitCode?code={0}&openId={1}&page=pages/orderWithEmp/orderWithEmp", userCode, BaseSystemInfo.UserInfo.OpenId);
-                    if (DownLoadImage(filename, qrCodeResult))
+                    var qrCodeUrl = string.Format("https://wxapp.courier.example/api/Emp/GetWxUnLimitCode?code={0}&openId={1}&page=pages/orderWithEmp/orderWithEmp", userCode, BaseSystemInfo.UserInfo.OpenId);
+                    if (DownLoadImage(filename, qrCodeUrl))
                     {
                         result.Status = true;
                         result.ResultValue = filename;

@@ -39,15 +39,15 @@ namespace MINOVIO.PrintMan.Business
                 if (queryStrList.Count > 1)
                 {
                     jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
-                    foreach (string str in queryStrList)
+                    foreach (string orderId in queryStrList)
                     {
-                        JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByOrderId(str);
-                        if (jsonResult_tmp.Status)
+                        JsonResult<BaseOrderDetailResponseEntity> queryResult = OrderUtilities.GetObjectByOrderId(orderId);
+                        if (queryResult.Status)
                         {
-                            jsonResult.Status = jsonResult_tmp.Status;
-                            jsonResult.StatusCode = jsonResult_tmp.StatusCode;
-                            jsonResult.StatusMessage = jsonResult_tmp.StatusMessage;
-                            jsonResult.Data.Add(jsonResult_tmp.Data);
+                            jsonResult.Status = queryResult.Status;
+                            jsonResult.StatusCode = queryResult.StatusCode;
+                            jsonResult.StatusMessage = queryResult.StatusMessage;
+                            jsonResult.Data.Add(queryResult.Data);
                         }
                     }
                 }
@@ -55,12 +55,12 @@ namespace MINOVIO.PrintMan.Business
                 {
                     // With one value (empty pieces such as a trailing comma dropped) it is the order
                     // number, and the result is copied over whether or not the lookup succeeded.
-                    JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByOrderId(string.Join(",", queryStrList));
+                    JsonResult<BaseOrderDetailResponseEntity> queryResult = OrderUtilities.GetObjectByOrderId(string.Join(",", queryStrList));
                     jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
-                    jsonResult.Status = jsonResult_tmp.Status;
-                    jsonResult.StatusCode = jsonResult_tmp.StatusCode;
-                    jsonResult.StatusMessage = jsonResult_tmp.StatusMessage;
-                    jsonResult.Data.Add(jsonResult_tmp.Data);
+                    jsonResult.Status = queryResult.Status;
+                    jsonResult.StatusCode = queryResult.StatusCode;
+                    jsonResult.StatusMessage = queryResult.StatusMessage;
+                    jsonResult.Data.Add(queryResult.Data);
                 }
             }
             else if (type == "SendMobile")
@@ -74,15 +74,15 @@ namespace MINOVIO.PrintMan.Business
                 if (queryStrList.Count > 1)
                 {
                     jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
-                    foreach (string str in queryStrList)
+                    foreach (string companyCode in queryStrList)
                     {
-                        JsonResult<List<BaseOrderDetailResponseEntity>> jsonResult_tmp = OrderUtilities.GetOrderListByCompany(BaseSystemInfo.UserInfo, str);
-                        if (jsonResult_tmp.Status && jsonResult_tmp.Data != null)
+                        JsonResult<List<BaseOrderDetailResponseEntity>> queryResult = OrderUtilities.GetOrderListByCompany(BaseSystemInfo.UserInfo, companyCode);
+                        if (queryResult.Status && queryResult.Data != null)
                         {
-                            jsonResult.Status = jsonResult_tmp.Status;
-                            jsonResult.StatusCode = jsonResult_tmp.StatusCode;
-                            jsonResult.StatusMessage = jsonResult_tmp.StatusMessage;
-                            jsonResult.Data.AddRange(jsonResult_tmp.Data);
+                            jsonResult.Status = queryResult.Status;
+                            jsonResult.StatusCode = queryResult.StatusCode;
+                            jsonResult.StatusMessage = queryResult.StatusMessage;
+                            jsonResult.Data.AddRange(queryResult.Data);
                         }
                     }
                 }
@@ -99,12 +99,12 @@ namespace MINOVIO.PrintMan.Business
             {
                 // Waybill lookup takes the whole query string as a single code and does not split
                 // it; only empty pieces such as a trailing comma are dropped.
-                JsonResult<BaseOrderDetailResponseEntity> jsonResult_tmp = OrderUtilities.GetObjectByBillCode(string.Join(",", queryStrList));
+                JsonResult<BaseOrderDetailResponseEntity> queryResult = OrderUtilities.GetObjectByBillCode(string.Join(",", queryStrList));
                 jsonResult.Data = new List<BaseOrderDetailResponseEntity>();
-                jsonResult.Status = jsonResult_tmp.Status;
-                jsonResult.StatusCode = jsonResult_tmp.StatusCode;
-                jsonResult.StatusMessage = jsonResult_tmp.StatusMessage;
-                jsonResult.Data.Add(jsonResult_tmp.Data);
+                jsonResult.Status = queryResult.Status;
+                jsonResult.StatusCode = queryResult.StatusCode;
+                jsonResult.StatusMessage = queryResult.StatusMessage;
+                jsonResult.Data.Add(queryResult.Data);
             }
             return jsonResult;
         }

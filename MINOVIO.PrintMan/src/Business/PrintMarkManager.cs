@@ -83,28 +83,28 @@ namespace MINOVIO.PrintMan.Business
 
                         // infoType 0 gives the print mark, 1 JiBao and 2 LastCenter; for each type
                         // only the first routingInfo with a textValue is used.
-                        var textValue1 = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
+                        var printMarkValue = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
                             .Where(q => (q.Element("infoType") != null && (int)q.Element("infoType") == 0)).Select(q => new { element = q, textValue = q.Element("textValue") })
                             .Where(b => b.textValue != null).Select(b => new { value = b.textValue.Value }).ToList().FirstOrDefault();
-                        if (textValue1 != null)
+                        if (printMarkValue != null)
                         {
-                            retValue.PrintMark = textValue1.value;
+                            retValue.PrintMark = printMarkValue.value;
                         }
 
-                        var textValue2 = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
+                        var jiBaoValue = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
                             .Where(q => (q.Element("infoType") != null && (int)q.Element("infoType") == 1)).Select(q => new { element = q, textValue = q.Element("textValue") })
                             .Where(b => b.textValue != null).Select(b => new { value = b.textValue.Value }).ToList().FirstOrDefault();
-                        if (textValue2 != null)
+                        if (jiBaoValue != null)
                         {
-                            retValue.JiBao = textValue2.value;
+                            retValue.JiBao = jiBaoValue.value;
                         }
 
-                        var textValue3 = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
+                        var lastCenterValue = xElement.Descendants("successResultList").Descendants("routingInfoResponse").Descendants("routingInfoList").Descendants("routingInfo")
                             .Where(q => (q.Element("infoType") != null && (int)q.Element("infoType") == 2)).Select(q => new { element = q, textValue = q.Element("textValue") })
                             .Where(b => b.textValue != null).Select(b => new { value = b.textValue.Value }).ToList().FirstOrDefault();
-                        if (textValue3 != null)
+                        if (lastCenterValue != null)
                         {
-                            retValue.LastCenter = textValue3.value;
+                            retValue.LastCenter = lastCenterValue.value;
                         }
 
                     }
