@@ -636,10 +636,10 @@ namespace MINOVIO.PrintMan
                     object check = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     if (check != null)
                     {
-                        bool flag;
-                        bool.TryParse(check.ToString(), out flag);
+                        bool isChecked;
+                        bool.TryParse(check.ToString(), out isChecked);
 
-                        if (flag)
+                        if (isChecked)
                         {
                             BasePrintBillEntity model = new BasePrintBillEntity()
                             {
@@ -735,10 +735,10 @@ namespace MINOVIO.PrintMan
                     object check = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     if (check != null)
                     {
-                        bool flag;
-                        bool.TryParse(check.ToString(), out flag);
+                        bool isChecked;
+                        bool.TryParse(check.ToString(), out isChecked);
 
-                        if (flag)
+                        if (isChecked)
                         {
                             list.Add(i);
                         }
