@@ -552,8 +552,7 @@ namespace MINOVIO.PrintMan
             }
             // PadLeft leaves the string as is when the target is not longer than its length, so
             // overlong text is never cut.
-            string w = str.PadLeft(totalByteCount - dcount, c);
-            return w;
+            return str.PadLeft(totalByteCount - dcount, c);
         }
         //向左对齐
         public static string PadRightEx(string str, int totalByteCount, char c)
@@ -565,8 +564,7 @@ namespace MINOVIO.PrintMan
                 if (enc.GetByteCount(ch.ToString()) == 2)
                     dcount++;
             }
-            string w = str.PadRight(totalByteCount - dcount, c);
-            return w;
+            return str.PadRight(totalByteCount - dcount, c);
         }
 
 
@@ -577,21 +575,21 @@ namespace MINOVIO.PrintMan
             if (zs == 76)
             {
                 // Width 76 uses 18 regardless of FontSize, unlike the width 80 branch.
-                ls = titles.PadRight(18, Convert.ToChar(titles)).ToString() + "\n";
+                ls = titles.PadRight(18, Convert.ToChar(titles)) + "\n";
             }
             else if (zs == 80)
             {
                 if (FontSize == 10)
                 {
-                    ls = titles.PadRight(19, Convert.ToChar(titles)).ToString() + "\n";
+                    ls = titles.PadRight(19, Convert.ToChar(titles)) + "\n";
                 }
                 else if (FontSize == 18)
                 {
-                    ls = titles.PadRight(14, Convert.ToChar(titles)).ToString() + "\n";
+                    ls = titles.PadRight(14, Convert.ToChar(titles)) + "\n";
                 }
                 else if (FontSize == 21)
                 {
-                    ls = titles.PadRight(10, Convert.ToChar(titles)).ToString() + "\n";
+                    ls = titles.PadRight(10, Convert.ToChar(titles)) + "\n";
                 }
             }
             return ls;

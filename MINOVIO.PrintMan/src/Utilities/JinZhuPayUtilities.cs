@@ -54,7 +54,7 @@ namespace MINOVIO.PrintMan.Utilities
                     { "body",   billCode + goodsName },
                     { "authcode", authCode }, 
                     { "notify_url", GetRandomString(32) }, 
-                    { "nonce_str",GetRandom1() }, 
+                    { "nonce_str",GetSerialNumber() }, 
                     { "version", "2.0"  },
                     { "out_trade_no", billCode } };
 
@@ -101,7 +101,7 @@ namespace MINOVIO.PrintMan.Utilities
         /// 生成流水号
         /// </summary>
         /// <returns></returns>
-        public static string GetRandom1()
+        public static string GetSerialNumber()
         {
 
             // The lock keeps count increments unique when callers run on several threads.
