@@ -131,7 +131,7 @@ namespace MINOVIO.PrintMan
         #region 118
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through Get118MinovioElecBill.
+        /// through BasePrintBillManager.BatchGet118ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind118ElecBillByCustomerId(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount118Entity elecUserInfoEntity)
         {
@@ -196,7 +196,7 @@ namespace MINOVIO.PrintMan
         #region 58-82
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through Get5882MinovioElecBill.
+        /// through BasePrintBillManager.BatchGet5882ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind5882ElecBillByCustomerId(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount5882Entity elecUserInfoEntity)
         {
@@ -258,7 +258,7 @@ namespace MINOVIO.PrintMan
         #region 77
         /// <summary>
         /// Same flow as the other methods, but with batches of 5 instead of 10. The labels are
-        /// fetched through GetKuaiBao77ElecBill.
+        /// fetched through BasePrintBillManager.BatchGetKuaiBao77ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind77ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, KuaiBaoElecUserInfoEntity elecUserInfoEntity)
         {
@@ -325,7 +325,7 @@ namespace MINOVIO.PrintMan
         #region 33
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through GetCaiNiao33ElecBill using the BaseCaiNiaoElecConfigEntity settings.
+        /// through BasePrintBillManager.BatchGetCaiNiao33ElecBill using the BaseCaiNiaoElecConfigEntity settings.
         /// </summary>
         public static List<BasePrintBillEntity> Bind33ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, BaseCaiNiaoElecConfigEntity elecUserInfoEntity)
         {
@@ -386,7 +386,7 @@ namespace MINOVIO.PrintMan
         #region 44账号方式
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through GetMinovio44ElecBill.
+        /// through BasePrintBillManager.BatchGet44ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind44ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount44Entity elecUserInfoEntity)
         {
