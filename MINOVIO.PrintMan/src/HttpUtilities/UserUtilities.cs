@@ -34,7 +34,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                 byte[] bytes = null;
                 // This endpoint sits under the WebAPIV46 route. AddCustomer and GetUnAuditList
                 // post to the plain /api route instead.
-                string errUrl = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/IsRealName";
+                string url = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/IsRealName";
                 using (WebClient mywebclient = new WebClient())
                 {
                     NameValueCollection postValues = new NameValueCollection();
@@ -62,7 +62,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     }
                     // UploadValues sends a form-encoded POST and throws WebException on an error
                     // status, which the catch below turns into the failure result.
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string content = System.Text.Encoding.UTF8.GetString(bytes);
                 // An empty body or the bare text "null" is not parsed and leaves the "未实名" failure
@@ -98,7 +98,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             try
             {
                 byte[] bytes = null;
-                string errUrl = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/Certification";
+                string url = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/Certification";
                 using (WebClient mywebclient = new WebClient())
                 {
                     NameValueCollection postValues = new NameValueCollection();
@@ -126,7 +126,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     postValues.Add("endTime", endTime);
                     // description defaults to null but is still added as a form key.
                     postValues.Add("description", description);
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string content = System.Text.Encoding.UTF8.GetString(bytes);
                 if (!string.IsNullOrEmpty(content) && !content.Equals("null"))
@@ -157,7 +157,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             try
             {
                 byte[] bytes = null;
-                string errUrl = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/GetIdCardInfoByOCR";
+                string url = BaseSystemInfo.UserCenterHost + "/WebAPIV46/API/User/GetIdCardInfoByOCR";
                 using (WebClient mywebclient = new WebClient())
                 {
                     NameValueCollection postValues = new NameValueCollection();
@@ -183,7 +183,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                         postValues.Add("appKey", BaseSystemInfo.AppKey);
                         postValues.Add("appSecret", BaseSystemInfo.AppSecret);
                     }
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 // This is named resultContent because content already holds the image.
                 string resultContent = System.Text.Encoding.UTF8.GetString(bytes);
@@ -211,7 +211,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             var baseResult = BaseResult.Fail("绑定失败");
             try
             {
-                string errUrl = string.Format("{0}/WebAPIV46/API/User/BindCustomer", BaseSystemInfo.UserCenterHost);
+                string url = string.Format("{0}/WebAPIV46/API/User/BindCustomer", BaseSystemInfo.UserCenterHost);
                 byte[] bytes = null;
                 using (WebClient mywebclient = new WebClient())
                 {
@@ -233,7 +233,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     //0普通客户,1默认客户
                     postValues.Add("isDefault", isDefault ? "1" : "0");
 
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string res = Encoding.UTF8.GetString(bytes);
                 if (!string.IsNullOrEmpty(res) && !res.Equals("null"))
@@ -265,7 +265,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             jsonResult.StatusMessage = "获取失败";
             try
             {
-                string errUrl = string.Format("{0}/WebAPIV46/API/User/GetCustomerListByUserId", BaseSystemInfo.UserCenterHost);
+                string url = string.Format("{0}/WebAPIV46/API/User/GetCustomerListByUserId", BaseSystemInfo.UserCenterHost);
                 byte[] bytes = null;
                 using (WebClient mywebclient = new WebClient())
                 {
@@ -286,7 +286,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     // exception message.
                     postValues.Add("userId", userInfo.Id);
 
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string res = Encoding.UTF8.GetString(bytes);
                 if (!string.IsNullOrEmpty(res) && !res.Equals("null"))
@@ -312,7 +312,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             var baseResult = BaseResult.Fail("设置失败");
             try
             {
-                string errUrl = string.Format("{0}/WebAPIV46/API/User/SetDefaultCustomer", BaseSystemInfo.UserCenterHost);
+                string url = string.Format("{0}/WebAPIV46/API/User/SetDefaultCustomer", BaseSystemInfo.UserCenterHost);
                 byte[] bytes = null;
                 using (WebClient mywebclient = new WebClient())
                 {
@@ -330,7 +330,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     }
                     postValues.Add("customerCode", customerCode);
 
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string res = Encoding.UTF8.GetString(bytes);
                 if (!string.IsNullOrEmpty(res) && !res.Equals("null"))
@@ -356,7 +356,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             var baseResult = BaseResult.Fail("解绑失败");
             try
             {
-                string errUrl = string.Format("{0}/WebAPIV46/API/User/UnBindCustomer", BaseSystemInfo.UserCenterHost);
+                string url = string.Format("{0}/WebAPIV46/API/User/UnBindCustomer", BaseSystemInfo.UserCenterHost);
                 byte[] bytes = null;
                 using (WebClient mywebclient = new WebClient())
                 {
@@ -374,7 +374,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     }
                     postValues.Add("customerCode", customerCode);
 
-                    bytes = mywebclient.UploadValues(errUrl, postValues);
+                    bytes = mywebclient.UploadValues(url, postValues);
                 }
                 string res = Encoding.UTF8.GetString(bytes);
                 if (!string.IsNullOrEmpty(res) && !res.Equals("null"))
@@ -399,7 +399,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             // exceptions propagate to the caller. It also posts securityKey and uses the /api
             // route rather than WebAPIV46.
             BaseResult jsonEntity = new BaseResult();
-            string errUrl = BaseSystemInfo.UserCenterHost + "/api/User/AddCustomer";
+            string url = BaseSystemInfo.UserCenterHost + "/api/User/AddCustomer";
             byte[] bytes = null;
             using (WebClient mywebclient = new WebClient())
             {
@@ -431,7 +431,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                 postValues.Add(BaseUserMonthCustomerEntity.MapRemark, entity.Remark);
                 postValues.Add(BaseUserMonthCustomerEntity.MapIsShare, entity.IsShare.ToString());
                 postValues.Add(BaseUserMonthCustomerEntity.MapIsApplyElec, entity.IsApplyElec);
-                bytes = mywebclient.UploadValues(errUrl, postValues);
+                bytes = mywebclient.UploadValues(url, postValues);
             }
             string content = System.Text.Encoding.UTF8.GetString(bytes);
             if (!string.IsNullOrEmpty(content) && !content.Equals("null"))
@@ -455,7 +455,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
             jsonEntity.StatusCode = DotNet.Utilities.Status.ExecuteFail.ToString();
             jsonEntity.StatusMessage = "获取失败";
             jsonEntity.Data = new List<BaseUserMonthCustomerEntity>();
-            string errUrl = BaseSystemInfo.UserCenterHost + "/api/User/GetUnAuditList";
+            string url = BaseSystemInfo.UserCenterHost + "/api/User/GetUnAuditList";
             byte[] bytes = null;
             using (WebClient mywebclient = new WebClient())
             {
@@ -472,7 +472,7 @@ namespace MINOVIO.PrintMan.HttpUtilities
                     postValues.Add("appKey", System.Configuration.ConfigurationManager.AppSettings["appKey"]);
                     postValues.Add("appSecret", System.Configuration.ConfigurationManager.AppSettings["appSecret"]);
                 }
-                bytes = mywebclient.UploadValues(errUrl, postValues);
+                bytes = mywebclient.UploadValues(url, postValues);
             }
             string content = System.Text.Encoding.UTF8.GetString(bytes);
             if (!string.IsNullOrEmpty(content) && !content.Equals("null"))
