@@ -69,13 +69,13 @@ namespace MINOVIO.PrintMan
                     // The id is set on the object in memory as well as in the database, so the
                     // batches sent below carry the same id that was saved.
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
                     // DateTime.Now is local time, not UTC.
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     // Only the row whose Id matches this label is updated.
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // Number of batches, rounded up. For example, 23 labels give 3 batches of 10, 10 and
@@ -131,7 +131,7 @@ namespace MINOVIO.PrintMan
         #region 118
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through Get118MinovioElecBill.
+        /// through BasePrintBillManager.BatchGet118ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind118ElecBillByCustomerId(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount118Entity elecUserInfoEntity)
         {
@@ -145,11 +145,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // For example, 15 labels give 2 batches, of 10 and 5.
@@ -196,7 +196,7 @@ namespace MINOVIO.PrintMan
         #region 58-82
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through Get5882MinovioElecBill.
+        /// through BasePrintBillManager.BatchGet5882ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind5882ElecBillByCustomerId(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount5882Entity elecUserInfoEntity)
         {
@@ -208,11 +208,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // For example, 21 labels give 3 batches, of 10, 10 and 1.
@@ -258,7 +258,7 @@ namespace MINOVIO.PrintMan
         #region 77
         /// <summary>
         /// Same flow as the other methods, but with batches of 5 instead of 10. The labels are
-        /// fetched through GetKuaiBao77ElecBill.
+        /// fetched through BasePrintBillManager.BatchGetKuaiBao77ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind77ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, KuaiBaoElecUserInfoEntity elecUserInfoEntity)
         {
@@ -270,11 +270,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             // The batch size here is 5, and the Skip and Take below must use the same number. For
@@ -325,7 +325,7 @@ namespace MINOVIO.PrintMan
         #region 33
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through GetCaiNiao33ElecBill using the BaseCaiNiaoElecConfigEntity settings.
+        /// through BasePrintBillManager.BatchGetCaiNiao33ElecBill using the BaseCaiNiaoElecConfigEntity settings.
         /// </summary>
         public static List<BasePrintBillEntity> Bind33ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, BaseCaiNiaoElecConfigEntity elecUserInfoEntity)
         {
@@ -337,11 +337,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             var dimension = Math.Ceiling(minovioPrintBillEntities.Count / (10d));
@@ -386,7 +386,7 @@ namespace MINOVIO.PrintMan
         #region 44账号方式
         /// <summary>
         /// Same flow as BindElecBillByCustomerId, with batches of 10, but the labels are fetched
-        /// through GetMinovio44ElecBill.
+        /// through BasePrintBillManager.BatchGet44ElecBill.
         /// </summary>
         public static List<BasePrintBillEntity> Bind44ElecBillByUserCodeAndMobile(List<BasePrintBillEntity> minovioPrintBillEntities, ElecUserAccount44Entity elecUserInfoEntity)
         {
@@ -398,11 +398,11 @@ namespace MINOVIO.PrintMan
                 {
                     var orderId = Guid.NewGuid().ToString("N").ToLower();
                     minovioPrintBill.OrderId = orderId;
-                    var oldDic = new Dictionary<string, object>();
-                    oldDic.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
-                    oldDic.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
+                    var fields = new Dictionary<string, object>();
+                    fields.Add(BasePrintBillEntity.FieldOrderId, minovioPrintBill.OrderId);
+                    fields.Add(BasePrintBillEntity.FieldModifiedOn, DateTime.Now);
                     var pks = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, minovioPrintBill.Id) };
-                    elecBillManager.SetProperty(pks, oldDic);
+                    elecBillManager.SetProperty(pks, fields);
                 }
             }
             var dimension = Math.Ceiling(minovioPrintBillEntities.Count / (10d));
