@@ -77,7 +77,7 @@ namespace MINOVIO.ImageApiSDK
             }
             // Reading the file can throw, for example when access is denied; the exception is not
             // caught here and reaches the caller.
-            string image = ImageUtilities.GetBase64HtmlString1(imgPath);
+            string image = ImageUtilities.GetFileBase64String(imgPath);
             if (string.IsNullOrEmpty(image))
             {
                 result.Status = false;
@@ -348,22 +348,22 @@ namespace MINOVIO.ImageApiSDK
         public static string GetImageById(BaseUserInfo userInfo, string imgId, bool getThumbnail = true)
         {
             // Builds a link only; no request is made. The host follows RequestImageUrl.
-            string str = null;
+            string imageUrl = null;
             if (getThumbnail)
             {
                 // imgId is appended without URL encoding, so characters such as "&" change the
                 // query string.
-                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
+                imageUrl = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
             }else
             {
-                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
+                imageUrl = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
             }
             // An empty or null imgId always gives "", whatever getThumbnail is.
             if (string.IsNullOrEmpty(imgId))
             {
-                str = "";
+                imageUrl = "";
             }
-            return str;
+            return imageUrl;
         }
         #endregion
 
@@ -371,23 +371,20 @@ namespace MINOVIO.ImageApiSDK
         /// <summary>
         /// 获取文件Base64字符串
         /// </summary>
-        /// <param name="objPath"></param>
+        /// <param name="imgPath"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetBase64HtmlString1(object objPath)
+        private static string GetFileBase64String(string imgPath)
         {
-            string result;
-            result = null;
             // FileShare.ReadWrite lets the file be read while another process holds it open for
             // writing.
-            using (FileStream fileStream = new FileStream((string)objPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream fileStream = new FileStream(imgPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     byte[] bytes = new byte[fileStream.Length];
                     ImageUtilities.ReadFull(fileStream, bytes);
                     fileStream.Seek(0L, SeekOrigin.Begin);
-                    result = Convert.ToBase64String(bytes);
+                    return Convert.ToBase64String(bytes);
                 }
-            return result;
         }
 
         /// <summary>
@@ -428,13 +425,12 @@ namespace MINOVIO.ImageApiSDK
         /// <summary>
         /// 是否为图片文件
         /// </summary>
-        /// <param name="objPath"></param>
+        /// <param name="imgPath"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool IsPictureFile(object objPath)
+        private static bool IsPictureFile(string imgPath)
         {
-            string extension;
-            extension = Path.GetExtension((string)objPath);
+            string extension = Path.GetExtension(imgPath);
             // Path.GetExtension returns null only for a null path; a path without an extension
             // gives "" and fails the list check.
             if (extension == null)
@@ -443,13 +439,12 @@ namespace MINOVIO.ImageApiSDK
             }
             // Only the extension is checked, not the content; for example "scan.JPG" passes and
             // ".jpeg" or ".bmp" is rejected.
-            string lower = extension.ToLower();
-            return Array.IndexOf<string>(new string[]
+            return Array.IndexOf(new string[]
             {
                 ".jpg",
                 ".png",
                 ".gif"
-            }, lower) > -1;
+            }, extension.ToLower()) > -1;
         }
 
         /// <summary>
