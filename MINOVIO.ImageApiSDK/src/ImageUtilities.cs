@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Web;
 
@@ -18,7 +17,6 @@ namespace MINOVIO.ImageApiSDK
         /// 图片接口网址
         /// </summary>
         public static string RequestImageUrl {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
                 // Reads configuration only while the cached value is empty; setting the property
@@ -40,7 +38,6 @@ namespace MINOVIO.ImageApiSDK
             }
             // A value set here replaces both the configured and the default address for every
             // caller in the process.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { requestImageUrl = value; }
         }
 
@@ -55,7 +52,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片类型</param>
         /// <param name="sortCode">图片序号</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage2(string objectId, string imgPath, string systemCode, string categoryCode, int sortCode = 0)
         {
             // Checks run in order: existence, then extension, then reading; the first failure
@@ -102,7 +98,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片类别</param>
         /// <param name="sortCode">图片排序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, string imageBase64String, string systemCode, string categoryCode, int sortCode = 0)
         {
             string requestUrl = ImageUtilities.RequestImageUrl + "/api/Image/Upload";
@@ -159,7 +154,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片分类编码</param>
         /// <param name="sortCode">顺序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, System.Web.HttpRequestBase request, string systemCode, string categoryCode, int sortCode = 0)
         {
             // Starts as a parameter error so that an empty or missing file collection returns
@@ -206,7 +200,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="stream">图片流</param>
         /// <param name="sortCode">图片顺序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, Stream stream, string systemCode, string categoryCode, int sortCode = 0)
         {
             JsonResult<string> re = new JsonResult<string> { Status = false, StatusCode = Status.ParameterError.ToString(), StatusMessage = Status.ParameterError.ToDescription() };
@@ -238,7 +231,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode"></param>
         /// <param name="sortCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> GetBillImage(string objectId, string systemCode, string categoryCode, int sortCode = 0)
         {
             JsonResult<string> re = new JsonResult<string>();
@@ -287,7 +279,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="userInfo">登录信息</param>
         /// <param name="imgId">图片ID</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> GetBillImage(BaseUserInfo userInfo, string imgId)
         {
             JsonResult<string> re = new JsonResult<string>();
@@ -344,7 +335,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="imgId"></param>
         /// <param name="getThumbnail"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetImageById(BaseUserInfo userInfo, string imgId, bool getThumbnail = true)
         {
             // Builds a link only; no request is made. The host follows RequestImageUrl.
@@ -373,7 +363,6 @@ namespace MINOVIO.ImageApiSDK
         /// </summary>
         /// <param name="imgPath"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetFileBase64String(string imgPath)
         {
             // FileShare.ReadWrite lets the file be read while another process holds it open for
@@ -392,7 +381,6 @@ namespace MINOVIO.ImageApiSDK
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetBase64HtmlString(System.Web.HttpRequestBase request)
         {
             List<string> base64s = new List<string>();
@@ -427,7 +415,6 @@ namespace MINOVIO.ImageApiSDK
         /// </summary>
         /// <param name="imgPath"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsPictureFile(string imgPath)
         {
             string extension = Path.GetExtension(imgPath);
