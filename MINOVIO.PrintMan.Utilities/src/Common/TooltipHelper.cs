@@ -43,7 +43,7 @@ namespace MINOVIO.PrintMan.Utilities.Common
         /// <param name="title">标题（可为空）</param>
         /// <param name="text">提示文字</param>
         /// <param name="location">位置：左上或右侧居中</param>
-        /// <param name="toolTipType">类型（替身界面里都是普通提示）</param>
+        /// <param name="toolTipType">类型（都显示为普通提示）</param>
         /// <param name="duration">显示的毫秒数</param>
         /// <param name="closeOnClick">单击是否关闭（普通提示本来就会关）</param>
         /// <param name="iconType">图标</param>
