@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Web;
 
@@ -18,7 +17,6 @@ namespace MINOVIO.ImageApiSDK
         /// 图片接口网址
         /// </summary>
         public static string RequestImageUrl {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
                 // Reads configuration only while the cached value is empty; setting the property
@@ -40,7 +38,6 @@ namespace MINOVIO.ImageApiSDK
             }
             // A value set here replaces both the configured and the default address for every
             // caller in the process.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { requestImageUrl = value; }
         }
 
@@ -55,7 +52,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片类型</param>
         /// <param name="sortCode">图片序号</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage2(string objectId, string imgPath, string systemCode, string categoryCode, int sortCode = 0)
         {
             // Checks run in order: existence, then extension, then reading; the first failure
@@ -77,7 +73,7 @@ namespace MINOVIO.ImageApiSDK
             }
             // Reading the file can throw, for example when access is denied; the exception is not
             // caught here and reaches the caller.
-            string image = ImageUtilities.GetBase64HtmlString1(imgPath);
+            string image = ImageUtilities.GetFileBase64String(imgPath);
             if (string.IsNullOrEmpty(image))
             {
                 result.Status = false;
@@ -102,7 +98,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片类别</param>
         /// <param name="sortCode">图片排序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, string imageBase64String, string systemCode, string categoryCode, int sortCode = 0)
         {
             string requestUrl = ImageUtilities.RequestImageUrl + "/api/Image/Upload";
@@ -159,7 +154,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode">图片分类编码</param>
         /// <param name="sortCode">顺序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, System.Web.HttpRequestBase request, string systemCode, string categoryCode, int sortCode = 0)
         {
             // Starts as a parameter error so that an empty or missing file collection returns
@@ -206,7 +200,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="stream">图片流</param>
         /// <param name="sortCode">图片顺序</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> UploadBillImage(string objectId, Stream stream, string systemCode, string categoryCode, int sortCode = 0)
         {
             JsonResult<string> re = new JsonResult<string> { Status = false, StatusCode = Status.ParameterError.ToString(), StatusMessage = Status.ParameterError.ToDescription() };
@@ -238,7 +231,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="categoryCode"></param>
         /// <param name="sortCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> GetBillImage(string objectId, string systemCode, string categoryCode, int sortCode = 0)
         {
             JsonResult<string> re = new JsonResult<string>();
@@ -287,7 +279,6 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="userInfo">登录信息</param>
         /// <param name="imgId">图片ID</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JsonResult<string> GetBillImage(BaseUserInfo userInfo, string imgId)
         {
             JsonResult<string> re = new JsonResult<string>();
@@ -344,26 +335,25 @@ namespace MINOVIO.ImageApiSDK
         /// <param name="imgId"></param>
         /// <param name="getThumbnail"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetImageById(BaseUserInfo userInfo, string imgId, bool getThumbnail = true)
         {
             // Builds a link only; no request is made. The host follows RequestImageUrl.
-            string str = null;
+            string imageUrl = null;
             if (getThumbnail)
             {
                 // imgId is appended without URL encoding, so characters such as "&" change the
                 // query string.
-                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
+                imageUrl = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=1";
             }else
             {
-                str = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
+                imageUrl = ImageUtilities.RequestImageUrl + "/api/Image/GetById?imgId=" + imgId + "&getThumbnail=0";
             }
             // An empty or null imgId always gives "", whatever getThumbnail is.
             if (string.IsNullOrEmpty(imgId))
             {
-                str = "";
+                imageUrl = "";
             }
-            return str;
+            return imageUrl;
         }
         #endregion
 
@@ -371,23 +361,19 @@ namespace MINOVIO.ImageApiSDK
         /// <summary>
         /// 获取文件Base64字符串
         /// </summary>
-        /// <param name="objPath"></param>
+        /// <param name="imgPath"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetBase64HtmlString1(object objPath)
+        private static string GetFileBase64String(string imgPath)
         {
-            string result;
-            result = null;
             // FileShare.ReadWrite lets the file be read while another process holds it open for
             // writing.
-            using (FileStream fileStream = new FileStream((string)objPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream fileStream = new FileStream(imgPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     byte[] bytes = new byte[fileStream.Length];
                     ImageUtilities.ReadFull(fileStream, bytes);
                     fileStream.Seek(0L, SeekOrigin.Begin);
-                    result = Convert.ToBase64String(bytes);
+                    return Convert.ToBase64String(bytes);
                 }
-            return result;
         }
 
         /// <summary>
@@ -395,7 +381,6 @@ namespace MINOVIO.ImageApiSDK
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetBase64HtmlString(System.Web.HttpRequestBase request)
         {
             List<string> base64s = new List<string>();
@@ -428,13 +413,11 @@ namespace MINOVIO.ImageApiSDK
         /// <summary>
         /// 是否为图片文件
         /// </summary>
-        /// <param name="objPath"></param>
+        /// <param name="imgPath"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool IsPictureFile(object objPath)
+        private static bool IsPictureFile(string imgPath)
         {
-            string extension;
-            extension = Path.GetExtension((string)objPath);
+            string extension = Path.GetExtension(imgPath);
             // Path.GetExtension returns null only for a null path; a path without an extension
             // gives "" and fails the list check.
             if (extension == null)
@@ -443,13 +426,12 @@ namespace MINOVIO.ImageApiSDK
             }
             // Only the extension is checked, not the content; for example "scan.JPG" passes and
             // ".jpeg" or ".bmp" is rejected.
-            string lower = extension.ToLower();
-            return Array.IndexOf<string>(new string[]
+            return Array.IndexOf(new string[]
             {
                 ".jpg",
                 ".png",
                 ".gif"
-            }, lower) > -1;
+            }, extension.ToLower()) > -1;
         }
 
         /// <summary>
