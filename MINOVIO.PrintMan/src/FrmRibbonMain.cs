@@ -532,24 +532,24 @@ namespace MINOVIO.PrintMan
             // The result is a code string. "1" means enabled, "2" means disabled, any other
             // non-empty text is an error message to show, and null or empty counts as an unknown
             // failure.
-            var mess = ToolHelper.SetAutoRunWhenStart(Application.StartupPath + "\\MINOVIO.PrintMan.exe", tspAutoStart.Checked);
-            if (!string.IsNullOrEmpty(mess))
+            var result = ToolHelper.SetAutoRunWhenStart(Application.StartupPath + "\\MINOVIO.PrintMan.exe", tspAutoStart.Checked);
+            if (!string.IsNullOrEmpty(result))
             {
-                if (mess == "1")
+                if (result == "1")
                 {
                     notifyIcon.ShowBalloonTip(3000, "系统设置", "设置成功，下次开机自动启动" + BaseSystemInfo.SoftFullName, ToolTipIcon.Info);
                     // The preference is stored only after the autostart change succeeded, so it
                     // mirrors the real state.
                     BillPrintHelper.SetAutoRunWhenStart(true);
                 }
-                else if (mess == "2")
+                else if (result == "2")
                 {
                     notifyIcon.ShowBalloonTip(3000, "系统设置", "取消自启动成功", ToolTipIcon.Info);
                     BillPrintHelper.SetAutoRunWhenStart(false);
                 }
                 else
                 {
-                    notifyIcon.ShowBalloonTip(3000, "系统设置", mess, ToolTipIcon.Error);
+                    notifyIcon.ShowBalloonTip(3000, "系统设置", result, ToolTipIcon.Error);
                 }
             }
             else
@@ -750,10 +750,10 @@ namespace MINOVIO.PrintMan
                 this.barItemsUser.Caption = string.Format("网点：{0}({1}),用户：{2}({3})", BaseSystemInfo.UserInfo.CompanyName, BaseSystemInfo.UserInfo.CompanyCode, BaseSystemInfo.UserInfo.UserName, BaseSystemInfo.UserInfo.Code);
                 var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
                 this.barItemWelcome.Caption = string.Format("欢迎使用{1}-当前版本：{0}", version, BaseSystemInfo.SoftFullName);
-                DotNet.Business.BaseParameterManager basePermissionManager = new DotNet.Business.BaseParameterManager(BillPrintHelper.DbHelper, BaseSystemInfo.UserInfo, DotNet.Model.BaseParameterEntity.TableName);
+                DotNet.Business.BaseParameterManager parameterManager = new DotNet.Business.BaseParameterManager(BillPrintHelper.DbHelper, BaseSystemInfo.UserInfo, DotNet.Model.BaseParameterEntity.TableName);
                 // Reads go to the same DbHelper as writes.
-                basePermissionManager.ReadDbHelper = basePermissionManager.DbHelper;
-                string dbVersion = basePermissionManager.GetParameter("Bill", "DBVersion", "Synchronous");
+                parameterManager.ReadDbHelper = parameterManager.DbHelper;
+                string dbVersion = parameterManager.GetParameter("Bill", "DBVersion", "Synchronous");
                 // The database version is appended only when the parameter exists and is
                 // non-empty.
                 if (!string.IsNullOrEmpty(dbVersion))
