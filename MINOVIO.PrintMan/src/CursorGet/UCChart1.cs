@@ -79,18 +79,18 @@ namespace CursorGet
             p = new Pen(Color.LightGreen);
             //定义笔的颜色
             //画曲线坐标点
-            int Idx = pointValues.Count - 1;
+            int segmentCount = pointValues.Count - 1;
             // Caps the segments at the number of grid columns, so older samples scroll off the
             // left. At Width 200 and gridspace 15 that is 13 segments, drawn from the last 14
             // samples.
             if (pointValues.Count > this.Width / gridspace)
             {
-                Idx = this.Width / gridspace;
+                segmentCount = this.Width / gridspace;
             }
             // At least two samples are needed to draw a segment.
-            if (Idx >= 1d)
+            if (segmentCount >= 1)
             {
-                for (int i = Idx; i > 0; i--)
+                for (int i = segmentCount; i > 0; i--)
                 {
                     // Segment i joins sample Count-i-1 to sample Count-i, so the newest sample
                     // sits at the right edge. The value is cut to an int before scaling: at Height
