@@ -110,10 +110,10 @@ namespace MINOVIO.PrintMan
             // 打印时的提示交给本窗体
             GridppReportUtilities.SetCurrentWindow(this, alertControl);
             var errorList = new List<object>();
-            var list = waitList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
-            if (list.Count > 0)
+            var noBillCodeList = waitList.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
+            if (noBillCodeList.Count > 0)
             {
-                var billList = BasePrintBillManager.BatchGetElecBillByType(list, config.ElecBillType, ref errorList);
+                var billList = BasePrintBillManager.BatchGetElecBillByType(noBillCodeList, config.ElecBillType, ref errorList);
                 if (billList != null)
                 {
                     ElecBillHelper.UpdateBillCodeAndBigPen(billList);

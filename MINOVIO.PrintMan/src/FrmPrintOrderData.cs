@@ -140,15 +140,15 @@ namespace MINOVIO.PrintMan
             {
                 var manager = new BasePrintBillManager(BillPrintHelper.DbHelper);
                 var bills = orderList.Where(o => orderIds.Contains(o.OrderId)).Select(manager.GetObjectByOrder).ToList();
-                Action method = () => PrintBills(bills, printPreview);
-                var list = bills.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
-                if (list.Count > 0)
+                Action printAction = () => PrintBills(bills, printPreview);
+                var noBillCodeList = bills.Where(p => string.IsNullOrEmpty(p.BillCode)).ToList();
+                if (noBillCodeList.Count > 0)
                 {
-                    ElecBillHelper.GetBillByDefaultAccount(list, this, progressBar, method);
+                    ElecBillHelper.GetBillByDefaultAccount(noBillCodeList, this, progressBar, printAction);
                 }
                 else
                 {
-                    method();
+                    printAction();
                 }
             }
             catch (Exception ex)

@@ -48,9 +48,9 @@ namespace MINOVIO.PrintMan
             }
             try
             {
-                var list = BaseUserCardExpressManager.SynchronousUser();
+                var cardList = BaseUserCardExpressManager.SynchronousUser();
                 BindData();
-                DevMessageUtilities.ShowTips("同步了" + list.Count + "个业务员");
+                DevMessageUtilities.ShowTips("同步了" + cardList.Count + "个业务员");
             }
             catch (Exception ex)
             {
