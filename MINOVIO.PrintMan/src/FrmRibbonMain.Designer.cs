@@ -1680,7 +1680,7 @@ namespace MINOVIO.PrintMan
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmRibbonMain_FormClosed);
             this.Load += new System.EventHandler(this.MainFormLoad);
             this.Shown += new System.EventHandler(this.FrmRibbonMain_Shown);
-            this.Deactivate += new System.EventHandler(this.FrmRibbonMainLeave);
+            this.Deactivate += new System.EventHandler(this.FrmRibbonMainDeactivate);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmRibbonMain_MouseDown);
             this.Resize += new System.EventHandler(this.FrmRibbonMain_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.rbPrintMenu)).EndInit();

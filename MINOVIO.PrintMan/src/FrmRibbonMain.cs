@@ -245,7 +245,7 @@ namespace MINOVIO.PrintMan
             HotKey.RegisterHotKey(Handle, 102, HotKey.KeyModifiers.Alt, Keys.Q);
         }
 
-        private void FrmRibbonMainLeave(object sender, EventArgs e)
+        private void FrmRibbonMainDeactivate(object sender, EventArgs e)
         {
             HotKey.UnregisterHotKey(this.Handle, 102);
         }
