@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace MINOVIO.PrintMan
 {
     /// <summary>
-    /// 钉钉群1：二维码图片与说明（空白占位图）；钉钉群2、3 与打印专家手机端只换标题与说明
+    /// 钉钉群1：二维码图片与说明（原图缺，空白占位图）；钉钉群2、3 与打印专家手机端只换标题与说明
     /// </summary>
     public partial class FrmSystemSupportByDingDing : BaseForm
     {

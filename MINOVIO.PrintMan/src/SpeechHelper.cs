@@ -1,4 +1,4 @@
-// 语音播报（Windows 的语音合成）。这里没有发声设备，播报的文字记到日志里。
+// 替身：语音播报（Windows 的语音合成）。这里没有发声设备，播报的文字记到日志里。
 using DotNet.Utilities;
 
 namespace MINOVIO.PrintMan

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace MINOVIO.PrintMan.Properties
 {
     /// <summary>
-    /// 程序的图片资源（空白占位图）
+    /// 程序的图片资源（原图缺失，用空白占位图）
     /// </summary>
     internal class Resources
     {
