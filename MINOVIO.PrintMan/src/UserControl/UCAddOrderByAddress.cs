@@ -40,7 +40,7 @@ namespace MINOVIO.PrintMan.UserControl
             InitializeComponent();
             // Loading is deferred to the Load event because it reads local settings and the area
             // table, and the designer creates the control before either is needed.
-            Load += MyEnterBillControl_Load;
+            Load += UCAddOrderByAddress_Load;
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace MINOVIO.PrintMan.UserControl
         /// defaults. The finally block always binds the area lookups and fills the product types,
         /// even if reading any default throws.
         /// </summary>
-        private void MyEnterBillControl_Load(object sender, EventArgs e)
+        private void UCAddOrderByAddress_Load(object sender, EventArgs e)
         {
             try
             {
@@ -204,7 +204,7 @@ namespace MINOVIO.PrintMan.UserControl
                 return;
             }
             var printBill = BuildPrintEntity();
-            var BasePrintBillManager = new BasePrintBillManager();
+            var printBillManager = new BasePrintBillManager();
             var userAddressBLL = new BaseUserAddressManager();
 
             if (!string.IsNullOrEmpty(this.PrintBillId))
@@ -212,7 +212,7 @@ namespace MINOVIO.PrintMan.UserControl
                 // The Id is what makes Update hit the stored row. BuildPrintEntity already loaded
                 // that row, so fields not on the form keep their stored values.
                 printBill.Id = DotNet.Utilities.BaseBusinessLogic.ConvertToDecimal(this.PrintBillId);
-                BasePrintBillManager.Update(printBill);
+                printBillManager.Update(printBill);
                 DevMessageUtilities.ShowTips("更新成功");
             }
             else
@@ -220,7 +220,7 @@ namespace MINOVIO.PrintMan.UserControl
                 // A typed order number that already exists locally is replaced by a fresh GUID in
                 // "N" form: 32 hex digits, no dashes. This keeps the insert below from repeating
                 // an OrderId.
-                if (!string.IsNullOrEmpty(txtOrderNumber.Text) && BasePrintBillManager.GetObjectByOrderId(txtOrderNumber.Text) != null)
+                if (!string.IsNullOrEmpty(txtOrderNumber.Text) && printBillManager.GetObjectByOrderId(txtOrderNumber.Text) != null)
                 {
                     this.txtOrderNumber.Text = System.Guid.NewGuid().ToString("N");
                 }
@@ -242,7 +242,7 @@ namespace MINOVIO.PrintMan.UserControl
                 {
                     count--;
                     printBill.OrderId = this.txtOrderNumber.Text;
-                    BasePrintBillManager.Add(printBill);
+                    printBillManager.Add(printBill);
                     _list.Add(printBill);
                 }
                 // These fields are set after the typed-number insert, so only the generated copies
@@ -256,7 +256,7 @@ namespace MINOVIO.PrintMan.UserControl
                     // The same entity is reused on each pass with a new generated OrderId, so
                     // every Add stores a separate order number.
                     printBill.OrderId = BasePrintBillManager.CreateOrderId();
-                    BasePrintBillManager.Add(printBill);
+                    printBillManager.Add(printBill);
                     _list.Add(printBill);
                 }
                 // The sender and receiver are saved to the local address book once per save,
@@ -691,12 +691,12 @@ namespace MINOVIO.PrintMan.UserControl
                     return;
                 }
 
-                var obj = OrderUtilities.GetPrintMark(null, receiverAreas[0], receiverAreas[1], receiverAreas[2], this.txtReceiveAddress.Text, senderAreas[0], senderAreas[1], senderAreas[2], this.txtSendAddress.Text);
+                var printMarkResult = OrderUtilities.GetPrintMark(null, receiverAreas[0], receiverAreas[1], receiverAreas[2], this.txtReceiveAddress.Text, senderAreas[0], senderAreas[1], senderAreas[2], this.txtSendAddress.Text);
                 // On a null response or null Data, the existing mark and JiBao are kept.
-                if (obj != null && obj.Data != null)
+                if (printMarkResult != null && printMarkResult.Data != null)
                 {
-                    this.txtBigPen.Text = obj.Data.PrintMark;
-                    this.txtJiBao.Text = obj.Data.JiBao;
+                    this.txtBigPen.Text = printMarkResult.Data.PrintMark;
+                    this.txtJiBao.Text = printMarkResult.Data.JiBao;
                 }
             }
             else
@@ -811,13 +811,13 @@ namespace MINOVIO.PrintMan.UserControl
             if (ckChooseSendMan.Checked)
             {
                 //选择常用发件人
-                var frmChooseReceiveMan = new FrmChooseSendMan();
-                if (frmChooseReceiveMan.ShowDialog() == DialogResult.OK)
+                var frmChooseSendMan = new FrmChooseSendMan();
+                if (frmChooseSendMan.ShowDialog() == DialogResult.OK)
                 {
-                    if (!string.IsNullOrEmpty(frmChooseReceiveMan.sendManControl1.ChooseId))
+                    if (!string.IsNullOrEmpty(frmChooseSendMan.sendManControl1.ChooseId))
                     {
                         var userAddressBLL = new BaseUserAddressManager(BillPrintHelper.DbHelper);
-                        PrintUserEntity entity = userAddressBLL.GetObject(frmChooseReceiveMan.sendManControl1.ChooseId);
+                        PrintUserEntity entity = userAddressBLL.GetObject(frmChooseSendMan.sendManControl1.ChooseId);
                         if (entity != null)
                         {
                             this.txtSendMan.Text = entity.Realname;
@@ -839,7 +839,7 @@ namespace MINOVIO.PrintMan.UserControl
                         }
                     }
                 }
-                frmChooseReceiveMan.Dispose();
+                frmChooseSendMan.Dispose();
             }
         }
 
@@ -921,11 +921,11 @@ namespace MINOVIO.PrintMan.UserControl
                 }
                 // Both reading and writing use the backup database, so Exists checks the records
                 // kept there.
-                var BasePrintBillManager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
-                BasePrintBillManager.ReadDbHelper = BasePrintBillManager.DbHelper;
+                var printBillManager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
+                printBillManager.ReadDbHelper = printBillManager.DbHelper;
                 // A bill code already in the backup database counts as printed, and reprinting
                 // needs confirmation.
-                if (BasePrintBillManager.Exists(new KeyValuePair<string, object>(BasePrintBillEntity.FieldBillCode, this.txtBillCode.Text)))
+                if (printBillManager.Exists(new KeyValuePair<string, object>(BasePrintBillEntity.FieldBillCode, this.txtBillCode.Text)))
                 {
                     if (DevMessageUtilities.ConfirmYesNo("当前单号已经打印过了，是否再次打印？"))
                     {
@@ -971,10 +971,10 @@ namespace MINOVIO.PrintMan.UserControl
                     DevMessageUtilities.ShowWarning("请认真填写好发件人和收件人的姓名、电话、省市区、地址");
                     return;
                 }
-                var BasePrintBillManager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
-                BasePrintBillManager.ReadDbHelper = BasePrintBillManager.DbHelper;
+                var printBillManager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
+                printBillManager.ReadDbHelper = printBillManager.DbHelper;
 
-                if (BasePrintBillManager.Exists(new KeyValuePair<string, object>(BasePrintBillEntity.FieldBillCode, this.txtBillCode.Text)))
+                if (printBillManager.Exists(new KeyValuePair<string, object>(BasePrintBillEntity.FieldBillCode, this.txtBillCode.Text)))
                 {
                     if (DevMessageUtilities.ConfirmYesNo("当前单号已经打印过了，是否再次打印？"))
                     {
