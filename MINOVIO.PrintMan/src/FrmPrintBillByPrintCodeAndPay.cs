@@ -107,14 +107,14 @@ namespace MINOVIO.PrintMan
 
         #region 构造函数
 
-        static bool jt = false;
+        static bool _isOpen = false;
         /// <summary>
         /// 是否启用打开
         /// </summary>
         public static bool IsOpen
         {
-            get { return jt; }
-            set { jt = value; }
+            get { return _isOpen; }
+            set { _isOpen = value; }
         }
 
         static FrmPrintBillByPrintCodeAndPay _instance;
@@ -292,7 +292,7 @@ namespace MINOVIO.PrintMan
                 BasePrintSettingConfigEntity config = BillPrintHelper.GetPrintSetting();
                 foreach (BasePrintBillEntity bill in selectPrintList)
                 {
-                    pageField = (pageField + 1);
+                    pageField = pageField + 1;
                     _report.DetailGrid.Recordset.Append();
 
                     DateTime nowTime = DateTime.Now;
@@ -527,7 +527,7 @@ namespace MINOVIO.PrintMan
             string srvPrinterState = PrinterHelper.CheckServerState("srv_printer");
             if (prtServerState != "0" || srvPrinterState != "0")
             {
-                lblStatus.Text = ("本机鸥柏条码打印服务运行不正常，请检查服务");
+                lblStatus.Text = "本机鸥柏条码打印服务运行不正常，请检查服务";
                 lblStatus.ForeColor = Color.Red;
             }
             else
@@ -545,24 +545,24 @@ namespace MINOVIO.PrintMan
             var templatePath = BillPrintHelper.GetDefaultTemplatePath();
             var templateEntity = new BaseTemplateManager(BillPrintHelper.DbHelper).GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldFilePath, templatePath), 0, null).FirstOrDefault();
             BasePrintBillManager manager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
-            int i = manager.AddHistory(selectPrintList, templateEntity);
+            int historyCount = manager.AddHistory(selectPrintList, templateEntity);
 
-            BasePrintBillManager manager2 = new BasePrintBillManager();
-            foreach (var item2 in selectPrintList)
+            BasePrintBillManager printBillManager = new BasePrintBillManager();
+            foreach (var bill in selectPrintList)
             {
-                manager2.SetProperty(new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, item2.Id), new KeyValuePair<string, object>(BasePrintBillEntity.FieldPrintStatus, ConvertUtility.ToInt(PrintStatusEnum.AlreadyPrinted).ToString()));
+                printBillManager.SetProperty(new KeyValuePair<string, object>(BasePrintBillEntity.FieldId, bill.Id), new KeyValuePair<string, object>(BasePrintBillEntity.FieldPrintStatus, ConvertUtility.ToInt(PrintStatusEnum.AlreadyPrinted).ToString()));
             }
 
-            if (i > 0)
+            if (historyCount > 0)
             {
                 lblStatus.Text = "打印成功,正在返回结果...";
-                BaseResult upLoadResult = (BasePrintBillManager.Upload(selectPrintList.FirstOrDefault()));
-                lblStatus.Text = (upLoadResult.StatusMessage);
+                BaseResult upLoadResult = BasePrintBillManager.Upload(selectPrintList.FirstOrDefault());
+                lblStatus.Text = upLoadResult.StatusMessage;
             }
             else
             {
-                BaseResult upLoadResult2 = (BasePrintBillManager.Upload(selectPrintList.FirstOrDefault()));
-                lblStatus.Text = ("历史记录保存出错" + upLoadResult2.StatusMessage);
+                BaseResult upLoadResult = BasePrintBillManager.Upload(selectPrintList.FirstOrDefault());
+                lblStatus.Text = "历史记录保存出错" + upLoadResult.StatusMessage;
             }
 
             SpeechHelper.Speech(lblStatus.Text);
@@ -1009,13 +1009,13 @@ namespace MINOVIO.PrintMan
                 }
                 if (string.IsNullOrEmpty(txtPrintCode.Text.Trim()))
                 {
-                    lblStatus.Text = ("条码号不可为空");
+                    lblStatus.Text = "条码号不可为空";
                     txtPrintCode.Focus();
                     return;
                 }
                 if (base.Tag == null)
                 {
-                    lblStatus.Text = ("请选择电子面单账号后再打印");
+                    lblStatus.Text = "请选择电子面单账号后再打印";
                     lblStatus.ForeColor = Color.Red;
                     return;
                 }
@@ -1042,13 +1042,13 @@ namespace MINOVIO.PrintMan
                     switch (base.Tag.ToString())
                     {
                         case "1":
-                            jsonResult = (BasePrintBillManager.GetObjectByPrintCodeBy22ElecBill(printCode, null, null));
+                            jsonResult = BasePrintBillManager.GetObjectByPrintCodeBy22ElecBill(printCode, null, null);
                             break;
                         case "2":
-                            jsonResult = (BasePrintBillManager.GetObjectByPrintCodeByKuaiBao(printCode, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), null, null));
+                            jsonResult = BasePrintBillManager.GetObjectByPrintCodeByKuaiBao(printCode, BillPrintHelper.GetKuaiBaoElecUserInfoEntity(), null, null);
                             break;
                         case "3":
-                            jsonResult = (BasePrintBillManager.GetObjectByPrintCodeByCaiNiao(printCode, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), null, null));
+                            jsonResult = BasePrintBillManager.GetObjectByPrintCodeByCaiNiao(printCode, BillPrintHelper.GetCaiNiaoElecUserInfoEntity(), null, null);
                             break;
                     }
 
@@ -1058,7 +1058,7 @@ namespace MINOVIO.PrintMan
                         {
                             splashScreenManager1.CloseWaitForm();
                         }
-                        lblStatus.Text = ("获取条码信息成功");
+                        lblStatus.Text = "获取条码信息成功";
                         lblStatus.ForeColor = Color.Green;
                         txtBillCode.Text = jsonResult.Data.BillCode;
                         txtOrderNumber.Text = jsonResult.Data.OrderId;
@@ -1084,7 +1084,7 @@ namespace MINOVIO.PrintMan
                     {
                         if (jsonResult != null)
                         {
-                            lblStatus.Text = (jsonResult.StatusMessage);
+                            lblStatus.Text = jsonResult.StatusMessage;
                         }
                         lblStatus.ForeColor = Color.Red;
                     }
