@@ -73,7 +73,7 @@ namespace MINOVIO.PrintMan
         private void txtOrderId_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 13 is Enter, which a barcode scanner usually sends after the number.
-            if (e.KeyChar == 13 && !string.IsNullOrEmpty(txtOrderId.Text))
+            if (e.KeyChar == (char)Keys.Enter && !string.IsNullOrEmpty(txtOrderId.Text))
             {
                 txtOrderId.Focus(); //锁定当前输入焦点
                 if (string.IsNullOrEmpty(txtOrderId.Text.Trim()))
@@ -561,11 +561,10 @@ namespace MINOVIO.PrintMan
                     {
                         if (!string.IsNullOrEmpty(o.PrintMark))
                         {
-                            string[] str = o.PrintMark.Split(' ');
-                            if (str != null && str.Length >= 2)
+                            string[] markParts = o.PrintMark.Split(' ');
+                            if (markParts != null && markParts.Length >= 2)
                             {
-                                var str1 = str[1];
-                                char[] marks = str1.ToCharArray();
+                                char[] marks = markParts[1].ToCharArray();
                                 if (marks.Length == 3)
                                 {
                                     // The mark images come only from the second space-separated
@@ -607,8 +606,8 @@ namespace MINOVIO.PrintMan
 
         private void ReportPrintBegin()
         {
-            string ywbstate = (PrinterHelper.CheckServerState(BillPrintHelper.GetDbHelperSearchMandServerAddress()));
-            string ywbpsstate = (PrinterHelper.CheckServerState(BillPrintHelper.GetDbHelperPSSearchMandServerAddress()));
+            string ywbstate = PrinterHelper.CheckServerState(BillPrintHelper.GetDbHelperSearchMandServerAddress());
+            string ywbpsstate = PrinterHelper.CheckServerState(BillPrintHelper.GetDbHelperPSSearchMandServerAddress());
 
             if (ywbstate != "true" || ywbpsstate != "true")
             {
@@ -640,12 +639,12 @@ namespace MINOVIO.PrintMan
             task.Start();
 
             //当前使用的打印模板
-            var templateEntity = BillPrintHelper.GetDefaultTemplatePath();
+            var templatePath = BillPrintHelper.GetDefaultTemplatePath();
 
             //查询模板信息
             var list =
                 new BaseTemplateManager(BillPrintHelper.DbHelper).GetList<BaseTemplateEntity>(
-                    new KeyValuePair<string, object>(BaseTemplateEntity.FieldFilePath, templateEntity), 0, null);
+                    new KeyValuePair<string, object>(BaseTemplateEntity.FieldFilePath, templatePath), 0, null);
 
             //提交数据到“历史表”
             var backupDbHelperManager = new BasePrintBillManager(BillPrintHelper.BackupDbHelper);
