@@ -27,10 +27,10 @@ namespace MINOVIO.PrintMan
             // The bill code can never be typed by hand. It is shown only from a loaded record.
             this.ucAddOrderByAddress1.txtBillCode.Enabled = false;
             //设置收件人默认为焦点
-            var sendManfcess = BillPrintHelper.GetLoadDefaultSendMan();
+            var loadDefaultSendMan = BillPrintHelper.GetLoadDefaultSendMan();
             // The receiver field gets focus only when the stored setting is exactly "1". In edit
             // mode, focus is then moved to the sender field further down.
-            if (!String.IsNullOrEmpty(sendManfcess) && sendManfcess == "1")
+            if (!String.IsNullOrEmpty(loadDefaultSendMan) && loadDefaultSendMan == "1")
             {
                 this.ucAddOrderByAddress1.txtReceiveMan.Focus();
                 this.ucAddOrderByAddress1.txtReceiveMan.Select();
