@@ -1269,12 +1269,12 @@ namespace MINOVIO.PrintMan.UserControl
             {
                 // Only the Elec44 branch accepts 生鲜 orders. Every other branch stops when this
                 // count is above zero.
-                var elecProduct = _list.Count(p => p.ProductType == ProductType.生鲜.ToDescription());
+                var freshProductCount = _list.Count(p => p.ProductType == ProductType.生鲜.ToDescription());
                 List<object> requestUpList = new List<object>();
                 if (elecAccountType == ElecAccountType.Elec22.ToDescription())
                 {
                     //22不接单生鲜电子面单
-                    if (elecProduct > 0)
+                    if (freshProductCount > 0)
                     {
                         DevMessageUtilities.ShowTips("生鲜订单请在系统设置中配置44电子面单获取单号打印");
                         return;
@@ -1334,7 +1334,7 @@ namespace MINOVIO.PrintMan.UserControl
                 else if (elecAccountType == ElecAccountType.Elec118.ToDescription())
                 {
                     //118代收电子面单
-                    if (elecProduct > 0)
+                    if (freshProductCount > 0)
                     {
                         DevMessageUtilities.ShowTips("生鲜订单请在系统设置中配置44电子面单获取单号打印");
                         return;
@@ -1390,7 +1390,7 @@ namespace MINOVIO.PrintMan.UserControl
                 else if (elecAccountType == ElecAccountType.Elec5882.ToDescription())
                 {
                     //5882到付电子面单
-                    if (elecProduct > 0)
+                    if (freshProductCount > 0)
                     {
                         DevMessageUtilities.ShowTips("生鲜订单请在系统设置中配置44电子面单获取单号打印");
                         return;
@@ -1445,7 +1445,7 @@ namespace MINOVIO.PrintMan.UserControl
                 else if (elecAccountType == ElecAccountType.Elec77.ToDescription())
                 {
                     //快宝77电子面单
-                    if (elecProduct > 0)
+                    if (freshProductCount > 0)
                     {
                         DevMessageUtilities.ShowTips("生鲜订单请在系统设置中配置44电子面单获取单号打印");
                         return;
@@ -1508,7 +1508,7 @@ namespace MINOVIO.PrintMan.UserControl
                 else if (elecAccountType == ElecAccountType.Elec33.ToDescription())
                 {
                     //菜鸟33电子面单
-                    if (elecProduct > 0)
+                    if (freshProductCount > 0)
                     {
                         DevMessageUtilities.ShowTips("生鲜订单请在系统设置中配置44电子面单获取单号打印");
                         return;
