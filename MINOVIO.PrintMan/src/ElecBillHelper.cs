@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using MINOVIO.PrintMan.Business;
 using MINOVIO.PrintMan.Utilities.Common;
 using System.Threading.Tasks;
@@ -27,7 +26,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void GetCaiNiaoBillCodeByMultiThread(List<BasePrintBillEntity> printBillEntities, BaseCaiNiaoElecConfigEntity elecUserAccountEntity, Form frm, ProgressBar progressBar, Action method)
         {
             // This guard returns true for every input, so execution always reaches the batching
@@ -148,7 +146,6 @@ namespace MINOVIO.PrintMan
         /// <param name="frm"></param>
         /// <param name="progressBar"></param>
         /// <param name="method"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void GetKuaiBaoBillCodeByMultiThread(List<BasePrintBillEntity> printBillEntities, KuaiBaoElecUserInfoEntity elecUserAccountEntity, Form frm, ProgressBar progressBar, Action method)
         {
             // Same flow as the batch-of-10 methods, but batches are sized at 5 to keep each
@@ -250,7 +247,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<BasePrintBillEntity> GetBillByMultiThread(List<BasePrintBillEntity> printBillEntities, ElecUserAccount22Entity elecUserAccountEntity, Form frm, ProgressBar progressBar)
         {
             // Entries from every batch are collected here and returned to the caller instead of
@@ -350,7 +346,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void GetBillAndBigPenByMultiThread(List<BasePrintBillEntity> printBillEntities, ElecUserAccount22Entity elecUserAccountEntity, Form frm, ProgressBar progressBar,Action method)
         {
             if (!CheckPrintData(printBillEntities))
@@ -447,7 +442,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Get118BillAndBigPenByMultiThread(List<BasePrintBillEntity> printBillEntities, ElecUserAccount118Entity elecUserAccountEntity, Form frm, ProgressBar progressBar, Action method)
         {
             if (!CheckPrintData(printBillEntities))
@@ -542,7 +536,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Get5882BillAndBigPenByMultiThread(List<BasePrintBillEntity> printBillEntities, ElecUserAccount5882Entity elecUserAccountEntity, Form frm, ProgressBar progressBar, Action method)
         {
             if (!CheckPrintData(printBillEntities))
@@ -635,7 +628,6 @@ namespace MINOVIO.PrintMan
         /// </summary>
         /// <param name="printBillEntities">打印数据源</param>
         /// <param name="elecUserAccountEntity">电子面单账号</param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Get44BillAndBigPenByMultiThread(List<BasePrintBillEntity> printBillEntities, ElecUserAccount44Entity elecUserAccountEntity, Form frm, ProgressBar progressBar, Action method)
         {
             if (!CheckPrintData(printBillEntities))
@@ -731,7 +723,6 @@ namespace MINOVIO.PrintMan
         /// Writes each entry's bill code, print mark, routing fields and modification time by Id.
         /// Returns the total rows affected across the list.
         /// </summary>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int UpdateBillCodeAndBigPen(List<BasePrintBillEntity> list)
         {
             var changecount = 0;
@@ -833,7 +824,6 @@ namespace MINOVIO.PrintMan
         /// <summary>
         /// Shared pre-check called by every batch method before any request is sent.
         /// </summary>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool CheckPrintData(List<BasePrintBillEntity> printBillEntities)
         {
             // Every list is accepted, including an empty one.

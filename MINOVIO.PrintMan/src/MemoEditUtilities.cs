@@ -5,7 +5,6 @@ namespace MINOVIO.PrintMan
 {
   public static  class MemoEditUtilities
     {
-       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AppendTextToMemoEdit(this MemoEdit memoEdit, string strText)
         {
             try
