@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace MINOVIO.PrintMan.AccelerateBall
@@ -67,7 +66,6 @@ namespace MINOVIO.PrintMan.AccelerateBall
       base.Dispose(disposing);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
       this.mainBallPanel = new Panel();
@@ -82,7 +80,6 @@ namespace MINOVIO.PrintMan.AccelerateBall
       this.ResumeLayout(false);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void RunStartup()
     {
     }
