@@ -66,7 +66,8 @@ namespace MINOVIO.PrintMan.Tests
                 Assert.Equal(string.Format("当前页 1 / {0},总记录{1}", (count + 49) / 50, count), GetField<DataNavigator>(form, "dataNavigator").TextStringFormat);
                 Assert.Equal(1, DevGridViewUtilities.GetCheckedCount(gridView));
 
-                // 云打印打开又关上后，面单列表的“直接打印”照样打印
+                // 云打印打开又关上后，面单列表的“直接打印”照样打印（别的测试可能开着云打印、清掉了登录用户：登录一个没有订单的用户）
+                BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = Guid.NewGuid().ToString("N"), RealName = "测试" };
                 using (var cloudPrint = new FrmCloudPrint())
                 {
                     cloudPrint.Show();
