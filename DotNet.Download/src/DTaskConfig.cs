@@ -104,7 +104,7 @@ namespace DotNet.Download
         /// <summary>
         /// 线程是否已结束（或未开始）
         /// </summary>
-        public bool je()
+        public bool IsThreadStopped()
         {
             return !this.thread.IsAlive;
         }
@@ -112,7 +112,7 @@ namespace DotNet.Download
         /// <summary>
         /// 下载线程
         /// </summary>
-        public Thread eq49pcOP4()
+        public Thread GetThread()
         {
             return this.thread;
         }
@@ -120,7 +120,7 @@ namespace DotNet.Download
         /// <summary>
         /// 设置重试前的等待毫秒数
         /// </summary>
-        public void jc(int waitTime)
+        public void SetWaitTime(int waitTime)
         {
             this.waitTime = waitTime;
         }
@@ -128,7 +128,7 @@ namespace DotNet.Download
         /// <summary>
         /// 重试前还要等待的毫秒数
         /// </summary>
-        public int oQEGBDZgh()
+        public int GetWaitTime()
         {
             return this.waitTime;
         }

@@ -227,7 +227,7 @@ namespace DotNet.Download
                         {
                             foreach (DTaskConfig config in task.TaskConfigs.ToArray())
                             {
-                                if (!config.je())
+                                if (!config.IsThreadStopped())
                                 {
                                     config.Stop();
                                 }
@@ -240,7 +240,7 @@ namespace DotNet.Download
                             {
                                 foreach (DTaskConfig config2 in task.TaskConfigs.ToArray())
                                 {
-                                    if (!config2.je())
+                                    if (!config2.IsThreadStopped())
                                     {
                                         config2.Stop();
                                     }
@@ -265,7 +265,7 @@ namespace DotNet.Download
                                 // zero or below. The config is then restarted and RetryCount goes
                                 // up by one. Once RetryCount reaches _MaxRetryCount the config is
                                 // stopped on every later tick instead.
-                                if ((config3.oQEGBDZgh() <= 0) && (config3.RetryCount < this._MaxRetryCount))
+                                if ((config3.GetWaitTime() <= 0) && (config3.RetryCount < this._MaxRetryCount))
                                 {
                                     config3.RetryCount = config3.RetryCount + 1;
                                     this._taskMag.TaskListControl.RestartTaskConfig(config3);
@@ -276,7 +276,7 @@ namespace DotNet.Download
                                 }
                                 else
                                 {
-                                    config3.jc(config3.oQEGBDZgh() - 100);
+                                    config3.SetWaitTime(config3.GetWaitTime() - 100);
                                 }
                             }
                             else
@@ -308,7 +308,7 @@ namespace DotNet.Download
                                 foreach (DTask task3 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
                                                         where p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
-                                                            return t.eq49pcOP4().ThreadState != ThreadState.Stopped;
+                                                            return t.GetThread().ThreadState != ThreadState.Stopped;
                                                         }) == 0 && p.TaskConfigs.Count > 0
                                                         select p).ToList())
                                 {
@@ -317,7 +317,7 @@ namespace DotNet.Download
                                 foreach (DTask task4 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
                                                         where (p.TaskState == DTaskState.Start) && p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
-                                                            return t.eq49pcOP4().ThreadState == ThreadState.Unstarted;
+                                                            return t.GetThread().ThreadState == ThreadState.Unstarted;
                                                         }) > 0
                                                         select p).ToList())
                                 {

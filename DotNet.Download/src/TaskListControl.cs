@@ -501,7 +501,7 @@ namespace DotNet.Download
             {
                 // The wait time is passed to the config while the lock is held, before the config
                 // becomes visible in the list.
-                e.jc(TaskListControl.Waittime);
+                e.SetWaitTime(TaskListControl.Waittime);
                 this.TaskConfigs.Add(e);
             }
         }
