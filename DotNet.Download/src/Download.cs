@@ -208,7 +208,7 @@ namespace DotNet.Download
                         this._taskMag.SaveTaskList();
                     }
                     this._taskMag.Hodding = false;
-                    foreach (DTask task in this._taskMag.TaskListControl.GetLocksetRunningTask().FindAll(delegate (DTask p)
+                    foreach (DTask task in this._taskMag.TaskListControl.GetRunningTasks().FindAll(delegate (DTask p)
                     {
                         if (p.TaskState != DTaskState.Completed && p.TaskState != DTaskState.Start)
                         {
@@ -285,7 +285,7 @@ namespace DotNet.Download
                             }
                         }
                     }
-                    else if ((System.DateTime.Now.Subtract(LastCheckTime).TotalSeconds > 5.0) && (this._taskMag.TaskListControl.GetLocksetRunningTask().Count > 0))
+                    else if ((System.DateTime.Now.Subtract(LastCheckTime).TotalSeconds > 5.0) && (this._taskMag.TaskListControl.GetRunningTasks().Count > 0))
                     {
                         try
                         {
@@ -293,7 +293,7 @@ namespace DotNet.Download
                             // are still short of Size. Only if there are none are tasks whose
                             // threads have all stopped, or still have unstarted threads, restarted
                             // with true.
-                            List<DTask> list = (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
+                            List<DTask> list = (from p in this._taskMag.TaskListControl.GetRunningTasks()
                                         where (p.TaskConfigs.Count == 0) && p.IsInitialized && (p.DownloadSize < p.Size) && (p.TaskState == DTaskState.Start)
                                         select p).ToList();
                             if ((list != null) && (list.Count() != 0))
@@ -305,7 +305,7 @@ namespace DotNet.Download
                             }
                             else
                             {
-                                foreach (DTask task3 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
+                                foreach (DTask task3 in (from p in this._taskMag.TaskListControl.GetRunningTasks()
                                                         where p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.GetThread().ThreadState != ThreadState.Stopped;
@@ -314,7 +314,7 @@ namespace DotNet.Download
                                 {
                                     task3.ReStartTask(true);
                                 }
-                                foreach (DTask task4 in (from p in this._taskMag.TaskListControl.GetLocksetRunningTask()
+                                foreach (DTask task4 in (from p in this._taskMag.TaskListControl.GetRunningTasks()
                                                         where (p.TaskState == DTaskState.Start) && p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.GetThread().ThreadState == ThreadState.Unstarted;
@@ -330,7 +330,7 @@ namespace DotNet.Download
                             LogUtilities.WriteException(exception2);
                         }
                     }
-                    decimal curCount = this._taskMag.TaskListControl.GetWaitingTasks().Count+ this._taskMag.TaskListControl.GetLocksetRunningTask().Count;
+                    decimal curCount = this._taskMag.TaskListControl.GetWaitingTasks().Count+ this._taskMag.TaskListControl.GetRunningTasks().Count;
                     // A MaxTask of 0 is treated as a limit of 10 waiting plus active tasks. Failed
                     // tasks are retried only while there is room under the limit.
                     if ((curCount < this._taskMag.TaskListControl.MaxTask) || ((this._taskMag.TaskListControl.MaxTask == 0) && (curCount < 10)))

@@ -143,7 +143,7 @@ namespace DotNet.Download
             return this.WaittingTasks;
         }
 
-        internal List<DTask> GetLocksetRunningTask()
+        internal List<DTask> GetRunningTasks()
         {
             return this.RunningTasks;
         }
@@ -166,74 +166,71 @@ namespace DotNet.Download
         /// <summary>
         /// 安全的处理任务的状态
         /// </summary>
-        /// <param name="e"></param>
-        internal void PlaceTask(DTask e)
+        /// <param name="task"></param>
+        internal void PlaceTask(DTask task)
         {
             // Every state change goes through this one lock on RunningTasks, so the five lists are
             // only kept consistent when callers use PlaceTask rather than editing a list directly.
             Download.LastCheckTime = DateTime.Now;
-            object m;
-            m = this.RunningTasks;
-            lock (m)
+            lock (this.RunningTasks)
             {
                 try
                 {
-                    DTaskState state = e.TaskState;
-                    switch (state)
+                    switch (task.TaskState)
                     {
                         case DTaskState.Start:
                             // The Contains check keeps each list free of duplicates when the same
                             // task is placed twice in one state.
-                            if (!this.RunningTasks.Contains(e))
+                            if (!this.RunningTasks.Contains(task))
                             {
-                                this.RunningTasks.Add(e);
+                                this.RunningTasks.Add(task);
                             }
-                            this.RetryTasks.Remove(e);
-                            this.WaittingTasks.Remove(e);
-                            this.FailedTasks.Remove(e);
-                            this.CompletedTasks.Remove(e);
+                            this.RetryTasks.Remove(task);
+                            this.WaittingTasks.Remove(task);
+                            this.FailedTasks.Remove(task);
+                            this.CompletedTasks.Remove(task);
                             break;
                         case DTaskState.Waiting:
-                            if (!this.WaittingTasks.Contains(e))
+                            if (!this.WaittingTasks.Contains(task))
                             {
-                                this.WaittingTasks.Add(e);
+                                this.WaittingTasks.Add(task);
                             }
-                            this.RetryTasks.Remove(e);
-                            this.RunningTasks.Remove(e);
-                            this.FailedTasks.Remove(e);
-                            this.CompletedTasks.Remove(e);
+                            this.RetryTasks.Remove(task);
+                            this.RunningTasks.Remove(task);
+                            this.FailedTasks.Remove(task);
+                            this.CompletedTasks.Remove(task);
                             break;
                         case DTaskState.Failed:
-                            if (!this.FailedTasks.Contains(e))
+                            if (!this.FailedTasks.Contains(task))
                             {
-                                this.FailedTasks.Add(e);
+                                this.FailedTasks.Add(task);
                             }
-                            this.RetryTasks.Remove(e);
-                            this.WaittingTasks.Remove(e);
-                            this.RunningTasks.Remove(e);
-                            this.CompletedTasks.Remove(e);
+                            this.RetryTasks.Remove(task);
+                            this.WaittingTasks.Remove(task);
+                            this.RunningTasks.Remove(task);
+                            this.CompletedTasks.Remove(task);
                             break;
                         case DTaskState.Completed:
-                            if (!this.CompletedTasks.Contains(e))
+                            if (!this.CompletedTasks.Contains(task))
                             {
-                                this.CompletedTasks.Add(e);
+                                this.CompletedTasks.Add(task);
                             }
-                            this.RunningTasks.Remove(e);
-                            this.RetryTasks.Remove(e);
-                            this.FailedTasks.Remove(e);
-                            this.WaittingTasks.Remove(e);
+                            this.RunningTasks.Remove(task);
+                            this.RetryTasks.Remove(task);
+                            this.FailedTasks.Remove(task);
+                            this.WaittingTasks.Remove(task);
                             break;
                         // Any state other than Start, Waiting, Failed or Completed lands in the
                         // retry list, and only there.
                         default:
-                            if (!this.RetryTasks.Contains(e))
+                            if (!this.RetryTasks.Contains(task))
                             {
-                                this.RetryTasks.Add(e);
+                                this.RetryTasks.Add(task);
                             }
-                            this.WaittingTasks.Remove(e);
-                            this.RunningTasks.Remove(e);
-                            this.FailedTasks.Remove(e);
-                            this.CompletedTasks.Remove(e);
+                            this.WaittingTasks.Remove(task);
+                            this.RunningTasks.Remove(task);
+                            this.FailedTasks.Remove(task);
+                            this.CompletedTasks.Remove(task);
                             break;
                     }
                 }
@@ -258,8 +255,7 @@ namespace DotNet.Download
             // The task is written to file before the queue lock is taken, so the write does not
             // hold up other callers of EnqueueTask.
             task.WriteToFile();
-            object m = this.QueueTask;
-            lock (m)
+            lock (this.QueueTask)
             {
                 // Every task that comes through here is forced to Completed before it is placed,
                 // whatever state it arrived in, so it always ends up in CompletedTasks.
@@ -274,8 +270,7 @@ namespace DotNet.Download
 
         internal void ProcessQueue()
         {
-            object m = this.QueueTask;
-            lock (m)
+            lock (this.QueueTask)
             {
                 while (this.QueueTask.Count > 0)
                 {
@@ -385,62 +380,62 @@ namespace DotNet.Download
         /// <summary>
         /// 重试任务
         /// </summary>
-        internal void RetryTask(DTask e)
+        internal void RetryTask(DTask task)
         {
-            DTaskState state = e.TaskState;
+            DTaskState state = task.TaskState;
             // Only default, Failed and Aborted tasks are retried. Any other state returns early
             // without touching the lists.
             if (state != default(DTaskState) && state != DTaskState.Failed && state != DTaskState.Aborted)
             {
                 return;
             }
-            if (e.TaskState == DTaskState.Failed)
+            if (task.TaskState == DTaskState.Failed)
             {
-                e.RetryCounter = e.RetryCounter + 1;
+                task.RetryCounter = task.RetryCounter + 1;
             }
             // When the running limit is full, the task is only made ready and is not given a new
             // URL. PlaceTask then files it by whatever state ReadyToStart leaves.
             if (this._MaxTask > 0 && this.RunningTasks.Count >= this._MaxTask)
             {
-                e.ReadyToStart();
+                task.ReadyToStart();
             }
             else
             {
-                this.SwitchUrl(e);
+                this.SwitchUrl(task);
             }
-            this.PlaceTask(e);
+            this.PlaceTask(task);
         }
 
         /// <summary>
         /// 切换下载地址
         /// </summary>
-        internal void SwitchUrl(DTask e)
+        internal void SwitchUrl(DTask task)
         {
             if (this.Urls != null && this.Urls.Count > 0)
             {
-                this.ReplaceTaskUrl(e);
+                this.ReplaceTaskUrl(task);
             }
             // An empty URL after replacement stops every waiting and running task as failed, and
             // this one too.
-            if (string.IsNullOrEmpty(e.URL))
+            if (string.IsNullOrEmpty(task.URL))
             {
                 this.Stop(true);
-                e.TaskState = DTaskState.Failed;
+                task.TaskState = DTaskState.Failed;
                 LogUtilities.WriteLine("无可用下载地址或所有下载地址都因错误导致不可用");
             }
             else
             {
-                e.Start();
+                task.Start();
             }
         }
 
         /// <summary>
         /// 为任务选择错误最少且使用最少的下载地址
         /// </summary>
-        internal void ReplaceTaskUrl(DTask e)
+        internal void ReplaceTaskUrl(DTask task)
         {
             string newUrl = "";
-            string oldUrl = e.URL;
+            string oldUrl = task.URL;
             // With two or more addresses, the pick is the entry with the fewest errors and, among
             // those, the fewest uses. For example, errors {A:1, B:0, C:0} and uses {B:3, C:1} pick
             // C. An empty urlEntries gives no entry and leaves the URL unchanged.
@@ -453,12 +448,12 @@ namespace DotNet.Download
                 UrlEntry entry = minErrUrls.FirstOrDefault(u => u.UsedCount == minErrUrls.Min(m => m.UsedCount));
                 if (entry != null)
                 {
-                    newUrl = entry.Url + e.Name;
+                    newUrl = entry.Url + task.Name;
                 }
             }
             else if (this.Urls.Count > 0)
             {
-                newUrl = this.Urls[0] + e.Name;
+                newUrl = this.Urls[0] + task.Name;
             }
             if (oldUrl != newUrl)
             {
@@ -479,7 +474,7 @@ namespace DotNet.Download
             // If no new address was found, the task keeps its old URL rather than being blanked.
             if (!string.IsNullOrEmpty(newUrl))
             {
-                e.URL = newUrl;
+                task.URL = newUrl;
             }
         }
 
@@ -494,55 +489,53 @@ namespace DotNet.Download
         /// <summary>
         /// 添加下载信息
         /// </summary>
-        internal void AddTaskConfig(DTaskConfig e)
+        internal void AddTaskConfig(DTaskConfig config)
         {
-            object m = this.TaskConfigs;
-            lock (m)
+            lock (this.TaskConfigs)
             {
                 // The wait time is passed to the config while the lock is held, before the config
                 // becomes visible in the list.
-                e.SetWaitTime(TaskListControl.Waittime);
-                this.TaskConfigs.Add(e);
+                config.SetWaitTime(TaskListControl.Waittime);
+                this.TaskConfigs.Add(config);
             }
         }
 
         /// <summary>
         /// 重新开始下载信息
         /// </summary>
-        internal void RestartTaskConfig(DTaskConfig e)
+        internal void RestartTaskConfig(DTaskConfig config)
         {
             // Remove accepts null, so the removal runs before the null check without throwing.
-            this.TaskConfigs.Remove(e);
-            if (e == null)
+            this.TaskConfigs.Remove(config);
+            if (config == null)
             {
                 return;
             }
-            e.ReStart();
+            config.ReStart();
         }
 
         /// <summary>
         /// 移除下载信息
         /// </summary>
-        internal void RemoveTaskConfig(DTaskConfig e)
+        internal void RemoveTaskConfig(DTaskConfig config)
         {
-            this.TaskConfigs.Remove(e);
+            this.TaskConfigs.Remove(config);
         }
 
         /// <summary>
         /// 停止任务
         /// </summary>
-        internal void StopTask(DTask e, bool cancel = false)
+        internal void StopTask(DTask task, bool cancel = false)
         {
-            if (e.TaskState == DTaskState.Start || e.TaskState == DTaskState.Waiting)
+            if (task.TaskState == DTaskState.Start || task.TaskState == DTaskState.Waiting)
             {
-                e.Stop(cancel);
+                task.Stop(cancel);
             }
-            this.PlaceTask(e);
+            this.PlaceTask(task);
         }
 
-        private void AddUrlEntry(string e)
+        private void AddUrlEntry(string url)
         {
-            string url = e;
             if (this.urlEntries.Find(_ => _.Url == url) == null)
             {
                 this.urlEntries.Add(new UrlEntry
@@ -586,17 +579,17 @@ namespace DotNet.Download
         /// <summary>
         /// 是否为错误次数最少的地址
         /// </summary>
-        private bool HasMinErrorCount(UrlEntry e)
+        private bool HasMinErrorCount(UrlEntry entry)
         {
-            return e.ErrorCount == this.urlEntries.Min((UrlEntry m) => m.ErrorCount);
+            return entry.ErrorCount == this.urlEntries.Min((UrlEntry m) => m.ErrorCount);
         }
 
-        private void ResetAndRetry(DTask e)
+        private void ResetAndRetry(DTask task)
         {
             // The counter is reset before RetryTask, which adds one again for Failed tasks, so a
             // manual retry starts counting at one.
-            e.RetryCounter = 0;
-            this.RetryTask(e);
+            task.RetryCounter = 0;
+            this.RetryTask(task);
         }
         #endregion
 
