@@ -134,7 +134,7 @@ namespace DotNet.Download
         /// </summary>
         private bool _isRun = false;
 
-        private int _isLoging = 0;
+        private int _isScheduling = 0;
 
         private string _DownloadRoot;
         /// <summary>
@@ -191,7 +191,7 @@ namespace DotNet.Download
                 // takes longer than 10 ms. The part above still runs on every tick, but the
                 // scheduling below is skipped while an earlier tick is inside it; the flag is
                 // tested and set in one step, so two ticks can't both enter.
-                if (Interlocked.CompareExchange(ref this._isLoging, 1, 0) != 0)
+                if (Interlocked.CompareExchange(ref this._isScheduling, 1, 0) != 0)
                 {
                     Thread.Sleep(10);
                     return;
@@ -238,11 +238,11 @@ namespace DotNet.Download
                         {
                             if (task.CheckCRC32(false))
                             {
-                                foreach (DTaskConfig config2 in task.TaskConfigs.ToArray())
+                                foreach (DTaskConfig config in task.TaskConfigs.ToArray())
                                 {
-                                    if (!config2.IsThreadStopped())
+                                    if (!config.IsThreadStopped())
                                     {
-                                        config2.Stop();
+                                        config.Stop();
                                     }
                                 }
                                 this._taskMag.TaskListControl.EnqueueTask(task);
@@ -257,31 +257,31 @@ namespace DotNet.Download
                     DTaskConfig[] configArray = this._taskMag.TaskListControl.GetTaskConfigArray();
                     if (configArray.Length > 0)
                     {
-                        foreach (DTaskConfig config3 in configArray)
+                        foreach (DTaskConfig config in configArray)
                         {
-                            if (config3 != null)
+                            if (config != null)
                             {
                                 // Each tick lowers the config's counter by 100 until it reaches
                                 // zero or below. The config is then restarted and RetryCount goes
                                 // up by one. Once RetryCount reaches _MaxRetryCount the config is
                                 // stopped on every later tick instead.
-                                if ((config3.GetWaitTime() <= 0) && (config3.RetryCount < this._MaxRetryCount))
+                                if ((config.GetWaitTime() <= 0) && (config.RetryCount < this._MaxRetryCount))
                                 {
-                                    config3.RetryCount = config3.RetryCount + 1;
-                                    this._taskMag.TaskListControl.RestartTaskConfig(config3);
+                                    config.RetryCount = config.RetryCount + 1;
+                                    this._taskMag.TaskListControl.RestartTaskConfig(config);
                                 }
-                                else if (config3.RetryCount >= this._MaxRetryCount)
+                                else if (config.RetryCount >= this._MaxRetryCount)
                                 {
-                                    config3.Stop();
+                                    config.Stop();
                                 }
                                 else
                                 {
-                                    config3.SetWaitTime(config3.GetWaitTime() - 100);
+                                    config.SetWaitTime(config.GetWaitTime() - 100);
                                 }
                             }
                             else
                             {
-                                this._taskMag.TaskListControl.RestartTaskConfig(config3);
+                                this._taskMag.TaskListControl.RestartTaskConfig(config);
                             }
                         }
                     }
@@ -298,36 +298,36 @@ namespace DotNet.Download
                                         select p).ToList();
                             if ((list != null) && (list.Count() != 0))
                             {
-                                foreach (DTask task2 in list)
+                                foreach (DTask task in list)
                                 {
-                                    task2.ReStartTask(false);
+                                    task.ReStartTask(false);
                                 }
                             }
                             else
                             {
-                                foreach (DTask task3 in (from p in this._taskMag.TaskListControl.GetRunningTasks()
+                                foreach (DTask task in (from p in this._taskMag.TaskListControl.GetRunningTasks()
                                                         where p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.GetThread().ThreadState != ThreadState.Stopped;
                                                         }) == 0 && p.TaskConfigs.Count > 0
                                                         select p).ToList())
                                 {
-                                    task3.ReStartTask(true);
+                                    task.ReStartTask(true);
                                 }
-                                foreach (DTask task4 in (from p in this._taskMag.TaskListControl.GetRunningTasks()
+                                foreach (DTask task in (from p in this._taskMag.TaskListControl.GetRunningTasks()
                                                         where (p.TaskState == DTaskState.Start) && p.TaskConfigs.Count<DTaskConfig>(delegate (DTaskConfig t)
                                                         {
                                                             return t.GetThread().ThreadState == ThreadState.Unstarted;
                                                         }) > 0
                                                         select p).ToList())
                                 {
-                                    task4.ReStartTask(true);
+                                    task.ReStartTask(true);
                                 }
                             }
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
-                            LogUtilities.WriteException(exception2);
+                            LogUtilities.WriteException(exception);
                         }
                     }
                     decimal curCount = this._taskMag.TaskListControl.GetWaitingTasks().Count+ this._taskMag.TaskListControl.GetRunningTasks().Count;
@@ -337,15 +337,15 @@ namespace DotNet.Download
                     {
                         if (this._taskMag.TaskListControl.GetFailedTasks().Count > 0)
                         {
-                            List<DTask> list3 = (from p in this._taskMag.TaskListControl.GetFailedTasks()
+                            List<DTask> retryTasks = (from p in this._taskMag.TaskListControl.GetFailedTasks()
                                          where (p.RetryCounter < p.MaxRetry)
                                          select p).ToList<DTask>();
                             // Only failed tasks with RetryCounter below MaxRetry are retried.
-                            if (list3.Count > 0)
+                            if (retryTasks.Count > 0)
                             {
-                                foreach (DTask task5 in list3)
+                                foreach (DTask task in retryTasks)
                                 {
-                                    this._taskMag.TaskListControl.RetryTask(task5);
+                                    this._taskMag.TaskListControl.RetryTask(task);
                                 }
                             }
                             else if (curCount <= 0)
@@ -377,27 +377,27 @@ namespace DotNet.Download
                         }
                         else
                         {
-                            foreach (DTask task6 in (from p in this._taskMag.TaskListControl.GetCompletedTasks()
+                            foreach (DTask task in (from p in this._taskMag.TaskListControl.GetCompletedTasks()
                                                        where !p.CheckCRC32(true)
                                                        select p).ToList())
                             {
                                 // Completed tasks that fail the check are marked Failed and placed
                                 // again, which makes them candidates for the retry step above.
-                                task6.TaskState = DTaskState.Failed;
-                                this._taskMag.TaskListControl.PlaceTask(task6);
+                                task.TaskState = DTaskState.Failed;
+                                this._taskMag.TaskListControl.PlaceTask(task);
                             }
                         }
                     }
                     this._taskMag.TaskListControl.Stage();
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
-                    LogUtilities.WriteException(exception3);
+                    LogUtilities.WriteException(exception);
                 }
                 finally
                 {
                     // Reset in finally so an exception cannot leave scheduling blocked forever.
-                    this._isLoging = 0;
+                    this._isScheduling = 0;
                 }
             }, null, 0, 10);
             this._isRun = true;
