@@ -52,27 +52,27 @@ namespace DotNet.Download
             // between.
             add
             {
-                EventHandler handler2;
-                EventHandler handler = this._onComplete;
+                EventHandler previous;
+                EventHandler current = this._onComplete;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler>(ref this._onComplete, value2, handler2);
+                    previous = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this._onComplete, updated, previous);
                 }
-                while (handler != handler2);
+                while (current != previous);
             }
             remove
             {
-                EventHandler handler2;
-                EventHandler handler = this._onComplete;
+                EventHandler previous;
+                EventHandler current = this._onComplete;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler>(ref this._onComplete, value2, handler2);
+                    previous = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this._onComplete, updated, previous);
                 }
-                while (handler != handler2);
+                while (current != previous);
             }
         }
 
@@ -82,27 +82,27 @@ namespace DotNet.Download
             // Same compare-and-swap loop as Completed, applied to _onFail.
             add
             {
-                EventHandler handler2;
-                EventHandler handler = this._onFail;
+                EventHandler previous;
+                EventHandler current = this._onFail;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler>(ref this._onFail, value2, handler2);
+                    previous = current;
+                    EventHandler updated = (EventHandler)Delegate.Combine(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this._onFail, updated, previous);
                 }
-                while (handler != handler2);
+                while (current != previous);
             }
             remove
             {
-                EventHandler handler2;
-                EventHandler handler = this._onFail;
+                EventHandler previous;
+                EventHandler current = this._onFail;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange<EventHandler>(ref this._onFail, value2, handler2);
+                    previous = current;
+                    EventHandler updated = (EventHandler)Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this._onFail, updated, previous);
                 }
-                while (handler != handler2);
+                while (current != previous);
             }
         }
 
