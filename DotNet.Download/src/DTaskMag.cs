@@ -266,11 +266,11 @@ namespace DotNet.Download
             task.TaskCompleted += new System.EventHandler(taskCompleted);
             task.TaskStopped += new EventHandler(taskStopped);
             task.TaskStarted += new EventHandler(taskStarted);
-            task.DataReceived += new EventHandler<WriteToStreamEventArgs>(task_WriteToStream2);
+            task.DataReceived += new EventHandler<WriteToStreamEventArgs>(task_DataReceived);
             task.WriteToStream += new EventHandler<WriteToStreamEventArgs>(task_WriteToStream);
             task.TaskError += new EventHandler<TaskErrorEventArgs>(OnTaskError);
             task.TaskStateChanged += new EventHandler<TaskStateChangedEventArgs>(task_TaskStateChanged);
-            task.TaskInitialized += new EventHandler<TaskInitializedEventArgs>(TaskInitialized1);
+            task.TaskInitialized += new EventHandler<TaskInitializedEventArgs>(task_TaskInitialized);
             task.IsInitialized = true;
         }
 
@@ -289,7 +289,7 @@ namespace DotNet.Download
             lMemoryCount -= e.Length;
         }
 
-        private void task_WriteToStream2(object sender, WriteToStreamEventArgs e)
+        private void task_DataReceived(object sender, WriteToStreamEventArgs e)
         {
             lCurCount += e.Length;
             lMemoryCount += e.Length;
@@ -375,7 +375,7 @@ namespace DotNet.Download
                 TaskStateChanged(sender, e);
         }
 
-        private void TaskInitialized1(object sender, TaskInitializedEventArgs e)
+        private void task_TaskInitialized(object sender, TaskInitializedEventArgs e)
         {
             if (TaskInitialized != null)
                 TaskInitialized(sender, e);
