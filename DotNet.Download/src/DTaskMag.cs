@@ -200,14 +200,11 @@ namespace DotNet.Download
         #endregion
         private void SetTaskListControl()
         {
-            using (List<DTask>.Enumerator e = m_dTaskList.TaskList.GetEnumerator())
+            this.TaskListControl.Clear();
+            foreach (DTask task in m_dTaskList.TaskList)
             {
-                this.TaskListControl.Clear();
-                while (e.MoveNext())
-                {
-                    AddTaskEventHandler(e.Current);
-                    TaskListControl.PlaceTask(e.Current);
-                }
+                AddTaskEventHandler(task);
+                TaskListControl.PlaceTask(task);
             }
         }
 
