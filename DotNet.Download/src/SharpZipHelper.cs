@@ -19,7 +19,7 @@ namespace DotNet.Download
         {
             MemoryStream ms = new MemoryStream();
             
-            Stream s = GetStream(ms);
+            Stream s = GetCompressStream(ms);
             s.Write(bytesToCompress, 0, bytesToCompress.Length);
             // Closing the compressor flushes its trailing data into ms. ToArray still works on a
             // closed MemoryStream, so the result holds the full output.
@@ -44,7 +44,7 @@ namespace DotNet.Download
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DeCompress(string stringToDecompress)
         {
-            string copy = string.Empty;
+            string decompressed = string.Empty;
             if (stringToDecompress == null)
             {
                 throw new ArgumentNullException("stringToDecompress", "You tried to use an empty string");
@@ -54,7 +54,7 @@ namespace DotNet.Download
                 // Whitespace around the input is trimmed before decoding. Bad Base64 throws a
                 // FormatException, which is not caught here.
                 byte[] decompress = DeCompress(Convert.FromBase64String(stringToDecompress.Trim()));
-                copy = Encoding.Unicode.GetString(decompress, 0, decompress.Length);
+                decompressed = Encoding.Unicode.GetString(decompress, 0, decompress.Length);
             }
             catch (NullReferenceException exception)
             {
@@ -62,23 +62,23 @@ namespace DotNet.Download
                 // gets the message text as though it were the decompressed string.
                 return exception.Message;
             }
-            return copy;
+            return decompressed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] DeCompress(byte[] bytesToDecompress)
         {
             byte[] buffer = new byte[0x1000];
-            Stream stream = GetStreamb(new MemoryStream(bytesToDecompress));
-            MemoryStream stream2 = new MemoryStream();
-            int num;
-            while ((num = stream.Read(buffer, 0, buffer.Length)) > 0)
+            Stream input = GetDecompressStream(new MemoryStream(bytesToDecompress));
+            MemoryStream output = new MemoryStream();
+            int count;
+            while ((count = input.Read(buffer, 0, buffer.Length)) > 0)
             {
-                stream2.Write(buffer, 0, num);
+                output.Write(buffer, 0, count);
             }
-            stream.Close();
-            byte[] result = stream2.ToArray();
-            stream2.Close();
+            input.Close();
+            byte[] result = output.ToArray();
+            output.Close();
             return result;
         }
 
@@ -96,17 +96,17 @@ namespace DotNet.Download
             }
             using (FileStream zipStream = File.Create(zipedFile))
             {
-                using (ZipOutputStream stream = new ZipOutputStream(zipStream))
+                using (ZipOutputStream zipOutput = new ZipOutputStream(zipStream))
                 {
-                    using (FileStream stream3 = new FileStream(fileToZip, FileMode.Open, FileAccess.Read))
+                    using (FileStream input = new FileStream(fileToZip, FileMode.Open, FileAccess.Read))
                     {
                         // The entry is named after the text following the last backslash or slash,
                         // so the archive holds only the bare file name with no folders.
                         ZipEntry entry = new ZipEntry(fileToZip.Substring(fileToZip.LastIndexOfAny(@"\/".ToCharArray()) + 1));
-                        stream.PutNextEntry(entry);
+                        zipOutput.PutNextEntry(entry);
                         // The level is set after PutNextEntry. Values run from 0, no compression,
                         // to 9, the highest; the two-argument overload uses 5.
-                        stream.SetLevel(compressionLevel);
+                        zipOutput.SetLevel(compressionLevel);
                         // blockSize must be positive, since a zero-length buffer reads 0 at once
                         // and would leave the entry empty.
                         byte[] buffer = new byte[blockSize];
@@ -117,8 +117,8 @@ namespace DotNet.Download
                             {
                                 // The final Read returns 0, and writing a count of zero adds
                                 // nothing. The loop stops after that empty write.
-                                count = stream3.Read(buffer, 0, buffer.Length);
-                                stream.Write(buffer, 0, count);
+                                count = input.Read(buffer, 0, buffer.Length);
+                                zipOutput.Write(buffer, 0, count);
                             }
                             while (count > 0);
                         }
@@ -126,10 +126,10 @@ namespace DotNet.Download
                         {
                             throw exception;
                         }
-                        stream3.Close();
+                        input.Close();
                     }
-                    stream.Finish();
-                    stream.Close();
+                    zipOutput.Finish();
+                    zipOutput.Close();
                 }
                 zipStream.Close();
             }
@@ -156,9 +156,9 @@ namespace DotNet.Download
                 }
                 ZipEntry entry = null;
                 byte[] buffer = new byte[0x800];
-                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream stream2 = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(zipfile)))
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream zipInput = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(File.OpenRead(zipfile)))
                 {
-                    while ((entry = stream2.GetNextEntry()) != null)
+                    while ((entry = zipInput.GetNextEntry()) != null)
                     {
                         if (!entry.IsDirectory)
                         {
@@ -182,10 +182,10 @@ namespace DotNet.Download
                             stream = File.Create(path);
                             using (FileStream output = stream)
                             {
-                                int num;
-                                while ((num = stream2.Read(buffer, 0, buffer.Length)) > 0)
+                                int count;
+                                while ((count = zipInput.Read(buffer, 0, buffer.Length)) > 0)
                                 {
-                                    output.Write(buffer, 0, num);
+                                    output.Write(buffer, 0, count);
                                 }
                             }
                         }
@@ -231,7 +231,7 @@ namespace DotNet.Download
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Stream GetStream(Stream s)
+        private static Stream GetCompressStream(Stream s)
         {
             switch (type)
             {
@@ -247,28 +247,28 @@ namespace DotNet.Download
                     zip.PutNextEntry(new ZipEntry("data"));
                     return zip;
             }
-            // Any value not matched above falls back to GZip. GetStreamb must keep the same
+            // Any value not matched above falls back to GZip. GetDecompressStream must keep the same
             // mapping or round trips fail.
             return new GZipOutputStream(s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Stream GetStreamb(Stream e)
+        private static Stream GetDecompressStream(Stream s)
         {
             switch (type)
             {
                 case ConvertType.BZip2:
-                    return new BZip2InputStream(e);
+                    return new BZip2InputStream(s);
 
                 case ConvertType.GZip:
-                    return new GZipInputStream(e);
+                    return new GZipInputStream(s);
 
                 case ConvertType.Zip:
-                    ZipInputStream unzip = new ZipInputStream(e);
+                    ZipInputStream unzip = new ZipInputStream(s);
                     unzip.GetNextEntry();
                     return unzip;
             }
-            return new GZipInputStream(e);
+            return new GZipInputStream(s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
