@@ -22,9 +22,9 @@ namespace WindowMessaging
 		/// <summary>
 		/// 初始化实例：处理程序表
 		/// </summary>
-		private static void InitializeInstance(MessageWindow e)
+		private static void InitializeInstance(MessageWindow instance)
 		{
-			e.handlers = new Hashtable();
+			instance.handlers = new Hashtable();
 		}
 	}
 }

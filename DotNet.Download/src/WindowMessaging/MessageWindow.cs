@@ -11,47 +11,47 @@ namespace WindowMessaging
 			return MessageWindow.GetRegisteredMessageId();
 		}
 		
-		public static IntPtr ToIntPtr(int e)
+		public static IntPtr ToIntPtr(int value)
 		{
-			return (IntPtr)e;
+			return (IntPtr)value;
 		}
 		
-		public static int ToInt32(IntPtr e)
+		public static int ToInt32(IntPtr value)
 		{
-			return (int)e;
+			return (int)value;
 		}
 		
-		public static object GetHandler(object e, object m)
+		public static object GetHandler(object handlers, object key)
 		{
-			return ((Hashtable)e)[m];
+			return ((Hashtable)handlers)[key];
 		}
 		
-		public static object CombineDelegates(object e, object m)
+		public static object CombineDelegates(object a, object b)
 		{
-			return Delegate.Combine((Delegate)e, (Delegate)m);
+			return Delegate.Combine((Delegate)a, (Delegate)b);
 		}
 		
-		public static void SetHandler(object e, object m, object o)
+		public static void SetHandler(object handlers, object key, object handler)
 		{
-			((Hashtable)e)[m] = o;
+			((Hashtable)handlers)[key] = handler;
 		}
 		
-		public static object RemoveDelegate(object e, object m)
+		public static object RemoveDelegate(object source, object value)
 		{
-			return Delegate.Remove((Delegate)e, (Delegate)m);
+			return Delegate.Remove((Delegate)source, (Delegate)value);
 		}
 		
 		[DllImport("user32.dll", EntryPoint = "FindWindow")]
-		public static extern IntPtr FindWindow(string p0, string p1);
+		public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 		
 		[DllImport("user32.dll", EntryPoint = "FindWindowEx")]
-		public static extern IntPtr FindWindowEx(IntPtr p0, IntPtr p1, string p2, string p3);
+		public static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
 		
 		[DllImport("user32.dll", EntryPoint = "SendMessage")]
-		public static extern int SendMessage(IntPtr p0, int p1, IntPtr p2, IntPtr p3);
+		public static extern int SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);
 		
 		[DllImport("user32.dll", EntryPoint = "RegisterWindowMessage")]
-		public static extern uint RegisterWindowMessage(string p0);
+		public static extern uint RegisterWindowMessage(string lpString);
 		
 		public static int GetRegisteredMessageId()
 		{
@@ -73,11 +73,11 @@ namespace WindowMessaging
 			MessageWindow.InitializeInstance(this);
 		}
 		
-		public int SendEvent(IntPtr e, MessageWindow.MessageEvent m, IntPtr o)
+		public int SendEvent(IntPtr hWnd, MessageWindow.MessageEvent messageEvent, IntPtr lParam)
 		{
 			// SendMessage blocks until the target window's procedure returns, and its return value
 			// is the receiver's result.
-			return MessageWindow.SendMessage(e, MessageWindow.GetMessageId(), MessageWindow.ToIntPtr((int)m), o);
+			return MessageWindow.SendMessage(hWnd, MessageWindow.GetMessageId(), MessageWindow.ToIntPtr((int)messageEvent), lParam);
 		}
 		
 		protected Hashtable GetHandlers()
@@ -91,50 +91,48 @@ namespace WindowMessaging
 			return (Hashtable)this.handlers;
 		}
 		
-		public void WndProc(ref Message e)
+		public void WndProc(ref Message m)
 		{
 			MessageWindow.MessageHandler handler = null;
-			if (e.Msg != MessageWindow.GetMessageId())
+			if (m.Msg != MessageWindow.GetMessageId())
 			{
 				return;
 			}
 			// The event number travels in WParam; events with no registered handler are ignored
 			// silently.
-			handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), MessageWindow.ToInt32(e.WParam));
+			handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), MessageWindow.ToInt32(m.WParam));
 			if (handler != null)
 			{
 				// The handler gets the message by reference, so it can set the Result that
 				// SendMessage returns to the sender.
-				handler(ref e);
+				handler(ref m);
 			}
 		}
 		
-		public void AddHandler(MessageWindow.MessageEvent e, MessageWindow.MessageHandler m)
+		public void AddHandler(MessageWindow.MessageEvent messageEvent, MessageWindow.MessageHandler messageHandler)
 		{
-			MessageWindow.MessageHandler handler = null;
-			handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), (int)e);
+			MessageWindow.MessageHandler handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), (int)messageEvent);
 			if (handler == null)
 			{
 				// handlers is already non-null here because GetHandlers ran on the previous line.
-				MessageWindow.SetHandler(this.handlers, (int)e, m);
+				MessageWindow.SetHandler(this.handlers, (int)messageEvent, messageHandler);
 				return;
 			}
-			handler = (MessageWindow.MessageHandler)MessageWindow.CombineDelegates(handler, m);
-			MessageWindow.SetHandler(this.GetHandlers(), (int)e, handler);
+			handler = (MessageWindow.MessageHandler)MessageWindow.CombineDelegates(handler, messageHandler);
+			MessageWindow.SetHandler(this.GetHandlers(), (int)messageEvent, handler);
 		}
 		
-		public void RemoveHandler(MessageWindow.MessageEvent e, MessageWindow.MessageHandler m)
+		public void RemoveHandler(MessageWindow.MessageEvent messageEvent, MessageWindow.MessageHandler messageHandler)
 		{
-			MessageWindow.MessageHandler handler = null;
-			handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), (int)e);
+			MessageWindow.MessageHandler handler = (MessageWindow.MessageHandler)MessageWindow.GetHandler(this.GetHandlers(), (int)messageEvent);
 			if (handler == null)
 			{
 				return;
 			}
 			// Removing the last delegate yields null, which is stored back, so the event then
 			// counts as having no handler.
-			handler = (MessageWindow.MessageHandler)MessageWindow.RemoveDelegate(handler, m);
-			MessageWindow.SetHandler(this.GetHandlers(), (int)e, handler);
+			handler = (MessageWindow.MessageHandler)MessageWindow.RemoveDelegate(handler, messageHandler);
+			MessageWindow.SetHandler(this.GetHandlers(), (int)messageEvent, handler);
 		}
 		
 		private static int messageId;
