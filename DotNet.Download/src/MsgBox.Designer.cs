@@ -295,7 +295,7 @@ namespace DotNet.Download
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.DialogResult result;
         private int totalTime;
-        private string s;
+        private string defaultText;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Panel pan_time;
         private System.Timers.Timer m_oTimer;

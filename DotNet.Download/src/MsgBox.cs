@@ -125,7 +125,7 @@ namespace DotNet.Download
                     this.CancelButton = btn_ok1;
                     pan_ok.Show();
                     result = DialogResult.OK;
-                    s = "确认";
+                    defaultText = "确认";
                     break;
                 // 是/否（0是，1否 ）
                 case MsgBoxButtons.YESNO:
@@ -134,7 +134,7 @@ namespace DotNet.Download
                     this.CancelButton = btn_no;
                     pan_yesno.Show();
                     result = defResult ? DialogResult.Yes : DialogResult.No;
-                    s = defResult ? "确认" : "取消";
+                    defaultText = defResult ? "确认" : "取消";
                     break;
                 // 确定/取消
                 case MsgBoxButtons.OKCANCEL:
@@ -143,7 +143,7 @@ namespace DotNet.Download
                     this.CancelButton = btn_cancel;
                     pan_okcancel.Show();
                     result = defResult ? DialogResult.OK : DialogResult.Cancel;
-                    s = defResult ? "确认" : "取消";
+                    defaultText = defResult ? "确认" : "取消";
                     break;
             }
             pan_time.Show();
@@ -153,7 +153,7 @@ namespace DotNet.Download
             // The bar is refilled on every call, so a reused instance starts a fresh countdown.
             progressBar1.Maximum = totalTime * 1000;
             progressBar1.Value = progressBar1.Maximum;
-            lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, s);
+            lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, defaultText);
             timer1.Start();
             // Bar value and timeout agree: a timeout of 5 gives Maximum 5000, which the 20 ms
             // timer empties in 250 ticks, about 5 seconds. The bar, not timer1, decides when the
@@ -186,7 +186,7 @@ namespace DotNet.Download
                     this.CancelButton = btn_ok1;
                     pan_ok.Show();
                     result = DialogResult.OK;
-                    s = "确认";
+                    defaultText = "确认";
                     break;
                 // 是/否（0是，1否 ）
                 case MsgBoxButtons.YESNO:
@@ -195,7 +195,7 @@ namespace DotNet.Download
                     this.CancelButton = btn_no;
                     pan_yesno.Show();
                     result = defResult ? DialogResult.Yes : DialogResult.No;
-                    s = defResult ? "确认" : "取消";
+                    defaultText = defResult ? "确认" : "取消";
                     break;
                 // 确定/取消
                 case MsgBoxButtons.OKCANCEL:
@@ -204,14 +204,14 @@ namespace DotNet.Download
                     this.CancelButton = btn_cancel;
                     pan_okcancel.Show();
                     result = defResult ? DialogResult.OK : DialogResult.Cancel;
-                    s = defResult ? "确认" : "取消";
+                    defaultText = defResult ? "确认" : "取消";
                     break;
             }
             pan_time.Visible = showtime;
             totalTime = timeout > 0 ? timeout : 1;
             progressBar1.Maximum = totalTime * 1000;
             progressBar1.Value = progressBar1.Maximum;
-            lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, s);
+            lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, defaultText);
             timer1.Start();
             // When showtime is false the countdown still runs hidden and closes the box with the
             // default result.
@@ -262,7 +262,7 @@ namespace DotNet.Download
             if (totalTime > 0)
             {
                 totalTime--;
-                lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, s);
+                lab_time.Text = string.Format("{0} 秒后自动 {1}", totalTime, defaultText);
             }
             else
             {
