@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
@@ -31,7 +30,6 @@ namespace DotNet.Download
         /// <summary>
         /// 初始化一个无参数的对象
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MsgBox()
         {
             InitializeComponent();
@@ -52,7 +50,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="msg">消息文本。</param>
         /// <returns>返回一个结果，指示用户点击了哪个按钮</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult ShowMsgBox(string msg)
         {
             lab_msg.Text = msg;
@@ -67,7 +64,6 @@ namespace DotNet.Download
         /// <param name="title">窗口标题</param>
         /// <param name="btns">按钮</param>
         /// <returns>返回一个结果，指示用户点击了哪个按钮</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult ShowMsgBox(string msg, string title, MsgBoxButtons btns)
         {
             lab_msg.Text = msg;
@@ -111,7 +107,6 @@ namespace DotNet.Download
         /// <param name="defResult">默认结果（true 确认，false 取消）</param>
         /// <param name="timeout">倒计时秒数</param>
         /// <returns>返回一个结果，指示用户点击了哪个按钮</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult ShowMsgBox(string msg, string title, MsgBoxButtons btns, bool defResult, int timeout)
         {
             lab_msg.Text = msg;
@@ -172,7 +167,6 @@ namespace DotNet.Download
         /// <param name="timeout">倒计时秒数</param>
         /// <param name="showtime">是否显示倒计时</param>
         /// <returns>返回一个结果，指示用户点击了哪个按钮</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult ShowMsgBox(string msg, string title, MsgBoxButtons btns, bool defResult, int timeout, bool showtime)
         {
             lab_msg.Text = msg;
@@ -221,7 +215,6 @@ namespace DotNet.Download
         #endregion
 
         #region 内部方法
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer_Tick(object sender, ElapsedEventArgs e)
         {
             // This runs off the UI thread, so every change to the bar or the form goes through
@@ -276,7 +269,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_ok_Click(object sender, EventArgs e)
         {
             // Every button stops both timers before it closes the box. Otherwise a pending 20 ms
@@ -292,7 +284,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_ok1_Click(object sender, EventArgs e)
         {
             m_oTimer.Stop();
@@ -306,7 +297,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_cancel_Click(object sender, EventArgs e)
         {
             m_oTimer.Stop();
@@ -320,7 +310,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_yes_Click(object sender, EventArgs e)
         {
             m_oTimer.Stop();
@@ -334,7 +323,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_no_Click(object sender, EventArgs e)
         {
             m_oTimer.Stop();
@@ -347,7 +335,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MsgBox_Load(object sender, EventArgs e)
         {
             // Runs once, when the form is first shown, after the button and countdown panels have
@@ -363,7 +350,6 @@ namespace DotNet.Download
         /// <summary>
         /// 定时器
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void timer()
         {
             // Elapsed is raised on a thread-pool thread every 20 ms. Each tick takes one Step of
@@ -377,7 +363,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MoveForm_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -394,7 +379,6 @@ namespace DotNet.Download
         /// <summary>
         /// 关闭form
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void TimerClose()
         {
             // Both timers stop first so that no later tick runs TimerClose again. The preset
@@ -410,7 +394,6 @@ namespace DotNet.Download
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void progressBar1_Click(object sender, EventArgs e)
         {
             // After this click no timer runs, so nothing applies the default result. The box then

@@ -7,14 +7,12 @@ namespace DotNet.Download
     using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Text;
 
     public class SharpZipHelper
     {
         private static ConvertType type;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] Compress(byte[] bytesToCompress)
         {
             MemoryStream ms = new MemoryStream();
@@ -27,13 +25,11 @@ namespace DotNet.Download
             return ms.ToArray();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Compress(string stringToCompress)
         {
             return Convert.ToBase64String(CompressToByte(stringToCompress));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] CompressToByte(string stringToCompress)
         {
             // Text is taken as UTF-16 (Encoding.Unicode), two bytes per char, and DeCompress
@@ -41,7 +37,6 @@ namespace DotNet.Download
             return Compress(Encoding.Unicode.GetBytes(stringToCompress));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DeCompress(string stringToDecompress)
         {
             string decompressed = string.Empty;
@@ -65,7 +60,6 @@ namespace DotNet.Download
             return decompressed;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte[] DeCompress(byte[] bytesToDecompress)
         {
             byte[] buffer = new byte[0x1000];
@@ -82,7 +76,6 @@ namespace DotNet.Download
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ZipFile(string fileToZip, string zipedFile, int compressionLevel, int blockSize)
         {
             if (!File.Exists(fileToZip))
@@ -135,13 +128,11 @@ namespace DotNet.Download
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ZipFile(string fileToZip, string zipedFile)
         {
             ZipFile(fileToZip, zipedFile, 5, 0x1000);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int UnZip(string zipfile, string unzipfile)
         {
             FileStream stream = null;
@@ -230,7 +221,6 @@ namespace DotNet.Download
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Stream GetCompressStream(Stream s)
         {
             switch (type)
@@ -252,7 +242,6 @@ namespace DotNet.Download
             return new GZipOutputStream(s);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Stream GetDecompressStream(Stream s)
         {
             switch (type)
@@ -271,7 +260,6 @@ namespace DotNet.Download
             return new GZipInputStream(s);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static SharpZipHelper()
         {
             // Both compression and decompression read this one static field, so bytes can only be
