@@ -279,9 +279,9 @@ namespace DotNet.Download
                     {
                         continue;
                     }
-                    // Only completed tasks or tasks in the default state lose their configs. Tasks
+                    // Only completed tasks or tasks in the Stopped state lose their configs. Tasks
                     // in any other state are dequeued with their configs left in place.
-                    if (dTask.TaskState == DTaskState.Completed || dTask.TaskState == default(DTaskState))
+                    if (dTask.TaskState == DTaskState.Completed || dTask.TaskState == DTaskState.Stopped)
                     {
                         dTask.TaskConfigs.Clear();
                     }
@@ -383,9 +383,9 @@ namespace DotNet.Download
         internal void RetryTask(DTask task)
         {
             DTaskState state = task.TaskState;
-            // Only default, Failed and Aborted tasks are retried. Any other state returns early
+            // Only Stopped, Failed and Aborted tasks are retried. Any other state returns early
             // without touching the lists.
-            if (state != default(DTaskState) && state != DTaskState.Failed && state != DTaskState.Aborted)
+            if (state != DTaskState.Stopped && state != DTaskState.Failed && state != DTaskState.Aborted)
             {
                 return;
             }
@@ -565,7 +565,7 @@ namespace DotNet.Download
                     }
                     dTask = this.RetryTasks[0];
                 }
-                if (dTask.TaskState == default(DTaskState) || dTask.TaskState == DTaskState.Failed || dTask.TaskState == DTaskState.Aborted)
+                if (dTask.TaskState == DTaskState.Stopped || dTask.TaskState == DTaskState.Failed || dTask.TaskState == DTaskState.Aborted)
                 {
                     this.RetryTask(dTask);
                 }
