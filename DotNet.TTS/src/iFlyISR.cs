@@ -193,11 +193,8 @@ namespace DotNet.TTS
                 throw new Exception("QISP初始化失败，错误代码:" + ((ErrorCode)errCode).ToString("G"));
             }
 
-            //构造启动语音识别的参数
-            string strParams = argument;
-
             //准备语音识别获取的数据
-            sess_id = iFlyTTS.Ptr2Str(ASRDll.QISRSessionBegin(string.Empty, strParams, ref errCode));
+            sess_id = iFlyTTS.Ptr2Str(ASRDll.QISRSessionBegin(string.Empty, argument, ref errCode));
             // errCode was reset by QISRSessionBegin, so this checks the session start and not the
             // init.
             if (errCode != 0)
@@ -232,7 +229,7 @@ namespace DotNet.TTS
         public void Audio2Txt(string inFile, string outFile = null)
         {       //目前做到的语音识别的范围。
             int errCode = 0;
-            string ptrstring = "";
+            string resultText = "";
             FileStream stream = null;
             IntPtr ptr = IntPtr.Zero;
             try
@@ -311,7 +308,7 @@ namespace DotNet.TTS
 
                             // Accumulates every partial result so the complete text can be written
                             // to outFile.
-                            ptrstring += resultStr;
+                            resultText += resultStr;
     
                             System.Console.WriteLine("返回部分结果！:" + resultStr);
                         }
@@ -358,7 +355,7 @@ namespace DotNet.TTS
 
                         this.DataArrived?.Invoke(this, new DataArrivedEventArgs(resultStr));
 
-                        ptrstring += resultStr;
+                        resultText += resultStr;
                         
                         System.Console.WriteLine("传完音频后返回结果！:" + resultStr);
                     }
@@ -386,7 +383,7 @@ namespace DotNet.TTS
                 {
                     System.IO.FileStream fs = new System.IO.FileStream(outFile, System.IO.FileMode.Create);
                     
-                    fs.Write(System.Text.Encoding.Default.GetBytes(ptrstring), 0, System.Text.Encoding.Default.GetByteCount(ptrstring));
+                    fs.Write(System.Text.Encoding.Default.GetBytes(resultText), 0, System.Text.Encoding.Default.GetByteCount(resultText));
              
                     fs.Close();
                 }
